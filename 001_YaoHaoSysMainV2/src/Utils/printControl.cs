@@ -1,0 +1,43 @@
+using System;
+using System.Drawing.Printing;
+using System.Management;
+
+namespace YaoHaoSysMainV2.Utils
+{
+   public class printControl
+    {
+      /// <summary>
+       /// 检测默认打印机是否在线
+      /// </summary>
+       /// <returns></returns>
+       public bool CheckPrinter()
+        {
+                //获取默认打印机名称
+                PrintDocument pd = new PrintDocument();
+                String pkInter = pd.PrinterSettings.PrinterName;
+                //WMI
+                ManagementScope scope = new ManagementScope(@"\root\cimv2");
+                scope.Connect();
+                ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_Printer");
+                string printername = "";
+                foreach (ManagementObject printer in searcher.Get())
+                {
+                    printername = printer["Name"].ToString().ToLower();
+                    if (printername.IndexOf(pkInter.ToLower()) > -1)
+                    {
+                        if (printer["WorkOffline"].ToString().ToLower().Equals("true"))
+                        {
+                            //脱机
+                            return false;
+                        }
+                        else
+                        {
+                            //可用
+                            return true;
+                        }
+                    }
+                }
+                return false;
+        }
+    }
+}

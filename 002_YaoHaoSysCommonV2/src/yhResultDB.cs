@@ -1,0 +1,217 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Data;
+using System.Data.SQLite;
+
+namespace YaoHaoSysCommonV2
+{
+    /// <summary>
+    /// Data access for the yh_Result table. Each Save call runs in one transaction, so a round is
+    /// recorded completely or not at all.
+    /// </summary>
+    public class yhResultDB
+    {
+        /// <summary>
+        /// 插入一条记录数据表中指定的字段。并保存序列
+        /// </summary>
+        /// <param name="dtResult">指定的数据表</param>
+        /// <param name="saveField">要保存的列</param>
+        public bool Save(List<Result> results, string lunci, DataTable dtResult, string saveField, bool IsBY)
+        {
+            int maxtNum = 0;
+            using (SQLiteConnection con = new SQLiteConnection(SqlLetOra.connectionString))
+            {
+                con.Open();
+                SQLiteTransaction tx = con.BeginTransaction();
+                try
+                {
+                    if (IsBY)//如果接着本轮的最大序号编号
+                    {
+                        // Every row in this batch gets the same ordernum, one above the current
+                        // maximum for the round. With a maximum of 7, all rows get 8. Otherwise
+                        // each row keeps its own result.ordernum.
+                        maxtNum = GetMax(lunci) + 1;
+                    }
+                    string addtime = System.DateTime.Now.ToString("s");
+                    // results[i] is paired with dtResult.Rows[i], so dtResult must have at least
+                    // as many rows as results, in the same order.
+                    for (int i = 0; i < results.Count; i++) {
+                        Result result = results[i];
+                        //更新这个人已经被抽取
+                        SqlLetOra.ExecuteSql(tx, @"update yh_personnel set isextract=1 where id=@id", new SQLiteParameter("@id", result.yh_personnel_ID));
+                        SqlLetOra.ExecuteSql(tx, @"update yh_hose set isextract=1 where id=@id", new SQLiteParameter("@id", result.yh_hose_ID));
+                        string sqlcolval = "";
+                        List<SQLiteParameter> parameters = new List<SQLiteParameter>();
+                        // Columns listed in saveField that dtResult does not have are skipped in
+                        // the values list but still named in the insert, so the counts disagree
+                        // and the insert fails.
+                        foreach (string column in saveField.Split(','))
+                        {
+                            foreach (DataColumn dc in dtResult.Columns)
+                            {
+                                if (column.ToLower() == dc.ColumnName.ToLower())
+                                {
+                                    // Parameter names follow the running count, @p0, @p1 and so
+                                    // on, so each name is unique within one row.
+                                    string paramName = "@p" + parameters.Count;
+                                    sqlcolval += "," + paramName;
+                                    parameters.Add(new SQLiteParameter(paramName, dtResult.Rows[i][column].ToString()));
+                                }
+                            }
+                        }
+                        parameters.Add(new SQLiteParameter("@cishu", lunci));
+                        // A ordernum of 0 sends the row down the else branch, which uses
+                        // result.ordernum. This happens when IsBY is false.
+                        if (maxtNum != 0)
+                        {
+                            SqlLetOra.ExecuteSql(tx, string.Format(@"insert into yh_Result(CID,{0},ordernum,addtime,cishu) values('{1}',{2},{3},'{4}',@cishu)", saveField ,Guid.NewGuid().ToString("N"), sqlcolval.Substring(1), maxtNum, addtime), parameters.ToArray());
+                        }
+                        else
+                        {
+                            SqlLetOra.ExecuteSql(tx, string.Format(@"insert into yh_Result(CID,{0},ordernum,addtime,cishu) values('{1}',{2},{3},'{4}',@cishu)", saveField ,Guid.NewGuid().ToString("N"), sqlcolval.Substring(1), result.ordernum, addtime), parameters.ToArray());
+                        }
+
+                    }
+                    tx.Commit();
+                    return true;
+                }
+                catch (Exception)
+                {
+                    // Any failure undoes the isextract flags and all inserted rows. The caller
+                    // only sees false.
+                    tx.Rollback();
+                    return false;
+                }
+            }
+        }
+        /// <summary>
+        /// 获取有几轮
+        /// </summary>
+        public int GetCountLunCi()
+        {
+            // The number of rounds is the number of distinct cishu values, so gaps in round
+            // numbering are not counted.
+            DataTable dt = SqlLetOra.GetTable("select cishu from yh_Result group by cishu");
+            if (dt == null || dt.Rows.Count <= 0)
+            {
+                return 0;
+            }
+            else
+            {
+                return dt.Rows.Count;
+            }
+        }
+        public object GetLastCishu()
+        {
+            // Returns null when the table is empty. cishu is ordered as stored, so text values
+            // sort as text.
+            return SqlLetOra.GetSingle("select cishu from yh_Result order by cishu desc");
+        }
+        /// <summary>
+        /// 获取指定轮次数据
+        /// </summary>
+        public DataTable GetLunCi(string LunCi, string saveField)
+        {
+            // saveField is concatenated into the SQL unchanged. It must be a comma list of real
+            // column names.
+            return QueryTable(@"select " + saveField + " from yh_Result where cishu=@cishu order by ordernum", new SQLiteParameter("@cishu", LunCi));
+        }
+        private static DataTable QueryTable(string sql, params SQLiteParameter[] parameters)
+        {
+            using (SQLiteConnection con = new SQLiteConnection(SqlLetOra.connectionString))
+            using (SQLiteCommand cmd = new SQLiteCommand(sql, con))
+            {
+                cmd.Parameters.AddRange(parameters);
+                DataTable dt = new DataTable();
+                using (SQLiteDataAdapter da = new SQLiteDataAdapter(cmd))
+                {
+                    da.Fill(dt);
+                }
+                return dt;
+            }
+        }
+        /// <summary>
+        /// 根据轮次，获取当前最大的序号
+        /// </summary>
+        /// <param name="lunci">轮次</param>
+        public int GetMax(string lunci)
+        {
+            object lastResult = SqlLetOra.GetSingle("select max(ordernum) from yh_Result where cishu=@cishu", new SQLiteParameter("@cishu", lunci));
+            // max() over no rows returns DBNull, so a round with no picks gives 0, and Save then
+            // starts numbering at 1.
+            if (lastResult != (object)DBNull.Value)
+            {
+                return Convert.ToInt32(lastResult);
+            }
+            return 0;
+        }
+        /// <summary>
+        ///  获取当前轮的数据表
+        /// </summary>
+        public DataTable GetCurrentDt()
+        {
+            object lastCishu = GetLastCishu();
+            // An empty table returns an empty DataTable with no columns instead of null.
+            if (lastCishu == null)
+            {
+                return new DataTable();
+            }
+            else
+            {
+                DataTable dt=QueryTable(@"select '0' as rn, username,cardid,street,hoseAddr,hoseArea,'第'||cishu||'轮' as cishu from yh_Result where cishu=@cishu order by cishu asc", new SQLiteParameter("@cishu", lastCishu.ToString()));
+                if (dt != null && dt.Rows.Count > 0)
+                {
+                    for (int i = 0; i < dt.Rows.Count; i++)
+                    {
+                        // rn is a display row number from 1 to n in the order of the query. The
+                        // '0' from SQL is only a placeholder.
+                        dt.Rows[i]["rn"] = i + 1;
+                    }
+                }
+                return dt;
+            }
+        }
+        /// <summary>
+        /// 获取全部结果表
+        /// </summary>
+        public DataTable GetALLDt()
+        {
+            // Rows are ordered by round and then pick order, so rn runs continuously across all
+            // rounds.
+            DataTable dt = SqlLetOra.GetTable(@"select '0' as rn, username,cardid,street,hoseAddr,hoseArea,'第'||cishu||'轮' as cishu from yh_Result order by cishu asc,ordernum asc");
+            if (dt != null && dt.Rows.Count > 0)
+            {
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    dt.Rows[i]["rn"] = i + 1;
+                }
+            }
+            return dt;
+        }
+        /// <summary>
+        /// 获取摇中总数量
+        /// </summary>
+        public int GetCount()
+        {          
+            return Convert.ToInt32(SqlLetOra.GetSingle("select count(*) from yh_Result"));
+        }
+        /// <summary>
+        /// 此证件号是否已摇中过
+        /// </summary>
+        /// <param name="cardid">证件号</param>
+        public bool IsExitPersonIdResult(string cardid)
+        {
+            // Any earlier result with this card ID counts, in any round.
+            return Convert.ToInt32(SqlLetOra.GetSingle("select count(CID) from yh_Result where cardid = @cardid", new SQLiteParameter("@cardid", cardid))) > 0;
+        }
+        /// <summary>
+        /// 此房间号是否已摇中过
+        /// </summary>
+        /// <param name="hoseAddr">房间号</param>
+        public bool IsExitHouseIdResult(string hoseAddr)
+        {
+            return Convert.ToInt32(SqlLetOra.GetSingle("select count(CID) from yh_Result where hoseAddr = @hoseAddr", new SQLiteParameter("@hoseAddr", hoseAddr))) > 0;
+        }
+    }
+}
