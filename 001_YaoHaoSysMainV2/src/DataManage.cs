@@ -7,7 +7,6 @@ using System.Globalization;
 using System.IO;
 using YaoHaoSysCommonV2;
 using YaoHaoSysMainV2.Utils;
-using YaoHaoSysControlV2;
 using System.Diagnostics;
 using YaoHaoSysMainV2.Model;
 using YaoHaoSysMainV2.Properties;

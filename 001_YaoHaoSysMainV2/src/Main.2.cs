@@ -9,7 +9,6 @@ using YaoHaoControlsV2.Ex;
 using YaoHaoSysCommonV2;
 using YaoHaoSysMainV2.AssistClass;
 using YaoHaoSysMainV2.Utils;
-using YaoHaoSysMainV2.YaoServiceReference;
 
 namespace YaoHaoSysMainV2
 {

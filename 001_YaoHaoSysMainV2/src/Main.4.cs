@@ -588,7 +588,7 @@ namespace YaoHaoSysMainV2
 
         private void btn_gm_Click(object sender, EventArgs e)
         {
-            SoftInfo fmSoftInfo = new SoftInfo();
+            SoftwareInfo fmSoftInfo = new SoftwareInfo();
             fmSoftInfo.ShowDialog();
         }
 
@@ -614,7 +614,7 @@ namespace YaoHaoSysMainV2
             DialogResult a = MessageBox.Show("重新开始摇号需要清除全部摇号结果，并且不可恢复，确定吗？", "提示", MessageBoxButtons.OKCancel);
             if (a == DialogResult.OK)
             {
-                ResultDB resultDb = new ResultDB();
+                yhResultDB resultDb = new yhResultDB();
                 resultDb.ClearYaoHaoResult();
                 ClearSupplement();
                 ClearIsEnd();
@@ -676,7 +676,7 @@ namespace YaoHaoSysMainV2
 
         private void button2_Click(object sender, EventArgs e)
         {
-            YaoHaoSeting seting = new YaoHaoSeting();
+            Seting seting = new Seting();
             seting.Show();
         }
 
@@ -718,7 +718,7 @@ namespace YaoHaoSysMainV2
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 string filepath = saveFileDialog1.FileName;
-                YaoHaoSysCommonV2.ResultDB db = new ResultDB();
+                YaoHaoSysCommonV2.yhResultDB db = new yhResultDB();
                 DataTable dt = null;
                 // An empty round exports winners from all rounds.
                 if (string.IsNullOrEmpty(lunci))

@@ -14,10 +14,8 @@ using YaoHaoSysCommonV2;
 using YaoHaoSysCommonV2.Model;
 using YaoHaoControlsV2;
 using YaoHaoControlsV2.Ex;
-using YaoHaoSysMainV2.Forms;
 using YaoHaoSysMainV2.Model;
 using YaoHaoSysMainV2.Utils;
-using YaoHaoControlsV2.Forms;
 
 namespace YaoHaoSysMainV2
 {

@@ -15,7 +15,7 @@ namespace YaoHaoSysMainV2
     public class YaohaoResult : Form
     {
         private string basePath = AppDomain.CurrentDomain.BaseDirectory;
-        YaoHaoSysCommonV2.ResultDB dbResult = new YaoHaoSysCommonV2.ResultDB();
+        YaoHaoSysCommonV2.yhResultDB dbResult = new YaoHaoSysCommonV2.yhResultDB();
         YaoHaoSysCommonV2.PersonDB dbPerson = new YaoHaoSysCommonV2.PersonDB();
         YaoHaoSysCommonV2.HouseDB dbHouse = new YaoHaoSysCommonV2.HouseDB();
 

@@ -10,7 +10,6 @@ using System.Data;
 using System.Xml;
 using System.Drawing;
 using YaoHaoSysMainV2.Model;
-using Uilt;
 using System.Runtime.InteropServices;
 using YaoHaoSysMainV2.Properties;
 

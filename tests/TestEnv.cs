@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using YaoHaoSysMainV2.Utils;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace YaoHaoSysV2.Tests
+{
+    /// <summary>
+    /// The program's folder as the tests run it: a fresh copy of the shipped database and settings
+    /// before each test, and one thread for every form (WinForms under Mono wants a single UI thread).
+    /// </summary>
+    public static class TestEnv
+    {
+        public static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
+
+        public static void Reset()
+        {
+            Directory.SetCurrentDirectory(Dir);
+            File.Copy(Path.Combine(Dir, "pristine", "yaohao.db"), Path.Combine(Dir, "yaohao.db"), true);
+            File.Copy(Path.Combine(Dir, "pristine", "default.xml"), Path.Combine(Dir, "Seting", "default.xml"), true);
+            configHandle._XmlDocument = null;
+            foreach (string log in Directory.GetFiles(Dir, "*.txt"))
+            {
+                File.Delete(log);
+            }
+        }
+
+        /// <summary>Runs the action on the UI thread and waits for it; its exception fails the test.</summary>
+        public static void Ui(Action action)
+        {
+            Exception error = null;
+            var done = new ManualResetEventSlim();
+            queue.Add(() =>
+            {
+                try { action(); }
+                catch (Exception e) { error = e; }
+                finally
+                {
+                    foreach (Form f in new List<Form>(OpenForms())) { f.Dispose(); }
+                    answers.Clear();
+                    done.Set();
+                }
+            });
+            done.Wait();
+            if (error != null)
+            {
+                throw new Exception("UI thread: " + error.Message, error);
+            }
+        }
+
+        /// <summary>Lets timers and events run for the given time.</summary>
+        public static void Pump(int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
+        /// Queues answers for the next message boxes: each one that opens is closed with the next
+        /// answer, and its text is added to Messages.
+        /// </summary>
+        public static void Answer(params DialogResult[] results)
+        {
+            foreach (DialogResult r in results) { answers.Enqueue(r); }
+        }
+
+        public static readonly List<string> Messages = new List<string>();
+
+        public static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        public static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        private static readonly Queue<DialogResult> answers = new Queue<DialogResult>();
+        private static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+
+        static TestEnv()
+        {
+            var thread = new Thread(() =>
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (s, e) => CloseMessageBoxes();
+                timer.Start();
+                foreach (Action a in queue.GetConsumingEnumerable()) { a(); }
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        private static void CloseMessageBoxes()
+        {
+            foreach (Form f in OpenForms())
+            {
+                if (f.GetType().Name == "MessageBoxForm" && f.Visible && answers.Count > 0)
+                {
+                    Messages.Add(MessageText(f));
+                    f.DialogResult = answers.Dequeue();
+                    f.Close();
+                }
+            }
+        }
+
+        private static string MessageText(Form box)
+        {
+            FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return text == null ? box.Text : (string)text.GetValue(box);
+        }
+
+        private static List<Form> OpenForms()
+        {
+            var list = new List<Form>();
+            foreach (Form f in Application.OpenForms) { list.Add(f); }
+            return list;
+        }
+    }
+}
