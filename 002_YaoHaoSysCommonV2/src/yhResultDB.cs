@@ -213,5 +213,71 @@ namespace YaoHaoSysCommonV2
         {
             return Convert.ToInt32(SqlLetOra.GetSingle("select count(CID) from yh_Result where hoseAddr = @hoseAddr", new SQLiteParameter("@hoseAddr", hoseAddr))) > 0;
         }
+        /// <summary>
+        /// 获取全部中签结果
+        /// </summary>
+        public DataTable GetAllWinners()
+        {
+            return SqlLetOra.GetTable("select username,cardid,street,hoseAddr,hoseArea,cishu,addtime,CID,ordernum from yh_Result order by addtime,ordernum");
+        }
+        /// <summary>
+        /// 获取指定轮次的中签结果
+        /// </summary>
+        public DataTable GetWinnersByLunci(string lunci)
+        {
+            return SqlLetOra.GetTable("select username,cardid,street,hoseAddr,hoseArea,cishu,addtime,CID,ordernum from yh_Result where cishu=@cishu order by ordernum", new SQLiteParameter("@cishu", lunci));
+        }
+        /// <summary>
+        /// 清除全部摇号结果，人员和房源都回到未摇号
+        /// </summary>
+        public void ClearYaoHaoResult()
+        {
+            using (SQLiteConnection con = new SQLiteConnection(SqlLetOra.connectionString))
+            {
+                con.Open();
+                using (SQLiteTransaction tx = con.BeginTransaction())
+                {
+                    SqlLetOra.ExecuteSql(tx, "delete from yh_Result");
+                    SqlLetOra.ExecuteSql(tx, "update yh_personnel set isextract=0");
+                    SqlLetOra.ExecuteSql(tx, "update yh_hose set isextract=0");
+                    tx.Commit();
+                }
+            }
+        }
+        /// <summary>
+        /// 作废中签结果：删除结果，房源回到未摇号，人员仍为已摇号。返回删除的条数
+        /// </summary>
+        /// <param name="cids">结果的CID</param>
+        public int InvalidResult(List<string> cids)
+        {
+            int count = 0;
+            using (SQLiteConnection con = new SQLiteConnection(SqlLetOra.connectionString))
+            {
+                con.Open();
+                using (SQLiteTransaction tx = con.BeginTransaction())
+                {
+                    foreach (string cid in cids)
+                    {
+                        SqlLetOra.ExecuteSql(tx, "update yh_hose set isextract=0 where hoseAddr=(select hoseAddr from yh_Result where CID=@cid)", new SQLiteParameter("@cid", cid));
+                        count += SqlLetOra.ExecuteSql(tx, "delete from yh_Result where CID=@cid", new SQLiteParameter("@cid", cid));
+                    }
+                    tx.Commit();
+                }
+            }
+            return count;
+        }
+        /// <summary>
+        /// 消重：同一身份证号只保留最早的中签结果，其余作废
+        /// </summary>
+        public void DeleteDuplicate()
+        {
+            DataTable dt = SqlLetOra.GetTable("select CID from yh_Result where cardid<>'' and rowid not in (select min(rowid) from yh_Result group by cardid)");
+            List<string> cids = new List<string>();
+            foreach (DataRow row in dt.Rows)
+            {
+                cids.Add(row["CID"].ToString());
+            }
+            InvalidResult(cids);
+        }
     }
 }
