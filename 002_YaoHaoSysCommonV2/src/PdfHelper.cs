@@ -16,65 +16,69 @@ namespace YaoHaoSysCommonV2
 
         public static void ExportPDF(string filePath, DataTable dataTable, string title)
         {
-            Document doc = new Document(iTextSharp.text.PageSize.A4.Rotate(), 10f, 10f, 10f, 10f);
-            PdfWriter.GetInstance(doc, new FileStream(filePath, FileMode.Create));
-            doc.Open();
-            BaseFont bf = BaseFont.CreateFont(fontnameAddr, BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
-            Font font = new Font(bf, 12, iTextSharp.text.Font.NORMAL, new iTextSharp.text.BaseColor(0, 0, 0));
-
-            #region 表头
-            if (!string.IsNullOrEmpty(title))
+            //doc.Close() leaves the file open in this iTextSharp port
+            using (FileStream fs = new FileStream(filePath, FileMode.Create))
             {
-                Font fontTitle = new Font(bf, 16, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(0, 0, 0));
-                Paragraph paraTitle = new Paragraph(title, fontTitle);
-                paraTitle.Alignment = Element.ALIGN_CENTER;
-                doc.Add(paraTitle);
-                paraTitle = new Paragraph(" ", fontTitle);
-                doc.Add(paraTitle);
-            }
-            #endregion
+                Document doc = new Document(iTextSharp.text.PageSize.A4.Rotate(), 10f, 10f, 10f, 10f);
+                PdfWriter.GetInstance(doc, fs);
+                doc.Open();
+                BaseFont bf = BaseFont.CreateFont(fontnameAddr, BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
+                Font font = new Font(bf, 12, iTextSharp.text.Font.NORMAL, new iTextSharp.text.BaseColor(0, 0, 0));
 
-            //摇号结果列表的列
-            Dictionary<string, string> dic = new Dictionary<string, string>();
-            dic.Add("username", "姓名");
-            dic.Add("cardid", "身份证号");
-            dic.Add("street", "所属街道");
-            dic.Add("hoseAddr", "房源");
-            dic.Add("hoseArea", "面积");
-            dic.Add("cishu", "轮次");
-            dic.Add("addtime", "中签时间");
+                #region 表头
+                if (!string.IsNullOrEmpty(title))
+                {
+                    Font fontTitle = new Font(bf, 16, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(0, 0, 0));
+                    Paragraph paraTitle = new Paragraph(title, fontTitle);
+                    paraTitle.Alignment = Element.ALIGN_CENTER;
+                    doc.Add(paraTitle);
+                    paraTitle = new Paragraph(" ", fontTitle);
+                    doc.Add(paraTitle);
+                }
+                #endregion
 
-            PdfPTable table = new PdfPTable(dic.Count);
-            table.DefaultCell.HorizontalAlignment = Element.ALIGN_CENTER;
-            table.SetWidths(new int[] { 8, 22, 20, 30, 10, 10, 22 });//设置列宽
+                //摇号结果列表的列
+                Dictionary<string, string> dic = new Dictionary<string, string>();
+                dic.Add("username", "姓名");
+                dic.Add("cardid", "身份证号");
+                dic.Add("street", "所属街道");
+                dic.Add("hoseAddr", "房源");
+                dic.Add("hoseArea", "面积");
+                dic.Add("cishu", "轮次");
+                dic.Add("addtime", "中签时间");
 
-            #region 表头行
-            Font fontTH = new Font(bf, 12, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(0, 0, 0));
-            foreach (string key in dic.Keys)
-            {
-                table.AddCell(new Phrase(dic[key], fontTH));
-            }
-            #endregion
+                PdfPTable table = new PdfPTable(dic.Count);
+                table.DefaultCell.HorizontalAlignment = Element.ALIGN_CENTER;
+                table.SetWidths(new int[] { 8, 22, 20, 30, 10, 10, 22 });//设置列宽
 
-            for (int i = 0; i < dataTable.Rows.Count; i++)
-            {
+                #region 表头行
+                Font fontTH = new Font(bf, 12, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(0, 0, 0));
                 foreach (string key in dic.Keys)
                 {
-                    #region 数据列
-                    if (key == "addtime")
-                    {
-                        DateTime datetime = DateTime.Parse(dataTable.Rows[i][key].ToString());
-                        table.AddCell(new Phrase(datetime.ToString("yyyy/MM/dd HH:mm"), font));
-                    }
-                    else
-                    {
-                        table.AddCell(new Phrase(dataTable.Rows[i][key].ToString(), font));
-                    }
-                    #endregion
+                    table.AddCell(new Phrase(dic[key], fontTH));
                 }
+                #endregion
+
+                for (int i = 0; i < dataTable.Rows.Count; i++)
+                {
+                    foreach (string key in dic.Keys)
+                    {
+                        #region 数据列
+                        if (key == "addtime")
+                        {
+                            DateTime datetime = DateTime.Parse(dataTable.Rows[i][key].ToString());
+                            table.AddCell(new Phrase(datetime.ToString("yyyy/MM/dd HH:mm"), font));
+                        }
+                        else
+                        {
+                            table.AddCell(new Phrase(dataTable.Rows[i][key].ToString(), font));
+                        }
+                        #endregion
+                    }
+                }
+                doc.Add(table);
+                doc.Close();
             }
-            doc.Add(table);
-            doc.Close();
         }
     }
 }
