@@ -35,7 +35,7 @@ namespace YaoHaoSysMainV2
             string errStr = YaoHaoSysCommonV2.Utils.CheckIdCard(cardid);
             if (!string.IsNullOrWhiteSpace(errStr))
             {
-                MessageBox.Show("身份证号输入有误，" + errStr, "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(errStr, "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
             if (dbPerson.IsCardIDExist(cardid))
