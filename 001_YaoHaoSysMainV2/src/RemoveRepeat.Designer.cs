@@ -44,12 +44,12 @@ namespace YaoHaoSysMainV2
             this.dataGridViewRepeat.Name = "dataGridViewRepeat";
             this.dataGridViewRepeat.ReadOnly = true;
             this.dataGridViewRepeat.RowTemplate.Height = 23;
-            this.dataGridViewRepeat.Size = new System.Drawing.Size(480, 240);
+            this.dataGridViewRepeat.Size = new System.Drawing.Size(600, 240);
             this.dataGridViewRepeat.TabIndex = 0;
             // 
             // btnDelete
             // 
-            this.btnDelete.Location = new System.Drawing.Point(336, 264);
+            this.btnDelete.Location = new System.Drawing.Point(456, 264);
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(75, 23);
             this.btnDelete.TabIndex = 1;
@@ -59,7 +59,7 @@ namespace YaoHaoSysMainV2
             // 
             // btnClose
             // 
-            this.btnClose.Location = new System.Drawing.Point(417, 264);
+            this.btnClose.Location = new System.Drawing.Point(537, 264);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(75, 23);
             this.btnClose.TabIndex = 2;
@@ -71,7 +71,7 @@ namespace YaoHaoSysMainV2
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(504, 299);
+            this.ClientSize = new System.Drawing.Size(624, 299);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.btnDelete);
             this.Controls.Add(this.dataGridViewRepeat);
