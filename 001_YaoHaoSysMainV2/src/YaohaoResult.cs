@@ -467,7 +467,9 @@ namespace YaoHaoSysMainV2
             Dictionary<string, string> dic = PersonColNames(dataTable);
 
             Document doc = new Document(iTextSharp.text.PageSize.A4.Rotate());
-            PdfWriter.GetInstance(doc, new FileStream(pfdPath, FileMode.Create));
+            FileStream fs = new FileStream(pfdPath, FileMode.Create);
+            // doc.Close() leaves the file open in this iTextSharp port, so it is closed here.
+            PdfWriter.GetInstance(doc, fs);
             doc.Open();
             // IDENTITY_H encoding is needed to write the Chinese text of titles and cells.
             BaseFont bf = BaseFont.CreateFont(fontnameAddr, BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
@@ -541,13 +543,16 @@ namespace YaoHaoSysMainV2
             
             doc.Add(table);
             doc.Close();
+            fs.Close();
         }
 
         //导出摇号结果到Pdf
         private void ExportPDF(string pfdPath, DataGridView dataGridView, string pdfTitle = "")
         {
             Document doc = new Document(iTextSharp.text.PageSize.A4.Rotate(), 10f, 10f, 10f, 10f);
-            PdfWriter.GetInstance(doc, new FileStream(pfdPath, FileMode.Create));
+            FileStream fs = new FileStream(pfdPath, FileMode.Create);
+            // doc.Close() leaves the file open in this iTextSharp port, so it is closed here.
+            PdfWriter.GetInstance(doc, fs);
             doc.Open();
             BaseFont bf = BaseFont.CreateFont(fontnameAddr, BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
             Font font = new Font(bf, 12, iTextSharp.text.Font.NORMAL, new iTextSharp.text.BaseColor(0, 0, 0));
@@ -615,6 +620,7 @@ namespace YaoHaoSysMainV2
             }
             doc.Add(table);            
             doc.Close();
+            fs.Close();
         }
 
         //导出人员基本信息列
