@@ -575,7 +575,7 @@ namespace YaoHaoSysMainV2
                 // A non-scrolling subtitle stops its timer and is centred horizontally, keeping
                 // its current Y.
                 time_subtitle.Stop();
-                int cx = (int)((0.5) * (this.Width - lab_subTitle.Width));
+                int cx = (int)((0.5) * (panel_subtitle.Width - lab_subTitle.Width));
                 int cy = lab_subTitle.Location.Y;
                 lab_subTitle.Location = new Point(cx, cy);
             }
