@@ -257,6 +257,7 @@ namespace YaoHaoSysMainV2
                 yhp_progress.Value = 100;
                 panel_p.Visible = false;
                 // timer_random drives the rolling draw until YaohaoStop stops it.
+                LoadRandomList();
                 timer_random.Start();
             }
         }

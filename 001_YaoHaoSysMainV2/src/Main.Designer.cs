@@ -182,7 +182,6 @@ namespace YaoHaoSysMainV2
             // yaohaoResultShow
             // 
             this.yaohaoResultShow.Name = "yaohaoResultShow";
-            this.yaohaoResultShow.ShortcutKeyDisplayString = "Ctrl+F5";
             this.yaohaoResultShow.Size = new System.Drawing.Size(180, 22);
             this.yaohaoResultShow.Text = "显示";
             this.yaohaoResultShow.Click += new System.EventHandler(this.cms_Click);
@@ -566,7 +565,7 @@ namespace YaoHaoSysMainV2
             this.lab_title.ForeColor = System.Drawing.Color.Gold;
             this.lab_title.Location = new System.Drawing.Point(360, 30);
             this.lab_title.Name = "lab_title";
-            this.lab_title.Size = new System.Drawing.Size(1200, 90);
+            this.lab_title.Size = new System.Drawing.Size(1200, 100);
             this.lab_title.TabIndex = 0;
             this.lab_title.Text = "摇号标题";
             this.lab_title.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -575,7 +574,7 @@ namespace YaoHaoSysMainV2
             // 
             this.panel_subtitle.BackColor = System.Drawing.Color.Transparent;
             this.panel_subtitle.Controls.Add(this.lab_subTitle);
-            this.panel_subtitle.Location = new System.Drawing.Point(360, 125);
+            this.panel_subtitle.Location = new System.Drawing.Point(360, 130);
             this.panel_subtitle.Name = "panel_subtitle";
             this.panel_subtitle.Size = new System.Drawing.Size(1200, 50);
             this.panel_subtitle.TabIndex = 1;
@@ -599,9 +598,9 @@ namespace YaoHaoSysMainV2
             this.lab_lunci.ForeColor = System.Drawing.Color.White;
             this.lab_lunci.Location = new System.Drawing.Point(560, 190);
             this.lab_lunci.Name = "lab_lunci";
-            this.lab_lunci.Size = new System.Drawing.Size(800, 50);
+            this.lab_lunci.Size = new System.Drawing.Size(800, 60);
             this.lab_lunci.TabIndex = 2;
-            this.lab_lunci.Text = "第一轮";
+            this.lab_lunci.Text = "";
             this.lab_lunci.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // lab_time

@@ -367,6 +367,7 @@ namespace YaoHaoSysMainV2
                     MainImportNames();
                     //导入房源
                     MainImportHouses();
+                    GetSummary();
                     MessageBox.Show("导入完成", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     // true is returned even if an import reported failures. Only declining the
                     // prompt returns false.
