@@ -1,0 +1,391 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using YaoHaoSysCommonV2;
+using YaoHaoSysMainV2;
+using YaoHaoSysMainV2.AssistClass;
+using YaoHaoSysMainV2.Utils;
+
+namespace YaoHaoSysV2.Tests
+{
+    /// <summary>
+    /// The main window on a fresh database and settings copy, driven through its keys, menu items and
+    /// buttons. Private helpers: Start, Key, Menu, Click, Draw, SaveAs.
+    /// </summary>
+    public class MainWindowTests
+    {
+        /// <summary>The program's folder ends with a separator when the exe runs; under the test host it does not.</summary>
+        static MainWindowTests()
+        {
+            configHandle.basePath = YaoHaoSysCommonV2.Utils.basePath = TestEnv.Dir.TrimEnd('/') + "/";
+        }
+
+        private readonly PersonDB pdb = new PersonDB();
+        private readonly HouseDB hdb = new HouseDB();
+        private readonly yhResultDB rdb = new yhResultDB();
+
+        /// <summary>Opens the main window; the answers go to the first-start import question.</summary>
+        private static Main Start(params DialogResult[] answers)
+        {
+            TestEnv.Answer(answers);
+            Main main = new Main();
+            main.Show();
+            return main;
+        }
+
+        private static Main StartWithData()
+        {
+            return Start(DialogResult.Yes, DialogResult.OK);
+        }
+
+        private static void Key(Main main, Keys keys)
+        {
+            TestEnv.Call(main, "Main_KeyDown", main, new KeyEventArgs(keys));
+        }
+
+        private static ToolStripMenuItem Menu(Main main, string name)
+        {
+            ToolStripMenuItem item = Get<ToolStripMenuItem>(main, name);
+            item.PerformClick();
+            return item;
+        }
+
+        private static void Click(Control control)
+        {
+            TestEnv.Call(control, "OnClick", EventArgs.Empty);
+        }
+
+        /// <summary>One round with the keys: Space starts it rolling, Enter stops it.</summary>
+        private static void Draw(Main main)
+        {
+            Key(main, Keys.Space);
+            TestEnv.Pump(300);
+            Key(main, Keys.Enter);
+        }
+
+        private static T Get<T>(Main main, string field)
+        {
+            return TestEnv.Field<T>(main, field);
+        }
+
+        private static Panel ScrollView(Main main)
+        {
+            return Get<Panel>(main, "panel_gundongdataView");
+        }
+
+        /// <summary>A left click on the scrolling results.</summary>
+        private static void Scroll(Main main)
+        {
+            TestEnv.Call(main, "Panel_gundongdataView_MouseClick", ScrollView(main), new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+        }
+
+        [Fact]
+        public void StartShowsTitleCountsAndClockOnEmptyDatabase()
+        {
+            TestEnv.Reset();
+            TestEnv.Ui(() =>
+            {
+                Main main = Start(DialogResult.No);
+                Assert.Contains("数据库无数据，是否导入测试数据", TestEnv.Messages);
+                Assert.True(main.Visible);
+                Assert.Equal("电脑摇号系统", main.Text);
+                Assert.Equal("保障性住房摇号", main.lab_title.Text);
+                Assert.Equal("公开 公平 公正", main.lab_subTitle.Text);
+                Assert.Equal("总轮数：2 轮", Get<Label>(main, "lab_zlx").Text);
+                Assert.Equal("总人数：0 人", Get<Label>(main, "lab_zrs").Text);
+                Assert.Equal("总房源：0 套", Get<Label>(main, "lab_zfy").Text);
+                Assert.True(Get<PictureBox>(main, "btn_One_start").Visible);
+                TestEnv.Pump(1200);
+                Assert.Equal(DateTime.Now.ToString("yyyy年MM月dd日"), Get<Label>(main, "lab_time").Text.Split('\r')[0]);
+                Assert.True(MusicPlay.IsPlaying);
+                Assert.EndsWith("ruchang.wav", MusicPlay.Current_MusicFile);
+                Assert.Equal(50 * 655, SystemMultimediaController.CurrentValue);
+            });
+        }
+
+        [Fact]
+        public void FirstStartImportsTestDataAndCountsIt()
+        {
+            TestEnv.Reset();
+            TestEnv.Ui(() =>
+            {
+                Main main = StartWithData();
+                Assert.Contains("导入完成", TestEnv.Messages);
+                Assert.Equal(20m, pdb.GetPersonCount(3));
+                Assert.Equal(20m, hdb.GetHouseCount(3));
+                Assert.Equal("总人数：20 人", Get<Label>(main, "lab_zrs").Text);
+                Assert.Equal("总房源：20 套", Get<Label>(main, "lab_zfy").Text);
+            });
+        }
+
+        [Fact]
+        public void TwoRoundsWithKeysAndButtonsDrawNobodyTwice()
+        {
+            TestEnv.Reset();
+            TestEnv.Ui(() =>
+            {
+                Main main = StartWithData();
+                Key(main, Keys.Space);
+                TestEnv.Pump(300);
+                Assert.True(Get<Timer>(main, "timer_random").Enabled);
+                Assert.Equal("第一轮  共5套", main.lab_lunci.Text);
+                Key(main, Keys.Enter);
+                Assert.False(Get<Timer>(main, "timer_random").Enabled);
+                Assert.Equal(5, rdb.GetCount());
+                Assert.Equal(15m, pdb.GetPersonCount(2));
+                Assert.Equal(15m, hdb.GetHouseCount(2));
+                Assert.True(File.Exists(YaoHaoSysCommonV2.Utils.basePath + "\\摇号日志\\Log.txt"));
+
+                // round 1 has IsShowScroll=1: its results scroll to the roll music
+                Panel view = ScrollView(main);
+                int y = view.Top;
+                TestEnv.Pump(300);
+                Assert.True(view.Visible);
+                Assert.True(view.Top < y);
+                Assert.EndsWith("gundong.wav", MusicPlay.Current_MusicFile);
+
+                // round 2 with the buttons: a click on the scroll stops it and brings the bar back; Next, then Stop
+                Scroll(main);
+                Assert.True(Get<PictureBox>(main, "btn_One_Next").Visible);
+                Click(Get<PictureBox>(main, "btn_One_Next"));
+                TestEnv.Pump(300);
+                Assert.Equal("第二轮  共6套", main.lab_lunci.Text);
+                Click(Get<PictureBox>(main, "btn_One_End"));
+
+                DataTable winners = rdb.GetAllWinners();
+                Assert.Equal(11, winners.Rows.Count);
+                Assert.Equal(11, winners.Rows.Cast<DataRow>().Select(r => r["cardid"].ToString()).Distinct().Count());
+                Assert.Equal(11, winners.Rows.Cast<DataRow>().Select(r => r["hoseAddr"].ToString()).Distinct().Count());
+                Assert.Equal(9m, pdb.GetPersonCount(2));
+                Assert.True(Get<PictureBox>(main, "btn_One_Resut").Visible);
+            });
+        }
+
+        [Fact]
+        public void CountdownStopsTheRoundByItself()
+        {
+            TestEnv.Reset();
+            configHandle.GetXmlNodeByPath("YaoHoaBtn").Attributes["value"].Value = "1";
+            configHandle.GetXmlNodeByPath("YaoHaorule/yaohaoguize").Attributes["guizemiao"].Value = "2";
+            TestEnv.Ui(() =>
+            {
+                Main main = StartWithData();
+                Key(main, Keys.Space);
+                Assert.False(Get<PictureBox>(main, "btn_One_End").Enabled);
+                Assert.Equal("02", Get<Label>(main, "lab_yaohao_countdown").Text);
+                TestEnv.Pump(3000);
+                Assert.False(Get<Timer>(main, "timer_random").Enabled);
+                Assert.False(Get<Timer>(main, "timer_countdown").Enabled);
+                Assert.Equal(5, rdb.GetCount());
+            });
+        }
+
+        [Fact]
+        public void ResultButtonScrollsAllRoundsAndAClickToggles()
+        {
+            TestEnv.Reset();
+            TestEnv.Ui(() =>
+            {
+                Main main = StartWithData();
+                Draw(main);
+                Draw(main);
+                TestEnv.Answer(DialogResult.OK);
+                Click(Get<PictureBox>(main, "btn_One_Resut"));
+                Assert.Contains("确认所有轮次已全部完成吗？", TestEnv.Messages);
+                Assert.Equal("1", configHandle.GetAttributeValue("/Group/Lucky/LuckyItems", "IsEnd"));
+                Panel view = ScrollView(main);
+                string[] texts = view.Controls.Cast<Control>().Select(c => c.Text).ToArray();
+                Assert.Contains("第一轮  共5套", texts);
+                Assert.Contains("第二轮  共6套", texts);
+                Timer scroll = Get<Timer>(main, "timer_view_Result");
+                Assert.True(scroll.Enabled);
+                Scroll(main);
+                Assert.False(scroll.Enabled);
+                Scroll(main);
+                Assert.True(scroll.Enabled);
+            });
+        }
+
+        [Fact]
+        public void F5AndTheMenuHideShowStopAndRestartTheResults()
+        {
+            TestEnv.Reset();
+            TestEnv.Ui(() =>
+            {
+                Main main = StartWithData();
+                Draw(main);
+                Panel view = ScrollView(main);
+                Timer scroll = Get<Timer>(main, "timer_view_Result");
+                Assert.True(view.Visible && scroll.Enabled);
+
+                Key(main, Keys.F5);
+                Assert.False(view.Visible || scroll.Enabled);
+                Key(main, Keys.F5);
+                Assert.True(view.Visible && scroll.Enabled);
+
+                Assert.Equal("开始滚动", Menu(main, "yaohaoResultStop").Text);
+                Assert.False(scroll.Enabled);
+                Assert.Equal("停止滚动", Menu(main, "yaohaoResultStop").Text);
+                Assert.True(scroll.Enabled);
+
+                // 显示 reads 隐藏 while the results show
+                Assert.Equal("显示", Menu(main, "yaohaoResultShow").Text);
+                Assert.False(view.Visible || scroll.Enabled);
+            });
+        }
+
+        /// <summary>Answers the save dialog from inside its modal loop: types the path and presses its OK button.</summary>
+        private static void SaveAs(SaveFileDialog dialog, string path)
+        {
+            BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = (Form)typeof(CommonDialog).GetField("form", flags).GetValue(dialog);
+                if (form.Visible)
+                {
+                    timer.Dispose();
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = path;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
+                }
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void PrintMenuWritesThePdfOfTheWinners()
+        {
+            TestEnv.Reset();
+            string path = Path.Combine(TestEnv.Dir, "摇号结果.pdf");
+            File.Delete(path);
+            TestEnv.Ui(() =>
+            {
+                Main main = StartWithData();
+                Draw(main);
+                SaveAs(Get<SaveFileDialog>(main, "saveFileDialog1"), path);
+                TestEnv.Answer(DialogResult.No);
+                Menu(main, "yaohaoResultPrint");
+                Assert.Contains("已成功导出，是否现在打开？", TestEnv.Messages);
+            });
+            byte[] pdf = File.ReadAllBytes(path);
+            Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(pdf, 0, 4));
+        }
+
+        [Fact]
+        public void ResetClearsEverythingAndTheDrawStartsOver()
+        {
+            TestEnv.Reset();
+            TestEnv.Ui(() =>
+            {
+                Main main = StartWithData();
+                Draw(main);
+                configHandle.SaveXmlAttr2(configHandle.GetconfigModel().setingfile, "/Group/Lucky/LuckyItems", "IsEnd", "1");
+                string log = YaoHaoSysCommonV2.Utils.basePath + "\\摇号日志\\Log.txt";
+                Assert.NotEqual(0, new FileInfo(log).Length);
+
+                TestEnv.Answer(DialogResult.Cancel);
+                Key(main, Keys.Control | Keys.R);
+                Assert.Equal(5, rdb.GetCount());
+
+                TestEnv.Answer(DialogResult.OK);
+                Key(main, Keys.Control | Keys.R);
+                Assert.Equal(0, rdb.GetCount());
+                Assert.Equal(20m, pdb.GetPersonCount(2));
+                Assert.Equal(20m, hdb.GetHouseCount(2));
+                Assert.Equal("", configHandle.GetAttributeValue("/Group/Lucky/LuckyItems", "IsEnd"));
+                Assert.Equal(0, new FileInfo(log).Length);
+                Assert.True(Get<PictureBox>(main, "btn_One_start").Visible);
+
+                Draw(main);
+                Assert.Equal("第一轮  共5套", main.lab_lunci.Text);
+                Assert.Equal(5, rdb.GetCount());
+            });
+        }
+
+        [Fact]
+        public void MusicPausesAndResumesFromTheMenuAndCtrlM()
+        {
+            TestEnv.Reset();
+            TestEnv.Ui(() =>
+            {
+                Main main = StartWithData();
+                Assert.True(MusicPlay.IsPlaying);
+                Assert.Equal("音乐继续", Menu(main, "musicSuspend").Text);
+                Assert.False(MusicPlay.IsPlaying);
+                Assert.Equal("音乐暂停", Menu(main, "musicSuspend").Text);
+                Assert.True(MusicPlay.IsPlaying);
+                Assert.EndsWith("ruchang.wav", MusicPlay.Current_MusicFile);
+                Key(main, Keys.Control | Keys.M);
+                Assert.False(MusicPlay.IsPlaying);
+                Key(main, Keys.Control | Keys.M);
+                Assert.True(MusicPlay.IsPlaying);
+            });
+        }
+
+        [Fact]
+        public void MenuTogglesBarHelpFullscreenInfoPanelAndAsksBeforeExit()
+        {
+            TestEnv.Reset();
+            TestEnv.Ui(() =>
+            {
+                Main main = StartWithData();
+                Assert.False(Menu(main, "showtaskbar").Checked);
+                Assert.False(Get<Panel>(main, "panel_taskbar").Visible);
+                Menu(main, "showtaskbar");
+                Assert.True(Get<Panel>(main, "panel_taskbar").Visible);
+
+                Assert.True(Menu(main, "showHelp").Checked);
+                Assert.True(Get<PictureBox>(main, "pictureBox1").Visible);
+
+                // no window manager here: the window state stays as it is, the stand-in answers "no taskbar"
+                Assert.True(Menu(main, "fullscreen").Checked);
+                Assert.False(Menu(main, "fullscreen").Checked);
+                Assert.Equal(FormBorderStyle.Sizable, main.FormBorderStyle);
+
+                Get<ToolStripMenuItem>(main, "yh_isshow").PerformClick();
+                Assert.False(Get<Label>(main, "lab_zrs").Visible);
+                Assert.Equal("0", configHandle.GetXmlNodeByPath("YHInfo/Layout").Attributes["isShow"].Value);
+
+                TestEnv.Answer(DialogResult.Cancel);
+                Menu(main, "exitsys");
+                Assert.Contains("您确定要关闭程序吗", TestEnv.Messages);
+                Assert.False(main.IsDisposed);
+                TestEnv.Answer(DialogResult.OK);
+                Menu(main, "exitsys");
+                Assert.True(main.IsDisposed);
+            });
+        }
+
+        [Fact]
+        public void OpenFolderMenuRunsExplorerOnTheProgramFolder()
+        {
+            TestEnv.Reset();
+            string bin = Path.Combine(TestEnv.Dir, "explorer-test");
+            string record = Path.Combine(bin, "args.txt");
+            Directory.CreateDirectory(bin);
+            File.Delete(record);
+            File.WriteAllText(Path.Combine(bin, "Explorer.exe"), "#!/bin/sh\necho \"$@\" > \"" + record + "\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x \"" + Path.Combine(bin, "Explorer.exe") + "\"").WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                TestEnv.Ui(() =>
+                {
+                    Main main = Start(DialogResult.No);
+                    Menu(main, "opendicMenuItem");
+                    TestEnv.Pump(500);
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+            Assert.Equal(configHandle.basePath, File.ReadAllText(record).Trim());
+        }
+    }
+}
