@@ -348,9 +348,11 @@ namespace YaoHaoSysMainV2
             this.tsmi_title_tzzt.Name = "tsmi_title_tzzt";
             this.tsmi_title_tzzt.Size = new System.Drawing.Size(124, 22);
             this.tsmi_title_tzzt.Text = "调整字体";
+            this.tsmi_title_tzzt.Click += new System.EventHandler(this.tsmi_title_tzzt_Click);
             // 
             // tsmi_title_tzbj
             // 
+            this.tsmi_title_tzbj.Enabled = false;
             this.tsmi_title_tzbj.Name = "tsmi_title_tzbj";
             this.tsmi_title_tzbj.Size = new System.Drawing.Size(124, 22);
             this.tsmi_title_tzbj.Text = "调整背景";
@@ -360,6 +362,7 @@ namespace YaoHaoSysMainV2
             this.tsmi_title_zdbj.Name = "tsmi_title_zdbj";
             this.tsmi_title_zdbj.Size = new System.Drawing.Size(124, 22);
             this.tsmi_title_zdbj.Text = "自动布局";
+            this.tsmi_title_zdbj.Click += new System.EventHandler(this.tsmi_title_tzzt_Click);
             // 
             // cms_panel_subtitle
             // 
@@ -373,12 +376,14 @@ namespace YaoHaoSysMainV2
             // 
             // tsmi_subtitle_tzzt
             // 
+            this.tsmi_subtitle_tzzt.Enabled = false;
             this.tsmi_subtitle_tzzt.Name = "tsmi_subtitle_tzzt";
             this.tsmi_subtitle_tzzt.Size = new System.Drawing.Size(124, 22);
             this.tsmi_subtitle_tzzt.Text = "调整字体";
             // 
             // tsmi_subtitle_tzbj
             // 
+            this.tsmi_subtitle_tzbj.Enabled = false;
             this.tsmi_subtitle_tzbj.Name = "tsmi_subtitle_tzbj";
             this.tsmi_subtitle_tzbj.Size = new System.Drawing.Size(124, 22);
             this.tsmi_subtitle_tzbj.Text = "调整背景";
@@ -388,12 +393,14 @@ namespace YaoHaoSysMainV2
             this.tsmi_subtitle_zdbj.Name = "tsmi_subtitle_zdbj";
             this.tsmi_subtitle_zdbj.Size = new System.Drawing.Size(124, 22);
             this.tsmi_subtitle_zdbj.Text = "自动布局";
+            this.tsmi_subtitle_zdbj.Click += new System.EventHandler(this.tsmi_subtitle_zdbj_Click);
             // 
             // tsmi_subtitle_yxgd
             // 
             this.tsmi_subtitle_yxgd.Name = "tsmi_subtitle_yxgd";
             this.tsmi_subtitle_yxgd.Size = new System.Drawing.Size(124, 22);
             this.tsmi_subtitle_yxgd.Text = "允许滚动";
+            this.tsmi_subtitle_yxgd.Click += new System.EventHandler(this.tsmi_subtitle_yxgd_Click);
             // 
             // cms_lab_lunci
             // 
@@ -407,18 +414,21 @@ namespace YaoHaoSysMainV2
             // 
             // tsmi_lunci_tzzt
             // 
+            this.tsmi_lunci_tzzt.Enabled = false;
             this.tsmi_lunci_tzzt.Name = "tsmi_lunci_tzzt";
             this.tsmi_lunci_tzzt.Size = new System.Drawing.Size(124, 22);
             this.tsmi_lunci_tzzt.Text = "调整字体";
             // 
             // tsmi_lunci_tzbj
             // 
+            this.tsmi_lunci_tzbj.Enabled = false;
             this.tsmi_lunci_tzbj.Name = "tsmi_lunci_tzbj";
             this.tsmi_lunci_tzbj.Size = new System.Drawing.Size(124, 22);
             this.tsmi_lunci_tzbj.Text = "调整背景";
             // 
             // tsmi_lunci_btxg
             // 
+            this.tsmi_lunci_btxg.Enabled = false;
             this.tsmi_lunci_btxg.Name = "tsmi_lunci_btxg";
             this.tsmi_lunci_btxg.Size = new System.Drawing.Size(124, 22);
             this.tsmi_lunci_btxg.Text = "标题修改";
@@ -428,6 +438,7 @@ namespace YaoHaoSysMainV2
             this.tsmi_lunci_zdbj.Name = "tsmi_lunci_zdbj";
             this.tsmi_lunci_zdbj.Size = new System.Drawing.Size(124, 22);
             this.tsmi_lunci_zdbj.Text = "自动布局";
+            this.tsmi_lunci_zdbj.Click += new System.EventHandler(this.tsmi_lunci_zdbj_Click);
             // 
             // cms_panel_gundongdata
             // 
@@ -440,12 +451,14 @@ namespace YaoHaoSysMainV2
             // 
             // tsmi_gundongdata_tzzt
             // 
+            this.tsmi_gundongdata_tzzt.Enabled = false;
             this.tsmi_gundongdata_tzzt.Name = "tsmi_gundongdata_tzzt";
             this.tsmi_gundongdata_tzzt.Size = new System.Drawing.Size(124, 22);
             this.tsmi_gundongdata_tzzt.Text = "调整字体";
             // 
             // tsmi_gundongdata_tzbj
             // 
+            this.tsmi_gundongdata_tzbj.Enabled = false;
             this.tsmi_gundongdata_tzbj.Name = "tsmi_gundongdata_tzbj";
             this.tsmi_gundongdata_tzbj.Size = new System.Drawing.Size(124, 22);
             this.tsmi_gundongdata_tzbj.Text = "调整背景";
@@ -455,6 +468,7 @@ namespace YaoHaoSysMainV2
             this.tsmi_gundongdata_zdbj.Name = "tsmi_gundongdata_zdbj";
             this.tsmi_gundongdata_zdbj.Size = new System.Drawing.Size(124, 22);
             this.tsmi_gundongdata_zdbj.Text = "自动布局";
+            this.tsmi_gundongdata_zdbj.Click += new System.EventHandler(this.tsmi_gundongdata_zdbj_Click);
             // 
             // cms_panel_Logo
             // 
@@ -469,12 +483,14 @@ namespace YaoHaoSysMainV2
             this.tsmi_logo_tzbj.Name = "tsmi_logo_tzbj";
             this.tsmi_logo_tzbj.Size = new System.Drawing.Size(124, 22);
             this.tsmi_logo_tzbj.Text = "调整背景";
+            this.tsmi_logo_tzbj.Click += new System.EventHandler(this.tsmi_logo_tzbj_Click);
             // 
             // tsmi_logo_zdbj
             // 
             this.tsmi_logo_zdbj.Name = "tsmi_logo_zdbj";
             this.tsmi_logo_zdbj.Size = new System.Drawing.Size(124, 22);
             this.tsmi_logo_zdbj.Text = "自动布局";
+            this.tsmi_logo_zdbj.Click += new System.EventHandler(this.tsmi_logo_tzbj_Click);
             // 
             // cms_panel_myself
             // 
@@ -486,6 +502,7 @@ namespace YaoHaoSysMainV2
             // 
             // tsmi_myself_tzbj
             // 
+            this.tsmi_myself_tzbj.Enabled = false;
             this.tsmi_myself_tzbj.Name = "tsmi_myself_tzbj";
             this.tsmi_myself_tzbj.Size = new System.Drawing.Size(124, 22);
             this.tsmi_myself_tzbj.Text = "调整背景";
@@ -495,6 +512,7 @@ namespace YaoHaoSysMainV2
             this.tsmi_myself_zdbj.Name = "tsmi_myself_zdbj";
             this.tsmi_myself_zdbj.Size = new System.Drawing.Size(124, 22);
             this.tsmi_myself_zdbj.Text = "自动布局";
+            this.tsmi_myself_zdbj.Click += new System.EventHandler(this.tsmi_myself_zdbj_Click);
             // 
             // cms_lab_time
             // 
@@ -507,12 +525,14 @@ namespace YaoHaoSysMainV2
             // 
             // tsmi_time_tzzt
             // 
+            this.tsmi_time_tzzt.Enabled = false;
             this.tsmi_time_tzzt.Name = "tsmi_time_tzzt";
             this.tsmi_time_tzzt.Size = new System.Drawing.Size(124, 22);
             this.tsmi_time_tzzt.Text = "调整字体";
             // 
             // tsmi_time_tzbj
             // 
+            this.tsmi_time_tzbj.Enabled = false;
             this.tsmi_time_tzbj.Name = "tsmi_time_tzbj";
             this.tsmi_time_tzbj.Size = new System.Drawing.Size(124, 22);
             this.tsmi_time_tzbj.Text = "调整背景";
@@ -522,6 +542,7 @@ namespace YaoHaoSysMainV2
             this.tsmi_time_zdbj.Name = "tsmi_time_zdbj";
             this.tsmi_time_zdbj.Size = new System.Drawing.Size(124, 22);
             this.tsmi_time_zdbj.Text = "自动布局";
+            this.tsmi_time_zdbj.Click += new System.EventHandler(this.tsmi_time_zdbj_Click);
             // 
             // cms_panel_YhInfo
             // 
@@ -535,12 +556,14 @@ namespace YaoHaoSysMainV2
             // 
             // yh_title_tzzt
             // 
+            this.yh_title_tzzt.Enabled = false;
             this.yh_title_tzzt.Name = "yh_title_tzzt";
             this.yh_title_tzzt.Size = new System.Drawing.Size(124, 22);
             this.yh_title_tzzt.Text = "调整字体";
             // 
             // yh_title_tzbj
             // 
+            this.yh_title_tzbj.Enabled = false;
             this.yh_title_tzbj.Name = "yh_title_tzbj";
             this.yh_title_tzbj.Size = new System.Drawing.Size(124, 22);
             this.yh_title_tzbj.Text = "调整背景";
@@ -550,6 +573,7 @@ namespace YaoHaoSysMainV2
             this.yh_title_zdbj.Name = "yh_title_zdbj";
             this.yh_title_zdbj.Size = new System.Drawing.Size(124, 22);
             this.yh_title_zdbj.Text = "自动布局";
+            this.yh_title_zdbj.Click += new System.EventHandler(this.yh_title_zdbj_Click);
             // 
             // yh_isshow
             // 
