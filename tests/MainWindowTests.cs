@@ -18,12 +18,6 @@ namespace YaoHaoSysV2.Tests
     /// </summary>
     public class MainWindowTests
     {
-        /// <summary>The program's folder ends with a separator when the exe runs; under the test host it does not.</summary>
-        static MainWindowTests()
-        {
-            configHandle.basePath = YaoHaoSysCommonV2.Utils.basePath = TestEnv.Dir.TrimEnd('/') + "/";
-        }
-
         private readonly PersonDB pdb = new PersonDB();
         private readonly HouseDB hdb = new HouseDB();
         private readonly yhResultDB rdb = new yhResultDB();

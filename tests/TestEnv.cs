@@ -18,7 +18,8 @@ namespace YaoHaoSysV2.Tests
     /// </summary>
     public static class TestEnv
     {
-        public static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
+        /// <summary>The program's folder; it ends with a separator when the exe runs, not always under the test host.</summary>
+        public static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
 
         public static void Reset()
         {
@@ -92,6 +93,7 @@ namespace YaoHaoSysV2.Tests
 
         static TestEnv()
         {
+            configHandle.basePath = YaoHaoSysCommonV2.Utils.basePath = Dir;
             var thread = new Thread(() =>
             {
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
