@@ -13,12 +13,6 @@ namespace YaoHaoSysV2.Tests
     /// <summary>Job 11: edit mode (drag and resize), the element menus, auto layout.</summary>
     public class LayoutEditTests
     {
-        static LayoutEditTests()
-        {
-            // The test host's base directory has no trailing slash, the program's has one.
-            configHandle.basePath = TestEnv.Dir.TrimEnd('/') + "/";
-        }
-
         private static readonly string[] Elements = { "Title", "SubTitle", "LunCi", "Logo", "CustomImage", "GundongData", "SysDate", "YHInfo" };
 
         [Fact]
