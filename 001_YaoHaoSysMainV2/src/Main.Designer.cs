@@ -347,7 +347,7 @@ namespace YaoHaoSysMainV2
             // 
             this.tsmi_title_tzzt.Name = "tsmi_title_tzzt";
             this.tsmi_title_tzzt.Size = new System.Drawing.Size(124, 22);
-            this.tsmi_title_tzzt.Text = "调整字体";
+            this.tsmi_title_tzzt.Text = "自动布局";
             this.tsmi_title_tzzt.Click += new System.EventHandler(this.tsmi_title_tzzt_Click);
             // 
             // tsmi_title_tzbj
@@ -359,10 +359,10 @@ namespace YaoHaoSysMainV2
             // 
             // tsmi_title_zdbj
             // 
+            this.tsmi_title_zdbj.Enabled = false;
             this.tsmi_title_zdbj.Name = "tsmi_title_zdbj";
             this.tsmi_title_zdbj.Size = new System.Drawing.Size(124, 22);
-            this.tsmi_title_zdbj.Text = "自动布局";
-            this.tsmi_title_zdbj.Click += new System.EventHandler(this.tsmi_title_tzzt_Click);
+            this.tsmi_title_zdbj.Text = "调整字体";
             // 
             // cms_panel_subtitle
             // 
@@ -482,15 +482,15 @@ namespace YaoHaoSysMainV2
             // 
             this.tsmi_logo_tzbj.Name = "tsmi_logo_tzbj";
             this.tsmi_logo_tzbj.Size = new System.Drawing.Size(124, 22);
-            this.tsmi_logo_tzbj.Text = "调整背景";
+            this.tsmi_logo_tzbj.Text = "自动布局";
             this.tsmi_logo_tzbj.Click += new System.EventHandler(this.tsmi_logo_tzbj_Click);
             // 
             // tsmi_logo_zdbj
             // 
+            this.tsmi_logo_zdbj.Enabled = false;
             this.tsmi_logo_zdbj.Name = "tsmi_logo_zdbj";
             this.tsmi_logo_zdbj.Size = new System.Drawing.Size(124, 22);
-            this.tsmi_logo_zdbj.Text = "自动布局";
-            this.tsmi_logo_zdbj.Click += new System.EventHandler(this.tsmi_logo_tzbj_Click);
+            this.tsmi_logo_zdbj.Text = "调整背景";
             // 
             // cms_panel_myself
             // 
