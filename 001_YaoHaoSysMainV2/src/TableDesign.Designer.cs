@@ -31,7 +31,7 @@ namespace YaoHaoSysMainV2
             this.ColumnName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColumnWidth = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Alignment = new System.Windows.Forms.DataGridViewComboBoxColumn();
-            this.IsShow = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.IsShow = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.DataFrom = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.HideDirection = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.HidePos = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -95,11 +95,12 @@ namespace YaoHaoSysMainV2
             // IsShow
             // 
             this.IsShow.DataPropertyName = "IsShow";
-            this.IsShow.FalseValue = "0";
             this.IsShow.FillWeight = 50F;
             this.IsShow.HeaderText = "显示";
+            this.IsShow.Items.AddRange(new object[] {
+            "1",
+            "0"});
             this.IsShow.Name = "IsShow";
-            this.IsShow.TrueValue = "1";
             // 
             // DataFrom
             // 
@@ -195,7 +196,7 @@ namespace YaoHaoSysMainV2
         private System.Windows.Forms.DataGridViewTextBoxColumn ColumnName;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColumnWidth;
         private System.Windows.Forms.DataGridViewComboBoxColumn Alignment;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn IsShow;
+        private System.Windows.Forms.DataGridViewComboBoxColumn IsShow;
         private System.Windows.Forms.DataGridViewTextBoxColumn DataFrom;
         private System.Windows.Forms.DataGridViewComboBoxColumn HideDirection;
         private System.Windows.Forms.DataGridViewTextBoxColumn HidePos;
