@@ -5,35 +5,44 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using Xunit;
-using YaoHaoControlsV2.Ex;
 using YaoHaoSysMainV2;
 using YaoHaoSysMainV2.Utils;
 
 namespace YaoHaoSysV2.Tests
 {
+    /// <summary>
+    /// Seting, TableDesign, SoftwareInfo and SelectShowTurn on a fresh settings copy, opened from the
+    /// main window. Private helpers: Start, Key, Click, Draw, WhenOpen, Saved.
+    /// </summary>
     public class SettingsDialogTests
     {
-        /// <summary>
-        /// Fresh files; configHandle builds basePath + "Seting\\", and the test host's base folder
-        /// lacks the trailing separator the program's has.
-        /// </summary>
-        private static void Reset()
+        /// <summary>Opens the main window; the answers go to the first-start import question.</summary>
+        private static Main Start(params DialogResult[] answers)
         {
-            TestEnv.Reset();
-            configHandle.basePath = TestEnv.Dir.TrimEnd('/') + "/";
-        }
-
-        /// <summary>The main window, shown; the empty database's import prompt gets the given answer.</summary>
-        private static Main ShowMain(DialogResult import)
-        {
-            TestEnv.Answer(import, DialogResult.OK);
+            TestEnv.Answer(answers);
             Main main = new Main();
             main.Show();
-            TestEnv.Pump(300);
             return main;
         }
 
-        /// <summary>Runs act on the named dialog as soon as an entry point opens it, then closes it.</summary>
+        private static void Key(Main main, Keys keys)
+        {
+            TestEnv.Call(main, "Main_KeyDown", main, new KeyEventArgs(keys));
+        }
+
+        private static void Click(Main main, string control)
+        {
+            TestEnv.Call(TestEnv.Field<Control>(main, control), "OnClick", EventArgs.Empty);
+        }
+
+        private static void Draw(Main main)
+        {
+            Key(main, Keys.Space);
+            TestEnv.Pump(300);
+            Key(main, Keys.Enter);
+        }
+
+        /// <summary>Runs act on the named dialog as soon as it opens (modal), then closes it if still open.</summary>
         private static void WhenOpen(string name, Action<Form> act)
         {
             Timer timer = new Timer { Interval = 50 };
@@ -42,7 +51,7 @@ namespace YaoHaoSysV2.Tests
                 Form f = Application.OpenForms[name];
                 if (f != null && f.Visible)
                 {
-                    timer.Stop();
+                    timer.Dispose();
                     act(f);
                     if (f.Visible) f.Close();
                 }
@@ -53,17 +62,54 @@ namespace YaoHaoSysV2.Tests
         private static XmlDocument Saved()
         {
             XmlDocument doc = new XmlDocument();
-            doc.Load(TestEnv.Dir + "/Seting/default.xml");
+            doc.Load(TestEnv.Dir + "Seting/default.xml");
             return doc;
+        }
+
+        [Fact]
+        public void EachEntryPointOpensItsDialog()
+        {
+            TestEnv.Reset();
+            TestEnv.Ui(() =>
+            {
+                Main main = Start(DialogResult.No);
+                string[] names = { "Seting", "TableDesign", "YaohaoResult", "SoftwareInfo", "SelectShowTurn" };
+                List<string> opened = new List<string>();
+                Timer guard = new Timer { Interval = 50 };
+                guard.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && names.Contains(f.Name)).ToList())
+                    {
+                        opened.Add(f.Name);
+                        f.Close();
+                    }
+                };
+                guard.Start();
+                Key(main, Keys.Control | Keys.S);
+                Click(main, "btn_seting");
+                TestEnv.Field<ToolStripMenuItem>(main, "setingsys").PerformClick();
+                Click(main, "button2"); // modeless
+                TestEnv.Pump(300);
+                Click(main, "button3");
+                Seting seting = new Seting();
+                TestEnv.Call(seting, "btnTableDesign_Click", null, EventArgs.Empty);
+                TestEnv.Call(seting, "btnYaohaoResult_Click", null, EventArgs.Empty);
+                Click(main, "btn_gm");
+                TestEnv.Field<ToolStripMenuItem>(main, "guanmingMenuItem").PerformClick();
+                Key(main, Keys.Control | Keys.F5);
+                guard.Dispose();
+                Assert.Equal(new[] { "Seting", "Seting", "Seting", "Seting", "TableDesign", "TableDesign", "YaohaoResult",
+                    "SoftwareInfo", "SoftwareInfo", "SelectShowTurn" }, opened);
+            });
         }
 
         [Fact]
         public void SetingSavesTitleAndNewRoundKeepsDrawStateAndMainShowsThem()
         {
-            Reset();
+            TestEnv.Reset();
             TestEnv.Ui(() =>
             {
-                Main main = ShowMain(DialogResult.No);
+                Main main = Start(DialogResult.No);
                 configHandle.GetXmlNodeByPath("/Group/Lucky/LuckyItems").Attributes["IsEnd"].Value = "1";
                 configHandle.GetXmlNodeByPath("/Group/Lucky/LuckyItems/LuckyItem").Attributes["InvalidCount"].Value = "2";
                 WhenOpen("Seting", f =>
@@ -76,6 +122,7 @@ namespace YaoHaoSysV2.Tests
                 });
                 TestEnv.Call(main, "btn_seting_Click", null, EventArgs.Empty);
 
+                Assert.Equal("保存成功", TestEnv.Messages.Last());
                 Assert.Equal("新标题", main.lab_title.Text);
                 Assert.Equal("总轮数：3 轮", TestEnv.Field<Label>(main, "lab_zlx").Text);
                 XmlDocument doc = Saved();
@@ -91,7 +138,7 @@ namespace YaoHaoSysV2.Tests
         [Fact]
         public void SetingRefusesTooManyWinnersForTheTableAndAnEmptyTitle()
         {
-            Reset();
+            TestEnv.Reset();
             TestEnv.Ui(() =>
             {
                 Seting f = new Seting();
@@ -108,6 +155,100 @@ namespace YaoHaoSysV2.Tests
                 Assert.Equal(new[] { "第二轮：中签数量不能大于每列显示数×显示列数", "标题不能为空" }, TestEnv.Messages.Skip(TestEnv.Messages.Count - 2));
                 Assert.Equal("6", Saved().SelectSingleNode("/Group/Lucky/LuckyItems/LuckyItem[2]/LuckyCount").InnerText);
                 Assert.Equal("保障性住房摇号", Saved().SelectSingleNode("/Group/Title/@Name").Value);
+            });
+        }
+
+        [Fact]
+        public void TableDesignSavesHeaderAndDataSourceThatTheNextDrawUses()
+        {
+            TestEnv.Reset();
+            TestEnv.Ui(() =>
+            {
+                Main main = Start(DialogResult.Yes, DialogResult.OK);
+                Draw(main); // the main window caches the columns of the draw
+                Assert.True(main.dtResult.Columns.Contains("cardid"));
+                WhenOpen("TableDesign", f =>
+                {
+                    DataGridView grid = TestEnv.Field<DataGridView>(f, "dataGridViewColumns");
+                    grid.CurrentCell = grid.Rows[2].Cells[0];
+                    WhenOpen("EditDataFrom", e =>
+                    {
+                        TestEnv.Field<ComboBox>(e, "cmbDataItem").SelectedIndex = 3; // 名单:自定义4 = street
+                        TestEnv.Call(e, "btnSave_Click", null, EventArgs.Empty);
+                    });
+                    TestEnv.Call(f, "btnEditDataFrom_Click", null, EventArgs.Empty);
+                    DataTable dt = TestEnv.Field<DataTable>(f, "dtColumns");
+                    Assert.Equal("{Name:Col4:Random}", dt.Rows[2]["DataFrom"]);
+                    dt.Rows[2]["Name"] = "街道";
+                    TestEnv.Answer(DialogResult.OK);
+                    TestEnv.Call(f, "btnSave_Click", null, EventArgs.Empty);
+                });
+                TestEnv.Call(main, "btnTableDesign_Click", null, EventArgs.Empty);
+                XmlNode col3 = Saved().SelectSingleNode("/Group/ColumnHeader/col3");
+                Assert.Equal("街道", col3.Attributes["Name"].Value);
+                Assert.Equal("{Name:Col4:Random}", col3.Attributes["DataFrom"].Value);
+
+                Draw(main);
+                Assert.True(main.dtResult.Columns.Contains("street"));
+                Assert.False(main.dtResult.Columns.Contains("cardid"));
+                Panel table = TestEnv.Field<Panel>(main, "panel_gundongdata");
+                Assert.Contains(table.Controls.Cast<Control>(), c => c.Text == "街道");
+            });
+        }
+
+        [Fact]
+        public void SoftwareInfoSavesTheNameAndTheCaptionFollows()
+        {
+            TestEnv.Reset();
+            TestEnv.Ui(() =>
+            {
+                Main main = Start(DialogResult.No);
+                WhenOpen("SoftwareInfo", f =>
+                {
+                    Assert.Equal("电脑摇号系统", TestEnv.Field<TextBox>(f, "txtSoftName").Text);
+                    TestEnv.Field<TextBox>(f, "txtSoftName").Text = "某区摇号系统";
+                    TestEnv.Answer(DialogResult.OK);
+                    TestEnv.Call(f, "btnSave_Click", null, EventArgs.Empty);
+                });
+                TestEnv.Call(main, "btn_gm_Click", null, EventArgs.Empty);
+                Assert.Equal("某区摇号系统", main.Text);
+                Assert.Equal("某区摇号系统", Saved().SelectSingleNode("/Group/SoftInfo/SoftName").InnerText);
+            });
+        }
+
+        [Fact]
+        public void SelectShowTurnScrollsTheChosenRoundOrAll()
+        {
+            TestEnv.Reset();
+            TestEnv.Ui(() =>
+            {
+                Main main = Start(DialogResult.Yes, DialogResult.OK);
+                Draw(main); // 第一轮 scrolls after the draw
+                ToolStripMenuItem show = TestEnv.Field<ToolStripMenuItem>(main, "yaohaoResultShow");
+                show.PerformClick(); // 隐藏
+                Panel view = TestEnv.Field<Panel>(main, "panel_gundongdataView");
+                Timer scroll = TestEnv.Field<Timer>(main, "timer_view_Result");
+                Assert.False(view.Visible);
+
+                WhenOpen("SelectShowTurn", f =>
+                {
+                    ComboBox turn = TestEnv.Field<ComboBox>(f, "cmbTurn");
+                    Assert.Equal(new[] { "[全部]", "第一轮", "第二轮" }, turn.Items.Cast<YaoHaoSysCommonV2.Model.ComboboxDataModel>().Select(m => m.Text));
+                    turn.SelectedIndex = 2;
+                    TestEnv.Call(f, "btnOK_Click", null, EventArgs.Empty);
+                });
+                show.PerformClick(); // 显示
+                Assert.True(view.Visible && scroll.Enabled);
+                Assert.Equal("第二轮", main.CurrentLuckyTitle);
+                Assert.Contains(view.Controls.Cast<Control>(), c => c.Text.StartsWith("第二轮"));
+                Assert.DoesNotContain(view.Controls.Cast<Control>(), c => c.Text.StartsWith("第一轮"));
+
+                Key(main, Keys.F5);
+                WhenOpen("SelectShowTurn", f => TestEnv.Call(f, "btnOK_Click", null, EventArgs.Empty)); // [全部]
+                Key(main, Keys.Control | Keys.F5);
+                Assert.True(view.Visible && scroll.Enabled);
+                Assert.Contains(view.Controls.Cast<Control>(), c => c.Text.StartsWith("第一轮"));
+                Assert.Contains(view.Controls.Cast<Control>(), c => c.Text.StartsWith("第二轮"));
             });
         }
     }

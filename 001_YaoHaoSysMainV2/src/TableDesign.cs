@@ -62,8 +62,7 @@ namespace YaoHaoSysMainV2
             if (fm.ShowDialog() == DialogResult.OK)
             {
                 dtColumns.Rows[rowIndex]["DataFrom"] = fm.DataFromExpression;
-                // The main window caches the person and house fields; the next draw reads them again.
-                configHandle.frmMain.tableSet = null;
+                ResetMainColumns();
             }
         }
 
@@ -93,8 +92,18 @@ namespace YaoHaoSysMainV2
                 configHandle.SaveXmlAttr(path, xpath + "/Privacy", "HidePos", dr["HidePos"].ToString());
                 configHandle.SaveXmlAttr(path, xpath + "/Privacy", "HideCount", dr["HideCount"].ToString());
             }
-            configHandle.frmMain.tableSet = null;
+            ResetMainColumns();
             MessageBox.Show("保存成功", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>
+        /// The main window builds the draw's columns (tableSet, dtResult) once and keeps them; the
+        /// next draw builds them again from the saved columns.
+        /// </summary>
+        private void ResetMainColumns()
+        {
+            configHandle.frmMain.tableSet = null;
+            configHandle.frmMain.dtResult = null;
         }
 
         private void btnClose_Click(object sender, EventArgs e)
