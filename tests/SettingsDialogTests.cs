@@ -110,6 +110,7 @@ namespace YaoHaoSysV2.Tests
             TestEnv.Ui(() =>
             {
                 Main main = Start(DialogResult.No);
+                System.Drawing.Point subTitle = main.lab_subTitle.Location;
                 configHandle.GetXmlNodeByPath("/Group/Lucky/LuckyItems").Attributes["IsEnd"].Value = "1";
                 configHandle.GetXmlNodeByPath("/Group/Lucky/LuckyItems/LuckyItem").Attributes["InvalidCount"].Value = "2";
                 WhenOpen("Seting", f =>
@@ -124,6 +125,7 @@ namespace YaoHaoSysV2.Tests
 
                 Assert.Equal("保存成功", TestEnv.Messages.Last());
                 Assert.Equal("新标题", main.lab_title.Text);
+                Assert.Equal(subTitle, main.lab_subTitle.Location);
                 Assert.Equal("总轮数：3 轮", TestEnv.Field<Label>(main, "lab_zlx").Text);
                 XmlDocument doc = Saved();
                 Assert.Equal("新标题", doc.SelectSingleNode("/Group/Title/@Name").Value);

@@ -104,6 +104,9 @@ namespace YaoHaoSysMainV2
 
             configHandle.frmMain.LoadTitle();
             configHandle.frmMain.LoadSubTitle();
+            // LoadSubTitle centres a still subtitle by the window's width; the stored layout puts
+            // it back, as at start.
+            configHandle.frmMain.SubTitleLayoutChange(configHandle.GetXmlNodeBase());
             configHandle.frmMain.GetSummary();
             MessageBox.Show("保存成功", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
