@@ -148,6 +148,8 @@ namespace YaoHaoSysMainV2
         private void btnYaohaoResult_Click(object sender, EventArgs e)
         {
             YaohaoResult fm = new YaohaoResult();
+            // 所有轮次已确认完成后，追加、放弃、作废、补抽不可用
+            fm.YaohaoEnd = configHandle.GetAttributeValue(LUCKYITEMS, "IsEnd") == "1";
             fm.StartPosition = FormStartPosition.CenterParent;
             fm.ShowDialog();
         }
