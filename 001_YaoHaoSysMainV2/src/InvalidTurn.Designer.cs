@@ -106,6 +106,7 @@ namespace YaoHaoSysMainV2
             // Column3
             // 
             this.Column3.DataPropertyName = "cardid";
+            this.Column3.FillWeight = 180F;
             this.Column3.HeaderText = "身份证号";
             this.Column3.Name = "Column3";
             this.Column3.ReadOnly = true;
@@ -113,6 +114,7 @@ namespace YaoHaoSysMainV2
             // Column4
             // 
             this.Column4.DataPropertyName = "hoseAddr";
+            this.Column4.FillWeight = 150F;
             this.Column4.HeaderText = "房源";
             this.Column4.Name = "Column4";
             this.Column4.ReadOnly = true;
