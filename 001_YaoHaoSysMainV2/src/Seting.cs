@@ -152,6 +152,9 @@ namespace YaoHaoSysMainV2
             fm.YaohaoEnd = configHandle.GetAttributeValue(LUCKYITEMS, "IsEnd") == "1";
             fm.StartPosition = FormStartPosition.CenterParent;
             fm.ShowDialog();
+            // 结果窗口中的追加、放弃会改动轮次，重新读取
+            dtLucky = configHandle.XmlTodt<LuckyItem>(configHandle.GetXmlNodes(LUCKYITEMS + "/LuckyItem"));
+            dataGridViewLucky.DataSource = dtLucky;
         }
 
         private void btnClose_Click(object sender, EventArgs e)
