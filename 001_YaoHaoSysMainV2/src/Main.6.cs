@@ -256,60 +256,54 @@ namespace YaoHaoSysMainV2
         #endregion
 
         #region 元素右键菜单
+        /// <summary>
+        /// 元素归位：自动布局，偏移清零并保存
+        /// </summary>
+        private void AutoLayout(Action<XmlNode> auto, string name)
+        {
+            auto(configHandle.GetXmlNodeBase());
+            configHandle.LayoutXmlInit(name + "/Layout");
+            configHandle.SaveXml(GetConfigModel().setingfile);
+        }
+
         private void tsmi_title_tzzt_Click(object sender, EventArgs e)
         {
-            tsmi_title_tzztAuto(configHandle.GetXmlNodeBase());
-            configHandle.LayoutXmlInit("Title/Layout");
-            configHandle.SaveXml(GetConfigModel().setingfile);
+            AutoLayout(tsmi_title_tzztAuto, "Title");
         }
 
         private void tsmi_subtitle_zdbj_Click(object sender, EventArgs e)
         {
-            tsmi_subtitle_zdbjAuto(configHandle.GetXmlNodeBase());
-            configHandle.LayoutXmlInit("SubTitle/Layout");
-            configHandle.SaveXml(GetConfigModel().setingfile);
+            AutoLayout(tsmi_subtitle_zdbjAuto, "SubTitle");
         }
 
         private void tsmi_lunci_zdbj_Click(object sender, EventArgs e)
         {
-            tsmi_lunci_zdbjAuto(configHandle.GetXmlNodeBase());
-            configHandle.LayoutXmlInit("LunCi/Layout");
-            configHandle.SaveXml(GetConfigModel().setingfile);
+            AutoLayout(tsmi_lunci_zdbjAuto, "LunCi");
         }
 
         private void tsmi_gundongdata_zdbj_Click(object sender, EventArgs e)
         {
-            tsmi_gundongdata_zdbjAuto(configHandle.GetXmlNodeBase());
-            configHandle.LayoutXmlInit("GundongData/Layout");
-            configHandle.SaveXml(GetConfigModel().setingfile);
+            AutoLayout(tsmi_gundongdata_zdbjAuto, "GundongData");
         }
 
         private void tsmi_logo_tzbj_Click(object sender, EventArgs e)
         {
-            tsmi_logo_tzbjAuto(configHandle.GetXmlNodeBase());
-            configHandle.LayoutXmlInit("Logo/Layout");
-            configHandle.SaveXml(GetConfigModel().setingfile);
+            AutoLayout(tsmi_logo_tzbjAuto, "Logo");
         }
 
         private void tsmi_myself_zdbj_Click(object sender, EventArgs e)
         {
-            tsmi_myself_zdbjAuto(configHandle.GetXmlNodeBase());
-            configHandle.LayoutXmlInit("CustomImage/Layout");
-            configHandle.SaveXml(GetConfigModel().setingfile);
+            AutoLayout(tsmi_myself_zdbjAuto, "CustomImage");
         }
 
         private void tsmi_time_zdbj_Click(object sender, EventArgs e)
         {
-            tsmi_time_zdbjAuto(configHandle.GetXmlNodeBase());
-            configHandle.LayoutXmlInit("SysDate/Layout");
-            configHandle.SaveXml(GetConfigModel().setingfile);
+            AutoLayout(tsmi_time_zdbjAuto, "SysDate");
         }
 
         private void yh_title_zdbj_Click(object sender, EventArgs e)
         {
-            tsmi_yhiinfo_zdbjAuto(configHandle.GetXmlNodeBase());
-            configHandle.LayoutXmlInit("YHInfo/Layout");
-            configHandle.SaveXml(GetConfigModel().setingfile);
+            AutoLayout(tsmi_yhiinfo_zdbjAuto, "YHInfo");
         }
 
         /// <summary>
