@@ -236,6 +236,8 @@ namespace YaoHaoSysV2.Tests
         private static void SaveAs(SaveFileDialog dialog, string path)
         {
             BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            // Mono's dialog otherwise opens in the last folder it remembers, which may be gone.
+            dialog.InitialDirectory = Path.GetDirectoryName(path);
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {

@@ -101,6 +101,8 @@ namespace YaoHaoSysV2.Tests
                 YaohaoResult result = Open<YaohaoResult>();
                 DataGridView grid = TestEnv.Field<DataGridView>(result, "dataGridViewResult");
                 Assert.Equal(11, grid.Rows.Count);
+                // Mono's dialog otherwise opens in the last folder it remembers, which may be gone.
+                TestEnv.Field<SaveFileDialog>(result, "saveFileDialog1").InitialDirectory = TestEnv.Dir;
                 Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Contains("********", r.Cells["Column04"].Value.ToString()));
 
                 string[][] exports =
