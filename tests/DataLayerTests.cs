@@ -168,7 +168,7 @@ namespace YaoHaoSysV2.Tests
             Assert.True(reader.GetPageSizeWithRotation(1).Width > reader.GetPageSizeWithRotation(1).Height);
             reader.Close();
 
-            // the rows are written: 60 of them need more than one page (checked once by hand with pdftotext)
+            // the rows are written: 60 of them need more than one page
             DataTable many = rdb.GetAllWinners();
             for (int i = 0; i < 58; i++)
             {

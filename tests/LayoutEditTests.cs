@@ -10,7 +10,7 @@ using YaoHaoSysMainV2.Utils;
 
 namespace YaoHaoSysV2.Tests
 {
-    /// <summary>Job 11: edit mode (drag and resize), the element menus, auto layout.</summary>
+    /// <summary>Edit mode (drag and resize), the element menus, auto layout.</summary>
     public class LayoutEditTests
     {
         private static readonly string[] Elements = { "Title", "SubTitle", "LunCi", "Logo", "CustomImage", "GundongData", "SysDate", "YHInfo" };
@@ -21,7 +21,7 @@ namespace YaoHaoSysV2.Tests
             TestEnv.Reset();
             TestEnv.Ui(() =>
             {
-                Main main = Start();
+                Main main = TestEnv.Start(DialogResult.No);
                 ToolStripMenuItem edit = TestEnv.Field<ToolStripMenuItem>(main, "cms_btn_edit");
                 Control time = TestEnv.Field<Control>(main, "lab_time");
                 edit.PerformClick();
@@ -53,7 +53,7 @@ namespace YaoHaoSysV2.Tests
                 main.Dispose();
 
                 configHandle._XmlDocument = null;
-                Main again = Start();
+                Main again = TestEnv.Start(DialogResult.No);
                 Assert.Equal(moved, again.lab_title.Bounds);
                 Assert.Equal(time.Bounds, TestEnv.Field<Control>(again, "lab_time").Bounds);
             });
@@ -72,7 +72,7 @@ namespace YaoHaoSysV2.Tests
                     layout.Attributes["YOffset"].Value = "7";
                     layout.Attributes["SpaceRight"].Value = "20";
                 }
-                Main main = Start();
+                Main main = TestEnv.Start(DialogResult.No);
                 TestEnv.Field<ToolStripMenuItem>(main, "cms_btn_auto").PerformClick();
 
                 Control gundong = TestEnv.Field<Control>(main, "panel_gundongdata");
@@ -99,7 +99,7 @@ namespace YaoHaoSysV2.Tests
             TestEnv.Reset();
             TestEnv.Ui(() =>
             {
-                Main main = Start();
+                Main main = TestEnv.Start(DialogResult.No);
                 TestEnv.Field<ToolStripMenuItem>(main, "cms_btn_edit").PerformClick();
                 Mouse(main.lab_title, MouseButtons.Left, 600, 45, 400, 145);
                 TestEnv.Field<ToolStripMenuItem>(main, "tsmi_title_tzzt").PerformClick();
@@ -119,15 +119,6 @@ namespace YaoHaoSysV2.Tests
             });
         }
 
-        /// <summary>Shows the main window, declining the test-data import of the empty database.</summary>
-        private static Main Start()
-        {
-            TestEnv.Answer(DialogResult.No);
-            Main main = new Main();
-            main.Show();
-            return main;
-        }
-
         /// <summary>Presses, moves and releases the mouse on a control through its own events.</summary>
         private static void Mouse(Control c, MouseButtons button, int x, int y, int toX, int toY)
         {
@@ -143,9 +134,7 @@ namespace YaoHaoSysV2.Tests
 
         private static XmlNode Saved(string path)
         {
-            XmlDocument doc = new XmlDocument();
-            doc.Load(Path.Combine(TestEnv.Dir, "Seting", "default.xml"));
-            return doc.SelectSingleNode("/Group/" + path);
+            return TestEnv.Saved().SelectSingleNode("/Group/" + path);
         }
 
         private static void AssertSaved(string element, Rectangle r)

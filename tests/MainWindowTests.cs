@@ -14,7 +14,7 @@ namespace YaoHaoSysV2.Tests
 {
     /// <summary>
     /// The main window on a fresh database and settings copy, driven through its keys, menu items and
-    /// buttons. Private helpers: Start, Key, Menu, Click, Draw, SaveAs.
+    /// buttons. Private helpers: Menu, Get, ScrollView, Scroll.
     /// </summary>
     public class MainWindowTests
     {
@@ -22,43 +22,11 @@ namespace YaoHaoSysV2.Tests
         private readonly HouseDB hdb = new HouseDB();
         private readonly yhResultDB rdb = new yhResultDB();
 
-        /// <summary>Opens the main window; the answers go to the first-start import question.</summary>
-        private static Main Start(params DialogResult[] answers)
-        {
-            TestEnv.Answer(answers);
-            Main main = new Main();
-            main.Show();
-            return main;
-        }
-
-        private static Main StartWithData()
-        {
-            return Start(DialogResult.Yes, DialogResult.OK);
-        }
-
-        private static void Key(Main main, Keys keys)
-        {
-            TestEnv.Call(main, "Main_KeyDown", main, new KeyEventArgs(keys));
-        }
-
         private static ToolStripMenuItem Menu(Main main, string name)
         {
             ToolStripMenuItem item = Get<ToolStripMenuItem>(main, name);
             item.PerformClick();
             return item;
-        }
-
-        private static void Click(Control control)
-        {
-            TestEnv.Call(control, "OnClick", EventArgs.Empty);
-        }
-
-        /// <summary>One round with the keys: Space starts it rolling, Enter stops it.</summary>
-        private static void Draw(Main main)
-        {
-            Key(main, Keys.Space);
-            TestEnv.Pump(300);
-            Key(main, Keys.Enter);
         }
 
         private static T Get<T>(Main main, string field)
@@ -83,7 +51,7 @@ namespace YaoHaoSysV2.Tests
             TestEnv.Reset();
             TestEnv.Ui(() =>
             {
-                Main main = Start(DialogResult.No);
+                Main main = TestEnv.Start(DialogResult.No);
                 Assert.Contains("数据库无数据，是否导入测试数据", TestEnv.Messages);
                 Assert.True(main.Visible);
                 Assert.Equal("电脑摇号系统", main.Text);
@@ -107,7 +75,7 @@ namespace YaoHaoSysV2.Tests
             TestEnv.Reset();
             TestEnv.Ui(() =>
             {
-                Main main = StartWithData();
+                Main main = TestEnv.Start(TestEnv.Import);
                 Assert.Contains("导入完成", TestEnv.Messages);
                 Assert.Equal(20m, pdb.GetPersonCount(3));
                 Assert.Equal(20m, hdb.GetHouseCount(3));
@@ -122,12 +90,12 @@ namespace YaoHaoSysV2.Tests
             TestEnv.Reset();
             TestEnv.Ui(() =>
             {
-                Main main = StartWithData();
-                Key(main, Keys.Space);
+                Main main = TestEnv.Start(TestEnv.Import);
+                TestEnv.Key(main, Keys.Space);
                 TestEnv.Pump(300);
                 Assert.True(Get<Timer>(main, "timer_random").Enabled);
                 Assert.Equal("第一轮  共5套", main.lab_lunci.Text);
-                Key(main, Keys.Enter);
+                TestEnv.Key(main, Keys.Enter);
                 Assert.False(Get<Timer>(main, "timer_random").Enabled);
                 Assert.Equal(5, rdb.GetCount());
                 Assert.Equal(15m, pdb.GetPersonCount(2));
@@ -145,10 +113,10 @@ namespace YaoHaoSysV2.Tests
                 // round 2 with the buttons: a click on the scroll stops it and brings the bar back; Next, then Stop
                 Scroll(main);
                 Assert.True(Get<PictureBox>(main, "btn_One_Next").Visible);
-                Click(Get<PictureBox>(main, "btn_One_Next"));
+                TestEnv.Click(Get<PictureBox>(main, "btn_One_Next"));
                 TestEnv.Pump(300);
                 Assert.Equal("第二轮  共6套", main.lab_lunci.Text);
-                Click(Get<PictureBox>(main, "btn_One_End"));
+                TestEnv.Click(Get<PictureBox>(main, "btn_One_End"));
 
                 DataTable winners = rdb.GetAllWinners();
                 Assert.Equal(11, winners.Rows.Count);
@@ -167,8 +135,8 @@ namespace YaoHaoSysV2.Tests
             configHandle.GetXmlNodeByPath("YaoHaorule/yaohaoguize").Attributes["guizemiao"].Value = "2";
             TestEnv.Ui(() =>
             {
-                Main main = StartWithData();
-                Key(main, Keys.Space);
+                Main main = TestEnv.Start(TestEnv.Import);
+                TestEnv.Key(main, Keys.Space);
                 Assert.False(Get<PictureBox>(main, "btn_One_End").Enabled);
                 Assert.Equal("02", Get<Label>(main, "lab_yaohao_countdown").Text);
                 TestEnv.Pump(3000);
@@ -184,11 +152,11 @@ namespace YaoHaoSysV2.Tests
             TestEnv.Reset();
             TestEnv.Ui(() =>
             {
-                Main main = StartWithData();
-                Draw(main);
-                Draw(main);
+                Main main = TestEnv.Start(TestEnv.Import);
+                TestEnv.Draw(main);
+                TestEnv.Draw(main);
                 TestEnv.Answer(DialogResult.OK);
-                Click(Get<PictureBox>(main, "btn_One_Resut"));
+                TestEnv.Click(Get<PictureBox>(main, "btn_One_Resut"));
                 Assert.Contains("确认所有轮次已全部完成吗？", TestEnv.Messages);
                 Assert.Equal("1", configHandle.GetAttributeValue("/Group/Lucky/LuckyItems", "IsEnd"));
                 Panel view = ScrollView(main);
@@ -210,15 +178,15 @@ namespace YaoHaoSysV2.Tests
             TestEnv.Reset();
             TestEnv.Ui(() =>
             {
-                Main main = StartWithData();
-                Draw(main);
+                Main main = TestEnv.Start(TestEnv.Import);
+                TestEnv.Draw(main);
                 Panel view = ScrollView(main);
                 Timer scroll = Get<Timer>(main, "timer_view_Result");
                 Assert.True(view.Visible && scroll.Enabled);
 
-                Key(main, Keys.F5);
+                TestEnv.Key(main, Keys.F5);
                 Assert.False(view.Visible || scroll.Enabled);
-                Key(main, Keys.F5);
+                TestEnv.Key(main, Keys.F5);
                 Assert.True(view.Visible && scroll.Enabled);
 
                 Assert.Equal("开始滚动", Menu(main, "yaohaoResultStop").Text);
@@ -232,26 +200,6 @@ namespace YaoHaoSysV2.Tests
             });
         }
 
-        /// <summary>Answers the save dialog from inside its modal loop: types the path and presses its OK button.</summary>
-        private static void SaveAs(SaveFileDialog dialog, string path)
-        {
-            BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
-            // Mono's dialog otherwise opens in the last folder it remembers, which may be gone.
-            dialog.InitialDirectory = Path.GetDirectoryName(path);
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form form = (Form)typeof(CommonDialog).GetField("form", flags).GetValue(dialog);
-                if (form.Visible)
-                {
-                    timer.Dispose();
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = path;
-                    ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
-                }
-            };
-            timer.Start();
-        }
-
         [Fact]
         public void PrintMenuWritesThePdfOfTheWinners()
         {
@@ -260,9 +208,9 @@ namespace YaoHaoSysV2.Tests
             File.Delete(path);
             TestEnv.Ui(() =>
             {
-                Main main = StartWithData();
-                Draw(main);
-                SaveAs(Get<SaveFileDialog>(main, "saveFileDialog1"), path);
+                Main main = TestEnv.Start(TestEnv.Import);
+                TestEnv.Draw(main);
+                TestEnv.SaveAs(Get<SaveFileDialog>(main, "saveFileDialog1"), path);
                 TestEnv.Answer(DialogResult.No);
                 Menu(main, "yaohaoResultPrint");
                 Assert.Contains("已成功导出，是否现在打开？", TestEnv.Messages);
@@ -277,18 +225,18 @@ namespace YaoHaoSysV2.Tests
             TestEnv.Reset();
             TestEnv.Ui(() =>
             {
-                Main main = StartWithData();
-                Draw(main);
+                Main main = TestEnv.Start(TestEnv.Import);
+                TestEnv.Draw(main);
                 configHandle.SaveXmlAttr2(configHandle.GetconfigModel().setingfile, "/Group/Lucky/LuckyItems", "IsEnd", "1");
                 string log = YaoHaoSysCommonV2.Utils.basePath + "\\摇号日志\\Log.txt";
                 Assert.NotEqual(0, new FileInfo(log).Length);
 
                 TestEnv.Answer(DialogResult.Cancel);
-                Key(main, Keys.Control | Keys.R);
+                TestEnv.Key(main, Keys.Control | Keys.R);
                 Assert.Equal(5, rdb.GetCount());
 
                 TestEnv.Answer(DialogResult.OK);
-                Key(main, Keys.Control | Keys.R);
+                TestEnv.Key(main, Keys.Control | Keys.R);
                 Assert.Equal(0, rdb.GetCount());
                 Assert.Equal(20m, pdb.GetPersonCount(2));
                 Assert.Equal(20m, hdb.GetHouseCount(2));
@@ -296,7 +244,7 @@ namespace YaoHaoSysV2.Tests
                 Assert.Equal(0, new FileInfo(log).Length);
                 Assert.True(Get<PictureBox>(main, "btn_One_start").Visible);
 
-                Draw(main);
+                TestEnv.Draw(main);
                 Assert.Equal("第一轮  共5套", main.lab_lunci.Text);
                 Assert.Equal(5, rdb.GetCount());
             });
@@ -308,16 +256,16 @@ namespace YaoHaoSysV2.Tests
             TestEnv.Reset();
             TestEnv.Ui(() =>
             {
-                Main main = StartWithData();
+                Main main = TestEnv.Start(TestEnv.Import);
                 Assert.True(MusicPlay.IsPlaying);
                 Assert.Equal("音乐继续", Menu(main, "musicSuspend").Text);
                 Assert.False(MusicPlay.IsPlaying);
                 Assert.Equal("音乐暂停", Menu(main, "musicSuspend").Text);
                 Assert.True(MusicPlay.IsPlaying);
                 Assert.EndsWith("ruchang.wav", MusicPlay.Current_MusicFile);
-                Key(main, Keys.Control | Keys.M);
+                TestEnv.Key(main, Keys.Control | Keys.M);
                 Assert.False(MusicPlay.IsPlaying);
-                Key(main, Keys.Control | Keys.M);
+                TestEnv.Key(main, Keys.Control | Keys.M);
                 Assert.True(MusicPlay.IsPlaying);
             });
         }
@@ -328,7 +276,7 @@ namespace YaoHaoSysV2.Tests
             TestEnv.Reset();
             TestEnv.Ui(() =>
             {
-                Main main = StartWithData();
+                Main main = TestEnv.Start(TestEnv.Import);
                 Assert.False(Menu(main, "showtaskbar").Checked);
                 Assert.False(Get<Panel>(main, "panel_taskbar").Visible);
                 Menu(main, "showtaskbar");
@@ -372,7 +320,7 @@ namespace YaoHaoSysV2.Tests
             {
                 TestEnv.Ui(() =>
                 {
-                    Main main = Start(DialogResult.No);
+                    Main main = TestEnv.Start(DialogResult.No);
                     Menu(main, "opendicMenuItem");
                     TestEnv.Pump(500);
                 });

@@ -15,64 +15,13 @@ namespace YaoHaoSysV2.Tests
 {
     /// <summary>
     /// The results window (YaohaoResult) and its four round dialogs after two rounds drawn on the main window.
-    /// Private helpers: TwoRounds, Draw, When (acts on a dialog once it shows), SaveAs, Open, Rounds.
+    /// Private helpers: Open, Rounds, Ok.
     /// </summary>
     public class ResultDialogTests
     {
         private readonly PersonDB pdb = new PersonDB();
         private readonly HouseDB hdb = new HouseDB();
         private readonly yhResultDB rdb = new yhResultDB();
-
-        /// <summary>The main window on the imported test data (20 persons, 20 houses), rounds drawn with the keys.</summary>
-        private static Main Start(int rounds)
-        {
-            TestEnv.Answer(DialogResult.Yes, DialogResult.OK);
-            Main main = new Main();
-            main.Show();
-            for (int i = 0; i < rounds; i++)
-            {
-                Draw(main);
-            }
-            return main;
-        }
-
-        private static void Draw(Main main)
-        {
-            TestEnv.Call(main, "Main_KeyDown", main, new KeyEventArgs(Keys.Space));
-            TestEnv.Pump(300);
-            TestEnv.Call(main, "Main_KeyDown", main, new KeyEventArgs(Keys.Enter));
-        }
-
-        /// <summary>Runs the action on the first visible form of that type once it shows (modal dialogs).</summary>
-        private static void When(string type, Action<Form> action)
-        {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == type && f.Visible);
-                if (form != null)
-                {
-                    timer.Stop();
-                    action(form);
-                }
-            };
-            timer.Start();
-        }
-
-        /// <summary>Answers Mono's save dialog: its file-name box gets the full path, then Save.</summary>
-        private static void SaveAs(string path)
-        {
-            When("DialogForm", f =>
-            {
-                All(f).OfType<ComboBox>().First(c => c.Text == System.IO.Path.GetFileNameWithoutExtension(path)).Text = path;
-                ((IButtonControl)f.AcceptButton).PerformClick();
-            });
-        }
-
-        private static IEnumerable<Control> All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-        }
 
         private static T Open<T>() where T : Form, new()
         {
@@ -97,12 +46,10 @@ namespace YaoHaoSysV2.Tests
             TestEnv.Reset();
             TestEnv.Ui(() =>
             {
-                Start(2);
+                TestEnv.Draw(TestEnv.Start(TestEnv.Import), 2);
                 YaohaoResult result = Open<YaohaoResult>();
                 DataGridView grid = TestEnv.Field<DataGridView>(result, "dataGridViewResult");
                 Assert.Equal(11, grid.Rows.Count);
-                // Mono's dialog otherwise opens in the last folder it remembers, which may be gone.
-                TestEnv.Field<SaveFileDialog>(result, "saveFileDialog1").InitialDirectory = TestEnv.Dir;
                 Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Contains("********", r.Cells["Column04"].Value.ToString()));
 
                 string[][] exports =
@@ -112,13 +59,13 @@ namespace YaoHaoSysV2.Tests
                     new[] { "导出pdf文件ToolStripMenuItem_Click", "摇号结果", "75" },
                     new[] { "btnExportNoWinner_Click", "未摇号名单", "62" },
                     new[] { "btnExportWinner_Click", "摇号名单", "74" },
-                    // a second export to the same file (it stayed open before)
+                    // a second export to the same file
                     new[] { "btnExportWinner_Click", "摇号名单", "74" },
                 };
                 foreach (string[] export in exports)
                 {
                     string path = TestEnv.Dir + export[1] + ".pdf";
-                    SaveAs(path);
+                    TestEnv.SaveAs(TestEnv.Field<SaveFileDialog>(result, "saveFileDialog1"), path);
                     // the overwrite question of the save dialog, then "open it now?"
                     TestEnv.Answer(File.Exists(path) ? new[] { DialogResult.Yes, DialogResult.No } : new[] { DialogResult.No });
                     TestEnv.Call(result, export[0], null, EventArgs.Empty);
@@ -138,7 +85,8 @@ namespace YaoHaoSysV2.Tests
             TestEnv.Reset();
             TestEnv.Ui(() =>
             {
-                Main main = Start(2);
+                Main main = TestEnv.Start(TestEnv.Import);
+                TestEnv.Draw(main, 2);
                 AppendTurn form = Open<AppendTurn>();
                 TextBox title = TestEnv.Field<TextBox>(form, "txtLuckyTitle");
                 NumericUpDown count = TestEnv.Field<NumericUpDown>(form, "numLuckyCount");
@@ -172,7 +120,7 @@ namespace YaoHaoSysV2.Tests
                 Assert.Equal("6,3,2,0", string.Join(",", item.ChildNodes.Cast<XmlNode>().Skip(1).Select(n => n.InnerText)));
                 Main main = new Main();
                 main.Show();
-                Draw(main);
+                TestEnv.Draw(main);
                 Assert.Equal("第三轮  共6套", main.lab_lunci.Text);
                 Assert.Equal(6, rdb.GetWinnersByLunci("第三轮").Rows.Count);
             });
@@ -184,7 +132,8 @@ namespace YaoHaoSysV2.Tests
             TestEnv.Reset();
             TestEnv.Ui(() =>
             {
-                Main main = Start(1);
+                Main main = TestEnv.Start(TestEnv.Import);
+                TestEnv.Draw(main, 1);
                 GiveupTurn form = Open<GiveupTurn>();
                 ComboBox rounds = TestEnv.Field<ComboBox>(form, "cmbLunci");
                 Assert.Equal(new object[] { "第二轮" }, rounds.Items.Cast<object>().ToArray());
@@ -207,11 +156,11 @@ namespace YaoHaoSysV2.Tests
             TestEnv.Reset();
             TestEnv.Ui(() =>
             {
-                Start(2);
+                TestEnv.Draw(TestEnv.Start(TestEnv.Import), 2);
                 YaohaoResult result = Open<YaohaoResult>();
                 DataTable round = rdb.GetWinnersByLunci("第一轮");
                 string[] shown = null;
-                When("InvalidTurn", f =>
+                TestEnv.When("InvalidTurn", f =>
                 {
                     DataGridView grid = TestEnv.Field<DataGridView>(f, "dataGridViewWinners");
                     shown = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Column3"].Value.ToString()).ToArray();
@@ -245,7 +194,8 @@ namespace YaoHaoSysV2.Tests
             TestEnv.Reset();
             TestEnv.Ui(() =>
             {
-                Main main = Start(2);
+                Main main = TestEnv.Start(TestEnv.Import);
+                TestEnv.Draw(main, 2);
                 DataTable round = rdb.GetWinnersByLunci("第一轮");
                 rdb.InvalidResult(new List<string> { round.Rows[0]["CID"].ToString(), round.Rows[1]["CID"].ToString() });
                 configHandle.SaveXmlAttr2(configHandle.GetconfigModel().setingfile, "/Group/Lucky/LuckyItems/LuckyItem[1]", "InvalidCount", "2");
@@ -255,7 +205,7 @@ namespace YaoHaoSysV2.Tests
                 YaohaoResult result = Open<YaohaoResult>();
                 string[] items = null;
                 decimal count = 0;
-                When("SupplementForm", f =>
+                TestEnv.When("SupplementForm", f =>
                 {
                     items = TestEnv.Field<ComboBox>(f, "cmbLunci").Items.Cast<string>().ToArray();
                     count = TestEnv.Field<NumericUpDown>(f, "numCount").Value;
@@ -268,7 +218,7 @@ namespace YaoHaoSysV2.Tests
                 Assert.True(TestEnv.Field<Timer>(main, "timer_random").Enabled);
                 Assert.Equal("第一轮  共2套", main.lab_lunci.Text);
                 TestEnv.Pump(300);
-                TestEnv.Call(main, "Main_KeyDown", main, new KeyEventArgs(Keys.Enter));
+                TestEnv.Key(main, Keys.Enter);
 
                 DataRow[] added = rdb.GetWinnersByLunci("第一轮").Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["ordernum"]) == 6).ToArray();
                 Assert.Equal(2, added.Length);
@@ -285,7 +235,8 @@ namespace YaoHaoSysV2.Tests
             TestEnv.Reset();
             TestEnv.Ui(() =>
             {
-                Main main = Start(2);
+                Main main = TestEnv.Start(TestEnv.Import);
+                TestEnv.Draw(main, 2);
                 YaohaoResult result = Open<YaohaoResult>();
 
                 // 30 results: the supplementary draw does not start
@@ -293,7 +244,7 @@ namespace YaoHaoSysV2.Tests
                 {
                     SqlLetOra.ExecuteSql("insert into yh_Result(CID,ordernum,addtime,cishu) values(@cid,1,'2024-01-01T00:00:00','第二轮')", new System.Data.SQLite.SQLiteParameter("@cid", "x" + i));
                 }
-                When("SupplementForm", f =>
+                TestEnv.When("SupplementForm", f =>
                 {
                     TestEnv.Answer(DialogResult.OK);
                     Ok(f);

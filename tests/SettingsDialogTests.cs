@@ -12,67 +12,17 @@ namespace YaoHaoSysV2.Tests
 {
     /// <summary>
     /// Seting, TableDesign, SoftwareInfo and SelectShowTurn on a fresh settings copy, opened from the
-    /// main window. Private helpers: Start, Key, Click, Draw, WhenOpen, Saved.
+    /// main window.
     /// </summary>
     public class SettingsDialogTests
     {
-        /// <summary>Opens the main window; the answers go to the first-start import question.</summary>
-        private static Main Start(params DialogResult[] answers)
-        {
-            TestEnv.Answer(answers);
-            Main main = new Main();
-            main.Show();
-            return main;
-        }
-
-        private static void Key(Main main, Keys keys)
-        {
-            TestEnv.Call(main, "Main_KeyDown", main, new KeyEventArgs(keys));
-        }
-
-        private static void Click(Main main, string control)
-        {
-            TestEnv.Call(TestEnv.Field<Control>(main, control), "OnClick", EventArgs.Empty);
-        }
-
-        private static void Draw(Main main)
-        {
-            Key(main, Keys.Space);
-            TestEnv.Pump(300);
-            Key(main, Keys.Enter);
-        }
-
-        /// <summary>Runs act on the named dialog as soon as it opens (modal), then closes it if still open.</summary>
-        private static void WhenOpen(string name, Action<Form> act)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form f = Application.OpenForms[name];
-                if (f != null && f.Visible)
-                {
-                    timer.Dispose();
-                    act(f);
-                    if (f.Visible) f.Close();
-                }
-            };
-            timer.Start();
-        }
-
-        private static XmlDocument Saved()
-        {
-            XmlDocument doc = new XmlDocument();
-            doc.Load(TestEnv.Dir + "Seting/default.xml");
-            return doc;
-        }
-
         [Fact]
         public void EachEntryPointOpensItsDialog()
         {
             TestEnv.Reset();
             TestEnv.Ui(() =>
             {
-                Main main = Start(DialogResult.No);
+                Main main = TestEnv.Start(DialogResult.No);
                 string[] names = { "Seting", "TableDesign", "YaohaoResult", "SoftwareInfo", "SelectShowTurn" };
                 List<string> opened = new List<string>();
                 Timer guard = new Timer { Interval = 50 };
@@ -85,18 +35,18 @@ namespace YaoHaoSysV2.Tests
                     }
                 };
                 guard.Start();
-                Key(main, Keys.Control | Keys.S);
-                Click(main, "btn_seting");
+                TestEnv.Key(main, Keys.Control | Keys.S);
+                TestEnv.Click(TestEnv.Field<Control>(main, "btn_seting"));
                 TestEnv.Field<ToolStripMenuItem>(main, "setingsys").PerformClick();
-                Click(main, "button2"); // modeless
+                TestEnv.Click(TestEnv.Field<Control>(main, "button2")); // modeless
                 TestEnv.Pump(300);
-                Click(main, "button3");
+                TestEnv.Click(TestEnv.Field<Control>(main, "button3"));
                 Seting seting = new Seting();
                 TestEnv.Call(seting, "btnTableDesign_Click", null, EventArgs.Empty);
                 TestEnv.Call(seting, "btnYaohaoResult_Click", null, EventArgs.Empty);
-                Click(main, "btn_gm");
+                TestEnv.Click(TestEnv.Field<Control>(main, "btn_gm"));
                 TestEnv.Field<ToolStripMenuItem>(main, "guanmingMenuItem").PerformClick();
-                Key(main, Keys.Control | Keys.F5);
+                TestEnv.Key(main, Keys.Control | Keys.F5);
                 guard.Dispose();
                 Assert.Equal(new[] { "Seting", "Seting", "Seting", "Seting", "TableDesign", "TableDesign", "YaohaoResult",
                     "SoftwareInfo", "SoftwareInfo", "SelectShowTurn" }, opened);
@@ -109,11 +59,11 @@ namespace YaoHaoSysV2.Tests
             TestEnv.Reset();
             TestEnv.Ui(() =>
             {
-                Main main = Start(DialogResult.No);
+                Main main = TestEnv.Start(DialogResult.No);
                 System.Drawing.Point subTitle = main.lab_subTitle.Location;
                 configHandle.GetXmlNodeByPath("/Group/Lucky/LuckyItems").Attributes["IsEnd"].Value = "1";
                 configHandle.GetXmlNodeByPath("/Group/Lucky/LuckyItems/LuckyItem").Attributes["InvalidCount"].Value = "2";
-                WhenOpen("Seting", f =>
+                TestEnv.When("Seting", f =>
                 {
                     TestEnv.Field<TextBox>(f, "txtTitle").Text = "新标题";
                     TestEnv.Call(f, "btnAdd_Click", null, EventArgs.Empty);
@@ -127,7 +77,7 @@ namespace YaoHaoSysV2.Tests
                 Assert.Equal("新标题", main.lab_title.Text);
                 Assert.Equal(subTitle, main.lab_subTitle.Location);
                 Assert.Equal("总轮数：3 轮", TestEnv.Field<Label>(main, "lab_zlx").Text);
-                XmlDocument doc = Saved();
+                XmlDocument doc = TestEnv.Saved();
                 Assert.Equal("新标题", doc.SelectSingleNode("/Group/Title/@Name").Value);
                 XmlNodeList items = doc.SelectNodes("/Group/Lucky/LuckyItems/LuckyItem");
                 Assert.Equal(new[] { "第一轮", "第二轮", "A&B" }, items.Cast<XmlNode>().Select(n => n.FirstChild.InnerText));
@@ -155,8 +105,8 @@ namespace YaoHaoSysV2.Tests
                 TestEnv.Call(f, "btnSave_Click", null, EventArgs.Empty);
 
                 Assert.Equal(new[] { "第二轮：中签数量不能大于每列显示数×显示列数", "标题不能为空" }, TestEnv.Messages.Skip(TestEnv.Messages.Count - 2));
-                Assert.Equal("6", Saved().SelectSingleNode("/Group/Lucky/LuckyItems/LuckyItem[2]/LuckyCount").InnerText);
-                Assert.Equal("保障性住房摇号", Saved().SelectSingleNode("/Group/Title/@Name").Value);
+                Assert.Equal("6", TestEnv.Saved().SelectSingleNode("/Group/Lucky/LuckyItems/LuckyItem[2]/LuckyCount").InnerText);
+                Assert.Equal("保障性住房摇号", TestEnv.Saved().SelectSingleNode("/Group/Title/@Name").Value);
             });
         }
 
@@ -166,14 +116,14 @@ namespace YaoHaoSysV2.Tests
             TestEnv.Reset();
             TestEnv.Ui(() =>
             {
-                Main main = Start(DialogResult.Yes, DialogResult.OK);
-                Draw(main); // the main window caches the columns of the draw
+                Main main = TestEnv.Start(TestEnv.Import);
+                TestEnv.Draw(main); // the main window caches the columns of the draw
                 Assert.True(main.dtResult.Columns.Contains("cardid"));
-                WhenOpen("TableDesign", f =>
+                TestEnv.When("TableDesign", f =>
                 {
                     DataGridView grid = TestEnv.Field<DataGridView>(f, "dataGridViewColumns");
                     grid.CurrentCell = grid.Rows[2].Cells[0];
-                    WhenOpen("EditDataFrom", e =>
+                    TestEnv.When("EditDataFrom", e =>
                     {
                         TestEnv.Field<ComboBox>(e, "cmbDataItem").SelectedIndex = 3; // 名单:自定义4 = street
                         TestEnv.Call(e, "btnSave_Click", null, EventArgs.Empty);
@@ -186,11 +136,11 @@ namespace YaoHaoSysV2.Tests
                     TestEnv.Call(f, "btnSave_Click", null, EventArgs.Empty);
                 });
                 TestEnv.Call(main, "btnTableDesign_Click", null, EventArgs.Empty);
-                XmlNode col3 = Saved().SelectSingleNode("/Group/ColumnHeader/col3");
+                XmlNode col3 = TestEnv.Saved().SelectSingleNode("/Group/ColumnHeader/col3");
                 Assert.Equal("街道", col3.Attributes["Name"].Value);
                 Assert.Equal("{Name:Col4:Random}", col3.Attributes["DataFrom"].Value);
 
-                Draw(main);
+                TestEnv.Draw(main);
                 Assert.True(main.dtResult.Columns.Contains("street"));
                 Assert.False(main.dtResult.Columns.Contains("cardid"));
                 Panel table = TestEnv.Field<Panel>(main, "panel_gundongdata");
@@ -204,8 +154,8 @@ namespace YaoHaoSysV2.Tests
             TestEnv.Reset();
             TestEnv.Ui(() =>
             {
-                Main main = Start(DialogResult.No);
-                WhenOpen("SoftwareInfo", f =>
+                Main main = TestEnv.Start(DialogResult.No);
+                TestEnv.When("SoftwareInfo", f =>
                 {
                     Assert.Equal("电脑摇号系统", TestEnv.Field<TextBox>(f, "txtSoftName").Text);
                     TestEnv.Field<TextBox>(f, "txtSoftName").Text = "某区摇号系统";
@@ -214,7 +164,7 @@ namespace YaoHaoSysV2.Tests
                 });
                 TestEnv.Call(main, "btn_gm_Click", null, EventArgs.Empty);
                 Assert.Equal("某区摇号系统", main.Text);
-                Assert.Equal("某区摇号系统", Saved().SelectSingleNode("/Group/SoftInfo/SoftName").InnerText);
+                Assert.Equal("某区摇号系统", TestEnv.Saved().SelectSingleNode("/Group/SoftInfo/SoftName").InnerText);
             });
         }
 
@@ -224,15 +174,15 @@ namespace YaoHaoSysV2.Tests
             TestEnv.Reset();
             TestEnv.Ui(() =>
             {
-                Main main = Start(DialogResult.Yes, DialogResult.OK);
-                Draw(main); // 第一轮 scrolls after the draw
+                Main main = TestEnv.Start(TestEnv.Import);
+                TestEnv.Draw(main); // 第一轮 scrolls after the draw
                 ToolStripMenuItem show = TestEnv.Field<ToolStripMenuItem>(main, "yaohaoResultShow");
                 show.PerformClick(); // 隐藏
                 Panel view = TestEnv.Field<Panel>(main, "panel_gundongdataView");
                 Timer scroll = TestEnv.Field<Timer>(main, "timer_view_Result");
                 Assert.False(view.Visible);
 
-                WhenOpen("SelectShowTurn", f =>
+                TestEnv.When("SelectShowTurn", f =>
                 {
                     ComboBox turn = TestEnv.Field<ComboBox>(f, "cmbTurn");
                     Assert.Equal(new[] { "[全部]", "第一轮", "第二轮" }, turn.Items.Cast<YaoHaoSysCommonV2.Model.ComboboxDataModel>().Select(m => m.Text));
@@ -245,9 +195,9 @@ namespace YaoHaoSysV2.Tests
                 Assert.Contains(view.Controls.Cast<Control>(), c => c.Text.StartsWith("第二轮"));
                 Assert.DoesNotContain(view.Controls.Cast<Control>(), c => c.Text.StartsWith("第一轮"));
 
-                Key(main, Keys.F5);
-                WhenOpen("SelectShowTurn", f => TestEnv.Call(f, "btnOK_Click", null, EventArgs.Empty)); // [全部]
-                Key(main, Keys.Control | Keys.F5);
+                TestEnv.Key(main, Keys.F5);
+                TestEnv.When("SelectShowTurn", f => TestEnv.Call(f, "btnOK_Click", null, EventArgs.Empty)); // [全部]
+                TestEnv.Key(main, Keys.Control | Keys.F5);
                 Assert.True(view.Visible && scroll.Enabled);
                 Assert.Contains(view.Controls.Cast<Control>(), c => c.Text.StartsWith("第一轮"));
                 Assert.Contains(view.Controls.Cast<Control>(), c => c.Text.StartsWith("第二轮"));

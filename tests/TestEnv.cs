@@ -5,7 +5,9 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 using Xunit;
+using YaoHaoSysMainV2;
 using YaoHaoSysMainV2.Utils;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -77,6 +79,77 @@ namespace YaoHaoSysV2.Tests
         }
 
         public static readonly List<string> Messages = new List<string>();
+
+        /// <summary>The answers that import the test data at the first start.</summary>
+        public static readonly DialogResult[] Import = { DialogResult.Yes, DialogResult.OK };
+
+        /// <summary>Opens the main window; the answers go to the first-start import question.</summary>
+        public static Main Start(params DialogResult[] answers)
+        {
+            Answer(answers);
+            Main main = new Main();
+            main.Show();
+            return main;
+        }
+
+        public static void Key(Main main, Keys keys)
+        {
+            Call(main, "Main_KeyDown", main, new KeyEventArgs(keys));
+        }
+
+        public static void Click(Control control)
+        {
+            Call(control, "OnClick", EventArgs.Empty);
+        }
+
+        /// <summary>Rounds with the keys: Space starts each rolling, Enter stops it.</summary>
+        public static void Draw(Main main, int rounds = 1)
+        {
+            for (int i = 0; i < rounds; i++)
+            {
+                Key(main, Keys.Space);
+                Pump(300);
+                Key(main, Keys.Enter);
+            }
+        }
+
+        /// <summary>Runs the action on the first visible form of that type once it shows (modal dialogs), then closes it if still open.</summary>
+        public static void When(string type, Action<Form> action)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = OpenForms().Find(f => f.GetType().Name == type && f.Visible);
+                if (form != null)
+                {
+                    timer.Dispose();
+                    action(form);
+                    if (form.Visible) form.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>Answers the save dialog from inside its modal loop: types the path and presses its OK button.</summary>
+        public static void SaveAs(SaveFileDialog dialog, string path)
+        {
+            BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            // Mono's dialog otherwise opens in the last folder it remembers, which may be gone.
+            dialog.InitialDirectory = Path.GetDirectoryName(path);
+            When("DialogForm", f =>
+            {
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
+            });
+        }
+
+        /// <summary>The settings file as saved.</summary>
+        public static XmlDocument Saved()
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load(Path.Combine(Dir, "Seting", "default.xml"));
+            return doc;
+        }
 
         public static object Call(object target, string method, params object[] args)
         {
