@@ -54,36 +54,47 @@ namespace YaoHaoSysV2.Tests
         }
 
         [Fact]
-        public void SetingSavesTitleAndNewRoundKeepsDrawStateAndMainShowsThem()
+        public void SetingSavesTitleAndNewRoundKeepingDrawStateButRefusesToChangeDrawnOrEndedRounds()
         {
             TestEnv.Reset();
             TestEnv.Ui(() =>
             {
-                Main main = TestEnv.Start(DialogResult.No);
+                Main main = TestEnv.Start(TestEnv.Import);
+                TestEnv.Draw(main); // 第一轮 has winners
+                configHandle.GetXmlNodeByPath("/Group/SubTitle/Layout/RectAuto").Attributes["Left"].Value = "100"; // off its panel's centre
+                main.SubTitleLayoutChange(configHandle.GetXmlNodeBase());
                 System.Drawing.Point subTitle = main.lab_subTitle.Location;
-                configHandle.GetXmlNodeByPath("/Group/Lucky/LuckyItems").Attributes["IsEnd"].Value = "1";
                 configHandle.GetXmlNodeByPath("/Group/Lucky/LuckyItems/LuckyItem").Attributes["InvalidCount"].Value = "2";
                 TestEnv.When("Seting", f =>
                 {
                     TestEnv.Field<TextBox>(f, "txtTitle").Text = "新标题";
+                    DataGridView grid = TestEnv.Field<DataGridView>(f, "dataGridViewLucky");
+                    TestEnv.Answer(DialogResult.OK, DialogResult.OK, DialogResult.OK, DialogResult.OK);
+                    TestEnv.Call(f, "btnDelete_Click", null, EventArgs.Empty); // 第一轮: refused
+                    grid.CurrentCell = grid.Rows[1].Cells[0];
+                    TestEnv.Call(f, "btnDelete_Click", null, EventArgs.Empty); // 第二轮: deleted
                     TestEnv.Call(f, "btnAdd_Click", null, EventArgs.Empty);
-                    TestEnv.Field<DataTable>(f, "dtLucky").Rows[2]["LuckyTitle"] = "A&B";
-                    TestEnv.Answer(DialogResult.OK);
+                    TestEnv.Field<DataTable>(f, "dtLucky").Rows[1]["LuckyTitle"] = "A&B";
+                    configHandle.GetXmlNodeByPath("/Group/Lucky/LuckyItems").Attributes["IsEnd"].Value = "1";
+                    TestEnv.Call(f, "btnAdd_Click", null, EventArgs.Empty); // refused
+                    grid.CurrentCell = grid.Rows[1].Cells[0];
+                    TestEnv.Call(f, "btnDelete_Click", null, EventArgs.Empty); // A&B: refused
                     TestEnv.Call(f, "btnSave_Click", null, EventArgs.Empty);
                 });
                 TestEnv.Call(main, "btn_seting_Click", null, EventArgs.Empty);
 
-                Assert.Equal("保存成功", TestEnv.Messages.Last());
+                Assert.Equal(new[] { "所有轮次已确认完成或该轮次已有中签结果，不能删除", "所有轮次已确认完成，不能新增轮次",
+                    "所有轮次已确认完成或该轮次已有中签结果，不能删除", "保存成功" }, TestEnv.Messages.Skip(TestEnv.Messages.Count - 4));
                 Assert.Equal("新标题", main.lab_title.Text);
                 Assert.Equal(subTitle, main.lab_subTitle.Location);
-                Assert.Equal("总轮数：3 轮", TestEnv.Field<Label>(main, "lab_zlx").Text);
+                Assert.Equal("总轮数：2 轮", TestEnv.Field<Label>(main, "lab_zlx").Text);
                 XmlDocument doc = TestEnv.Saved();
                 Assert.Equal("新标题", doc.SelectSingleNode("/Group/Title/@Name").Value);
                 XmlNodeList items = doc.SelectNodes("/Group/Lucky/LuckyItems/LuckyItem");
-                Assert.Equal(new[] { "第一轮", "第二轮", "A&B" }, items.Cast<XmlNode>().Select(n => n.FirstChild.InnerText));
+                Assert.Equal(new[] { "第一轮", "A&B" }, items.Cast<XmlNode>().Select(n => n.FirstChild.InnerText));
                 // RemoveXml clears the attributes too: the draw state is put back.
                 Assert.Equal("1", doc.SelectSingleNode("/Group/Lucky/LuckyItems/@IsEnd").Value);
-                Assert.Equal(new[] { "2", "", "" }, items.Cast<XmlElement>().Select(n => n.GetAttribute("InvalidCount")));
+                Assert.Equal(new[] { "2", "" }, items.Cast<XmlElement>().Select(n => n.GetAttribute("InvalidCount")));
             });
         }
 

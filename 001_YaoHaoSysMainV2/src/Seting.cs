@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.Xml;
+using YaoHaoSysCommonV2;
 using YaoHaoSysCommonV2.Model;
 using YaoHaoSysMainV2.Utils;
 
@@ -42,6 +43,12 @@ namespace YaoHaoSysMainV2
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
+            // 所有轮次已确认完成后不能新增、删除轮次，同摇号结果窗口的追加、放弃
+            if (configHandle.GetAttributeValue(LUCKYITEMS, "IsEnd") == "1")
+            {
+                MessageBox.Show("所有轮次已确认完成，不能新增轮次", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             DataRow dr = dtLucky.NewRow();
             dr["LuckyTitle"] = "第" + (dtLucky.Rows.Count + 1) + "轮";
             dr["LuckyCount"] = "1";
@@ -56,7 +63,14 @@ namespace YaoHaoSysMainV2
             // The columns are not sortable, so the grid row index is the table row index.
             if (dataGridViewLucky.CurrentRow != null)
             {
-                dtLucky.Rows.RemoveAt(dataGridViewLucky.CurrentRow.Index);
+                DataRow dr = dtLucky.Rows[dataGridViewLucky.CurrentRow.Index];
+                // 已有中签结果的轮次不能删除，同放弃轮次
+                if (configHandle.GetAttributeValue(LUCKYITEMS, "IsEnd") == "1" || new yhResultDB().GetWinnersByLunci(dr["LuckyTitle"].ToString()).Rows.Count > 0)
+                {
+                    MessageBox.Show("所有轮次已确认完成或该轮次已有中签结果，不能删除", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+                dtLucky.Rows.Remove(dr);
             }
         }
 
@@ -104,16 +118,16 @@ namespace YaoHaoSysMainV2
 
             configHandle.frmMain.LoadTitle();
             configHandle.frmMain.LoadSubTitle();
-            // LoadSubTitle centres a still subtitle by the window's width; the stored layout puts
-            // it back, as at start.
+            // As at start: LoadSubTitle centres a still subtitle in its panel, then the stored
+            // layout (RectAuto and offsets) puts it back where it was placed.
             configHandle.frmMain.SubTitleLayoutChange(configHandle.GetXmlNodeBase());
             configHandle.frmMain.GetSummary();
             MessageBox.Show("保存成功", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         /// <summary>
-        /// 保存轮次：清空 LuckyItems 后按表格重建。RemoveXml also drops the attributes, so IsEnd
-        /// and each round's InvalidCount (matched by round name) are put back.
+        /// 保存轮次：清空 LuckyItems 后按表格重建。RemoveXml 连属性一起清除，所以放回 IsEnd
+        /// 和各轮次的 InvalidCount（按轮次名称对应）。
         /// </summary>
         private void SaveLuckyItems(string path)
         {
