@@ -80,6 +80,36 @@ namespace YaoHaoSysV2.Tests
         }
 
         [Fact]
+        public void DistinctVoidsTheLaterDuplicateAndClearEmptiesOnOk()
+        {
+            TestEnv.Reset();
+            TestEnv.Ui(() =>
+            {
+                TestEnv.Draw(TestEnv.Start(TestEnv.Import));
+                YaohaoResult result = Open<YaohaoResult>();
+
+                // the first winner saved once more, on a house from the pool
+                object house = hdb.GetHouseRandomList(0).Rows[0]["hoseAddr"];
+                SqlLetOra.ExecuteSql("update yh_hose set isextract=1 where hoseAddr=@h", new System.Data.SQLite.SQLiteParameter("@h", house));
+                SqlLetOra.ExecuteSql("insert into yh_Result select 'dup',username,cardid,street,@h,hoseArea,6,addtime,cishu from yh_Result where rowid=1", new System.Data.SQLite.SQLiteParameter("@h", house));
+                TestEnv.Call(result, "btnDistinct_Click", null, EventArgs.Empty);
+                Assert.Equal(5, rdb.GetCount());
+                Assert.Equal(0L, SqlLetOra.GetSingle("select count(*) from yh_Result where CID='dup'"));
+                Assert.Contains(house, hdb.GetHouseRandomList(0).Rows.Cast<DataRow>().Select(r => r["hoseAddr"]));
+
+                TestEnv.Answer(DialogResult.Cancel, DialogResult.OK);
+                TestEnv.Call(result, "btnClear_Click", null, EventArgs.Empty);
+                Assert.Equal(5, rdb.GetCount());
+                TestEnv.Call(result, "btnClear_Click", null, EventArgs.Empty);
+                Assert.Contains("确定要清空吗？", TestEnv.Messages);
+                Assert.Equal(0, rdb.GetCount());
+                Assert.Equal(0, TestEnv.Field<DataGridView>(result, "dataGridViewResult").Rows.Count);
+                Assert.Equal(20m, pdb.GetPersonCount(2));
+                Assert.Equal(20m, hdb.GetHouseCount(2));
+            });
+        }
+
+        [Fact]
         public void AppendTurnAddsARoundThatIsDrawnNextAfterARestart()
         {
             TestEnv.Reset();
