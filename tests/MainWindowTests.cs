@@ -169,6 +169,16 @@ namespace YaoHaoSysV2.Tests
                 Assert.False(scroll.Enabled);
                 Scroll(main);
                 Assert.True(scroll.Enabled);
+
+                // started again on the same database: once the results scroll (the bar hides), Space is refused and Enter saves nothing
+                main.Dispose();
+                main = TestEnv.Start();
+                TestEnv.Click(Get<PictureBox>(main, "btn_One_Resut"));
+                TestEnv.Messages.Clear();
+                TestEnv.Answer(DialogResult.OK);
+                TestEnv.Draw(main);
+                Assert.Equal(new[] { "试用版，只能抽取一次" }, TestEnv.Messages);
+                Assert.Equal(11, rdb.GetCount());
             });
         }
 
