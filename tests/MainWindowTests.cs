@@ -1,9 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using iTextSharp.text.pdf;
 using Xunit;
 using YaoHaoSysCommonV2;
 using YaoHaoSysMainV2;
@@ -14,7 +18,7 @@ namespace YaoHaoSysV2.Tests
 {
     /// <summary>
     /// The main window on a fresh database and settings copy, driven through its keys, menu items and
-    /// buttons. Private helpers: Menu, Get, ScrollView, Scroll.
+    /// buttons. Private helpers: Menu, Get, ScrollView, Scroll, AssertPdfLists.
     /// </summary>
     public class MainWindowTests
     {
@@ -43,6 +47,41 @@ namespace YaoHaoSysV2.Tests
         private static void Scroll(Main main)
         {
             TestEnv.Call(main, "Panel_gundongdataView_MouseClick", ScrollView(main), new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+        }
+
+        /// <summary>
+        /// The PDF's page shows the title, then exactly the round's winners (name, masked ID number, house); its
+        /// strings are read back through the font's ToUnicode map, one a line.
+        /// </summary>
+        private void AssertPdfLists(string path, string round)
+        {
+            PdfReader reader = new PdfReader(path);
+            PdfDictionary fonts = reader.GetPageN(1).GetAsDict(PdfName.Resources).GetAsDict(PdfName.Font);
+            PdfDictionary font = (PdfDictionary)PdfReader.GetPdfObject(fonts.Get(fonts.Keys.Single()));
+            string cmap = Encoding.ASCII.GetString(PdfReader.GetStreamBytes((PrStream)PdfReader.GetPdfObject(font.Get(PdfName.Tounicode))));
+            var map = Regex.Matches(cmap, "<(\\w+)><\\w+><(\\w+)>").Cast<Match>().ToDictionary(m => Convert.ToInt32(m.Groups[1].Value, 16), m => (char)Convert.ToInt32(m.Groups[2].Value, 16));
+            var parser = new PdfContentParser(new PrTokeniser(reader.GetPageContent(1)));
+            var text = new StringBuilder();
+            var ops = new List<PdfObject>();
+            while (parser.Parse(ops).Count > 0)
+            {
+                if (ops.Last().ToString() == "Tj")
+                {
+                    byte[] b = ops[0].GetBytes();
+                    for (int i = 0; i < b.Length; i += 2) { text.Append(map[b[i] << 8 | b[i + 1]]); }
+                    text.Append('\n');
+                }
+            }
+            reader.Close();
+            string shown = text.ToString();
+            Assert.StartsWith("保障性住房摇号\n", shown);
+            DataTable winners = rdb.GetWinnersByLunci(round);
+            foreach (DataRow r in winners.Rows)
+            {
+                string id = r["cardid"].ToString();
+                Assert.Contains("\n" + r["username"] + "\n" + id.Substring(0, 6) + "********" + id.Substring(14) + "\n" + r["hoseAddr"] + "\n", shown);
+            }
+            Assert.Equal(winners.Rows.Count, Regex.Matches(shown, "\n第.轮\n").Count);
         }
 
         [Fact]
@@ -225,8 +264,29 @@ namespace YaoHaoSysV2.Tests
                 Menu(main, "yaohaoResultPrint");
                 Assert.Contains("已成功导出，是否现在打开？", TestEnv.Messages);
             });
-            byte[] pdf = File.ReadAllBytes(path);
-            Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(pdf, 0, 4));
+            AssertPdfLists(path, "第一轮");
+        }
+
+        [Fact]
+        public void EveryEndPrintWritesTheRoundWhenItsScrollPassEnds()
+        {
+            TestEnv.Reset();
+            configHandle.GetXmlNodeByPath("Pring/auto").InnerText = "每次结束都打印";
+            // the second round scrolls too: its list differs from the list of all winners
+            configHandle.GetXmlNodes("Lucky/LuckyItems/LuckyItem")[1]["IsShowScroll"].InnerText = "1";
+            string path = Path.Combine(TestEnv.Dir, "本轮结果.pdf");
+            File.Delete(path);
+            TestEnv.Ui(() =>
+            {
+                Main main = TestEnv.Start(TestEnv.Import);
+                TestEnv.Draw(main, 2);
+                TestEnv.SaveAs(Get<SaveFileDialog>(main, "saveFileDialog1"), path);
+                TestEnv.Answer(DialogResult.No);
+                // the scroll as the timer leaves it after a whole pass
+                ScrollView(main).Top = -ScrollView(main).Height - 20;
+                TestEnv.Pump(500);
+            });
+            AssertPdfLists(path, "第二轮");
         }
 
         [Fact]
