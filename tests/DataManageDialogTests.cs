@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using NPOI.HSSF.UserModel;
 using Xunit;
 using YaoHaoSysCommonV2;
 using YaoHaoSysMainV2;
@@ -36,13 +38,13 @@ namespace YaoHaoSysV2.Tests
             {
                 var f = new AddPerson();
                 Type(f, "txtUserName", " 张三 ");
-                Type(f, "txtCardid", "110105198001010016");
+                Type(f, "txtCardid", "11010119900418116x");
                 Type(f, "txtStreet", "东街");
                 Assert.Null(Save(f));
                 Assert.Equal(DialogResult.OK, f.DialogResult);
                 DataRow row = pdb.GetPersonList().Rows.Cast<DataRow>().Single();
                 Assert.Equal("张三", row["username"]);
-                Assert.Equal("110105198001010016", row["cardid"]);
+                Assert.Equal("11010119900418116X", row["cardid"]);
                 Assert.Equal("东街", row["street"]);
                 DateTime.Parse(row["addtime"].ToString());
 
@@ -51,7 +53,7 @@ namespace YaoHaoSysV2.Tests
                     new[] { "", "110105199003070025", "请输入姓名" },
                     new[] { "李四", " ", "请输入身份证号" },
                     new[] { "李四", "110105199003070026", "校验码不正确" },
-                    new[] { "李四", "110105198001010016", "身份证重复，该人员已存在" },
+                    new[] { "李四", "11010119900418116x", "身份证重复，该人员已存在" },
                 };
                 foreach (string[] c in cases)
                 {
@@ -131,8 +133,59 @@ namespace YaoHaoSysV2.Tests
             });
         }
 
+        private static object[] Column(Form f, string grid, string column)
+        {
+            return ((DataTable)TestEnv.Field<DataGridView>(f, grid).DataSource).Rows.Cast<DataRow>().Select(r => r[column]).ToArray();
+        }
+
         [Fact]
-        public void RemoveRepeatListsAndDeletesExactlyTheGivenRows()
+        public void ImportAndClearAreRefusedQueriesListMatchesTemplatesAreSaved()
+        {
+            TestEnv.Reset();
+            string now = DateTime.Now.ToString("s");
+            foreach (string s in new[] { "A1", "A2", "B1" })
+            {
+                pdb.AddItem("人" + s, s, "", now);
+                hdb.AddItem("房" + s, "90", now);
+            }
+            string path = Path.Combine(TestEnv.Dir, "模板.xls");
+            TestEnv.Ui(() =>
+            {
+                var dm = new DataManage();
+                dm.Show();
+                TestEnv.Answer(DialogResult.OK, DialogResult.OK, DialogResult.OK, DialogResult.OK);
+                foreach (string button in new[] { "btnImportNames", "btnClearNames", "btnImportHouses", "btnClearHouse" })
+                {
+                    TestEnv.Call(dm, button + "_Click", null, EventArgs.Empty);
+                }
+                Assert.Equal(new[] { "试用版，不能导入数据请使用标准版", "试用版，不能清空名单", "试用版，不能导入房源", "试用版，不能清空房源" }, TestEnv.Messages.Skip(TestEnv.Messages.Count - 4));
+                Assert.Equal(new object[] { "A1", "A2", "B1" }, pdb.GetPersonList().Rows.Cast<DataRow>().Select(r => r["cardid"]).ToArray());
+                Assert.Equal(3m, hdb.GetHouseCount(3));
+
+                Type(dm, "txtCardid", " A ");
+                Type(dm, "txtHouse", "1");
+                TestEnv.Call(dm, "btnQueryNames_Click", null, EventArgs.Empty);
+                TestEnv.Call(dm, "btnQueryHouses_Click", null, EventArgs.Empty);
+                Assert.Equal(new object[] { "A1", "A2" }, Column(dm, "dataGridViewNames", "cardid"));
+                Assert.Equal(new object[] { "房A1", "房B1" }, Column(dm, "dataGridViewHouses", "hoseAddr"));
+
+                foreach (string[] t in new[] { new[] { "btnNamesTemplate", "姓名 身份证号 街道" }, new[] { "btnHousesTemplate", "房源 面积" } })
+                {
+                    File.Delete(path);
+                    TestEnv.SaveAs(TestEnv.Field<SaveFileDialog>(dm, "saveFileDialog1"), path);
+                    TestEnv.Answer(DialogResult.No);
+                    TestEnv.Call(dm, t[0] + "_Click", null, EventArgs.Empty);
+                    Assert.Equal("已成功下载，是否现在打开？", TestEnv.Messages.Last());
+                    using (FileStream fs = File.OpenRead(path))
+                    {
+                        Assert.Equal(t[1], string.Join(" ", new HSSFWorkbook(fs).GetSheetAt(0).GetRow(0).Cells.Select(c => c.StringCellValue)));
+                    }
+                }
+            });
+        }
+
+        [Fact]
+        public void DistinctButtonsListLaterCopiesAndDeleteRefreshesListsAndCounts()
         {
             TestEnv.Reset();
             string now = DateTime.Now.ToString("s");
@@ -143,20 +196,26 @@ namespace YaoHaoSysV2.Tests
             }
             TestEnv.Ui(() =>
             {
-                // As DataManage's 消重 sets them: the later copies of A and B
-                var persons = new RemoveRepeat { TableType = 1, RowIndexs = new List<int> { 2, 3, 4 }, DataSource = pdb.GetPersonList() };
-                var houses = new RemoveRepeat { TableType = 2, RowIndexs = new List<int> { 2, 3, 4 }, DataSource = hdb.GetHouseList() };
-                foreach (RemoveRepeat rp in new[] { persons, houses })
+                Main main = TestEnv.Start();
+                var dm = new DataManage();
+                dm.Show();
+                foreach (string[] t in new[] { new[] { "Names", "cardid" }, new[] { "Houses", "hoseAddr" } })
                 {
-                    rp.Show();
-                    DataGridView grid = TestEnv.Field<DataGridView>(rp, "dataGridViewRepeat");
-                    Assert.Equal(3, grid.Rows.Count);
-                    Assert.Equal("B", grid.Rows[2].Cells[rp == persons ? 1 : 0].Value);
-                    TestEnv.Call(rp, "btnDelete_Click", null, EventArgs.Empty);
-                    Assert.True(rp.IsDisposed || !rp.Visible);
+                    object[] listed = null;
+                    TestEnv.When("RemoveRepeat", rp =>
+                    {
+                        listed = Column(rp, "dataGridViewRepeat", t[1]);
+                        TestEnv.Call(rp, "btnDelete_Click", null, EventArgs.Empty);
+                    });
+                    TestEnv.Call(dm, "btnDistinct" + t[0] + "_Click", null, EventArgs.Empty);
+                    // the later copies of A and B
+                    Assert.Equal(new object[] { "A", "A", "B" }, listed);
+                    Assert.Equal(new object[] { "A", "B", "C" }, Column(dm, "dataGridView" + t[0], t[1]));
                 }
                 Assert.Equal(new[] { 1, 2, 6 }, pdb.GetPersonList().Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["ID"])));
                 Assert.Equal(new object[] { "A", "B", "C" }, hdb.GetHouseList().Rows.Cast<DataRow>().Select(r => r["hoseAddr"]).ToArray());
+                Assert.Equal("总人数：3 人", TestEnv.Field<Label>(main, "lab_zrs").Text);
+                Assert.Equal("总房源：3 套", TestEnv.Field<Label>(main, "lab_zfy").Text);
             });
         }
     }

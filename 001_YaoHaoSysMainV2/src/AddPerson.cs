@@ -21,7 +21,7 @@ namespace YaoHaoSysMainV2
         private void btnSave_Click(object sender, EventArgs e)
         {
             string username = txtUserName.Text.Trim();
-            string cardid = txtCardid.Text.Trim();
+            string cardid = txtCardid.Text.Trim().ToUpper();
             if (username.Length == 0)
             {
                 MessageBox.Show("请输入姓名", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

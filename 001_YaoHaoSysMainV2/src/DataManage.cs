@@ -278,10 +278,9 @@ namespace YaoHaoSysMainV2
                 rp.TableType = 1;
                 rp.RowIndexs = rowIndexs;
                 rp.DataSource = dtNames;
-                // Show is modeless, so the summary below refreshes immediately, not after rows are
-                // removed in that window.
-                rp.Show();
-
+                // The list and the summary are read again once RemoveRepeat is closed.
+                rp.ShowDialog();
+                NamesDataBinding();//重绑列表
                 configHandle.frmMain.GetSummary();//重绑概要
             }
 
@@ -479,8 +478,8 @@ namespace YaoHaoSysMainV2
                 rp.TableType = 2;
                 rp.RowIndexs = rowIndexs;
                 rp.DataSource = dthouses;
-                rp.Show();
-
+                rp.ShowDialog();
+                HousesDataBinding();//重绑列表
                 configHandle.frmMain.GetSummary();//重绑概要
             }
         }
