@@ -105,6 +105,13 @@ namespace YaoHaoSysV2.Tests
                 TestEnv.Field<ToolStripMenuItem>(main, "tsmi_title_tzzt").PerformClick();
                 Assert.Equal((main.Width - main.lab_title.Width) / 2, main.lab_title.Left);
                 AssertSaved("Title", main.lab_title.Bounds);
+                // The subtitle dragged out of its panel comes back to the panel's top, centred.
+                Control panel = TestEnv.Field<Control>(main, "panel_subtitle");
+                Mouse(main.lab_subTitle, MouseButtons.Left, 600, 25, 600, 85);
+                Assert.Equal(60, main.lab_subTitle.Top);
+                TestEnv.Field<ToolStripMenuItem>(main, "tsmi_subtitle_zdbj").PerformClick();
+                Assert.Equal(new Point((panel.Width - main.lab_subTitle.Width) / 2, 0), main.lab_subTitle.Location);
+                AssertSaved("SubTitle", main.lab_subTitle.Bounds);
 
                 ContextMenuStrip menu = TestEnv.Field<ContextMenuStrip>(main, "cms_panel_subtitle");
                 Timer scroll = TestEnv.Field<Timer>(main, "time_subtitle");
@@ -115,7 +122,7 @@ namespace YaoHaoSysV2.Tests
                 menu.Items[3].PerformClick();
                 Assert.False(scroll.Enabled);
                 Assert.Equal("0", Saved("SubTitle").Attributes["IsScroll"].Value);
-                Assert.Equal((TestEnv.Field<Control>(main, "panel_subtitle").Width - main.lab_subTitle.Width) / 2, main.lab_subTitle.Left);
+                Assert.Equal((panel.Width - main.lab_subTitle.Width) / 2, main.lab_subTitle.Left);
             });
         }
 

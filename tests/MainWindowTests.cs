@@ -277,6 +277,7 @@ namespace YaoHaoSysV2.Tests
             TestEnv.Ui(() =>
             {
                 Main main = TestEnv.Start(TestEnv.Import);
+                Assert.False(Get<ToolStripMenuItem>(main, "checknewMenuItem").Enabled);
                 Assert.False(Menu(main, "showtaskbar").Checked);
                 Assert.False(Get<Panel>(main, "panel_taskbar").Visible);
                 Menu(main, "showtaskbar");
@@ -293,6 +294,15 @@ namespace YaoHaoSysV2.Tests
                 Get<ToolStripMenuItem>(main, "yh_isshow").PerformClick();
                 Assert.False(Get<Label>(main, "lab_zrs").Visible);
                 Assert.Equal("0", configHandle.GetXmlNodeByPath("YHInfo/Layout").Attributes["isShow"].Value);
+                // after a restart the first 显示 (in edit mode) shows the panel again
+                main.Dispose();
+                configHandle._XmlDocument = null;
+                main = TestEnv.Start();
+                Menu(main, "cms_btn_edit");
+                Menu(main, "yh_isshow");
+                Menu(main, "cms_btn_edit");
+                Assert.True(Get<Label>(main, "lab_zrs").Visible);
+                Assert.Equal("1", TestEnv.Saved().SelectSingleNode("/Group/YHInfo/Layout").Attributes["isShow"].Value);
 
                 TestEnv.Answer(DialogResult.Cancel);
                 Menu(main, "exitsys");

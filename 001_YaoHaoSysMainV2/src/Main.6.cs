@@ -194,11 +194,11 @@ namespace YaoHaoSysMainV2
         }
 
         /// <summary>
-        /// 副标题在副标题面板中水平居中
+        /// 副标题在副标题面板顶部水平居中
         /// </summary>
         private void tsmi_subtitle_zdbjAuto(XmlNode Group)
         {
-            lab_subTitle.Location = new Point((int)(0.5 * (panel_subtitle.Width - lab_subTitle.Width)), lab_subTitle.Location.Y);
+            lab_subTitle.Location = new Point((int)(0.5 * (panel_subtitle.Width - lab_subTitle.Width)), 0);
             SetRectAuto(Group.SelectSingleNode("SubTitle/Layout/RectAuto"), lab_subTitle);
         }
 

@@ -317,6 +317,7 @@ namespace YaoHaoSysMainV2
             // 
             // checknewMenuItem
             // 
+            this.checknewMenuItem.Enabled = false;
             this.checknewMenuItem.Name = "checknewMenuItem";
             this.checknewMenuItem.Size = new System.Drawing.Size(180, 22);
             this.checknewMenuItem.Text = "检查更新";

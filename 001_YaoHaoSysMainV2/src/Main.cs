@@ -530,7 +530,8 @@ namespace YaoHaoSysMainV2
         {
             XmlNode node = configHandle.GetXmlNodeByPath("YHInfo/Layout");
             // Only the value "0" hides the panel. Any other value, including an unexpected one,
-            // shows it.
+            // shows it. yh_isshow is checked while the panel is hidden, as yh_isshow_Click reads it.
+            yh_isshow.Checked = node.Attributes["isShow"].Value == "0";
             if (node.Attributes["isShow"].Value == "0")
             {
                 panel_YHInfo.Visible = false;
