@@ -419,10 +419,10 @@ namespace YaoHaoSysMainV2
                     table = new DataTable();
                     break;
             }
-            // The data item's position is compared with the schema's column count. For example,
-            // with 5 columns, Col7 (index 6) counts as missing. System uses an empty table, but
-            // its only item is index 0, so it always counts as present.
-            if (this.cmbDataItem.SelectedIndex > table.Columns.Count)
+            // Item index N-1 stands for ColN, which exists while N is at most the schema's column
+            // count: with 5 columns, Col6 (index 5) counts as missing. System has no table and
+            // always counts as present.
+            if (m.Value != SYSTEM && this.cmbDataItem.SelectedIndex >= table.Columns.Count)
             {
                 isExisted = false;
             }
