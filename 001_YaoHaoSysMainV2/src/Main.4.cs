@@ -47,9 +47,9 @@ namespace YaoHaoSysMainV2
                             // Label index is row-major, i * columns + col. With 4 columns, result
                             // row 2, column 1 uses label 9. This needs the result table's column
                             // count to equal the number of shown col* nodes, or text lands in the
-                            // wrong cells. GetNode(col - 1) assumes the "rn" column, which is
-                            // shown unmasked, is column 0.
-                            ctlresults[i * dtResult.Columns.Count + col].Text = this.GetPrivacy(dtResult.Rows[i][col].ToString(), GetNode(col - 1));
+                            // wrong cells. The "rn" column, shown unmasked, is column 0 when
+                            // tableSet.Index is set.
+                            ctlresults[i * dtResult.Columns.Count + col].Text = this.GetPrivacy(dtResult.Rows[i][col].ToString(), GetNode(tableSet.Index ? col - 1 : col));
                         }
                         else
                         {

@@ -416,6 +416,7 @@ namespace YaoHaoSysMainV2.Utils
         public static void GetColumnHeaderDataFrom(XmlNode xmlColumnHeaderNode, TableSet tableSet)
         {
             List<string> DataFrom = new List<string>();
+            tableSet.Index = false;
             //检查数据来源，{Index} 列单独标记
             XmlNodeList xmlNodes = xmlColumnHeaderNode.ChildNodes;
             if (xmlNodes != null && xmlNodes.Count > 0)
