@@ -630,8 +630,8 @@ namespace YaoHaoSysMainV2
                                 lab.ForeColor = configHandle.GetColor(xmlScollColumn.SelectSingleNode("Font").SelectSingleNode("Color").InnerText);
                                 // An "{Index}" column shows a running number that continues across
                                 // all rounds in the scroll instead of restarting for each round.
-                                // Other columns are read by the config child's position
-                                // (chilenode), not by its column name.
+                                // Other columns are read by their place among the shown columns
+                                // (col), as expectedColumns lists them.
                                 if (xmlNode1.Attributes["DataFrom"].Value == "{Index}")
                                 {
                                     rowIndex++;
@@ -641,7 +641,7 @@ namespace YaoHaoSysMainV2
                                 {
                                     // GetPrivacy masks personal details such as ID numbers before
                                     // they are shown.
-                                    lab.Text = GetPrivacy(thislunci.Rows[i * datacount + j][chilenode].ToString(), xmlNode1);
+                                    lab.Text = GetPrivacy(thislunci.Rows[i * datacount + j][col - 1].ToString(), xmlNode1);
                                 }
 
                             }
