@@ -708,13 +708,14 @@ namespace YaoHaoSysMainV2
             {
                 // With "Before", hideCount characters starting at hidePos are replaced by the same
                 // number of '*'. For example, pos 3 and count 4 turn "ABCDEFGHIJ" into
-                // "ABC****HIJ". String.Replace swaps every occurrence of that substring, not only
-                // the one at hidePos.
-                return value.Replace(value.Substring(hidePos, hideCount), "*".PadLeft(hideCount, '*'));
+                // "ABC****HIJ".
+                return value.Substring(0, hidePos) + new string('*', hideCount) + value.Substring(hidePos + hideCount);
             }
             else if (hideDirection == "After")
             {
-                return value.Replace(value.Substring(value.Length - hideCount + 1 - hideCount, hideCount), "*".PadLeft(hideCount, '*'));
+                // With "After", hidePos counts from the end: pos 7 and count 4 give "ABC****HIJ".
+                // TableDesign refuses a pos below the count, which would run past the end.
+                return value.Substring(0, value.Length - hidePos) + new string('*', hideCount) + value.Substring(value.Length - hidePos + hideCount);
             }
             return value;
 

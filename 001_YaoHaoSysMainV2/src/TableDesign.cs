@@ -69,11 +69,12 @@ namespace YaoHaoSysMainV2
         private void btnSave_Click(object sender, EventArgs e)
         {
             dataGridViewColumns.EndEdit();
-            int n;
+            int n, pos;
             foreach (DataRow dr in dtColumns.Rows)
             {
-                // The draw parses these as integers.
-                if (!int.TryParse(dr["Width"].ToString(), out n) || !int.TryParse(dr["HidePos"].ToString(), out n) || !int.TryParse(dr["HideCount"].ToString(), out n))
+                // The draw parses these as integers. "After" masks HideCount characters starting
+                // HidePos characters from the end, so HidePos may not be smaller there.
+                if (!int.TryParse(dr["Width"].ToString(), out n) || !int.TryParse(dr["HidePos"].ToString(), out pos) || !int.TryParse(dr["HideCount"].ToString(), out n) || dr["HideDirection"].ToString() == "After" && pos < n)
                 {
                     MessageBox.Show(dr["Name"] + "：宽度、隐藏位置、隐藏数量必须是整数", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
