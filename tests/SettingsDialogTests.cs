@@ -118,33 +118,52 @@ namespace YaoHaoSysV2.Tests
             {
                 Main main = TestEnv.Start(TestEnv.Import);
                 TestEnv.Draw(main); // the main window caches the columns of the draw
-                Assert.True(main.dtResult.Columns.Contains("cardid"));
+                Assert.True(main.dtResult.Columns.Contains("username"));
                 TestEnv.When("TableDesign", f =>
                 {
                     DataGridView grid = TestEnv.Field<DataGridView>(f, "dataGridViewColumns");
-                    grid.CurrentCell = grid.Rows[2].Cells[0];
+                    grid.CurrentCell = grid.Rows[1].Cells[0];
                     TestEnv.When("EditDataFrom", e =>
                     {
-                        TestEnv.Field<ComboBox>(e, "cmbDataItem").SelectedIndex = 3; // 名单:自定义4 = street
+                        ComboBox item = TestEnv.Field<ComboBox>(e, "cmbDataItem");
+                        item.SelectedIndex = 6; // 名单:自定义7: the person table has 6 columns
+                        TestEnv.Answer(DialogResult.Cancel);
+                        TestEnv.Call(e, "btnSave_Click", null, EventArgs.Empty);
+                        Assert.Equal("数据表中没有设计此列，是否仍要保存？", TestEnv.Messages.Last());
+                        item.SelectedIndex = 3; // 名单:自定义4 = street
                         TestEnv.Call(e, "btnSave_Click", null, EventArgs.Empty);
                     });
                     TestEnv.Call(f, "btnEditDataFrom_Click", null, EventArgs.Empty);
                     DataTable dt = TestEnv.Field<DataTable>(f, "dtColumns");
-                    Assert.Equal("{Name:Col4:Random}", dt.Rows[2]["DataFrom"]);
-                    dt.Rows[2]["Name"] = "街道";
-                    TestEnv.Answer(DialogResult.OK);
+                    Assert.Equal("{Name:Col4:Random}", dt.Rows[1]["DataFrom"]);
+                    dt.Rows[1]["Name"] = "街道";
+                    dt.Rows[0]["IsShow"] = dt.Rows[3]["IsShow"] = "0"; // 序号 and 房源 hidden
+                    dt.Rows[1]["HideDirection"] = "After"; // 街道 After 0/1 would run past the end
+                    dt.Rows[1]["HideCount"] = dt.Rows[2]["HidePos"] = dt.Rows[2]["HideCount"] = "1"; // 身份证号 Before 1/1
+                    TestEnv.Answer(DialogResult.OK, DialogResult.OK);
+                    TestEnv.Call(f, "btnSave_Click", null, EventArgs.Empty);
+                    Assert.Equal("街道：宽度、隐藏位置、隐藏数量必须是整数", TestEnv.Messages.Last());
+                    dt.Rows[1]["HidePos"] = "2";
                     TestEnv.Call(f, "btnSave_Click", null, EventArgs.Empty);
                 });
                 TestEnv.Call(main, "btnTableDesign_Click", null, EventArgs.Empty);
-                XmlNode col3 = TestEnv.Saved().SelectSingleNode("/Group/ColumnHeader/col3");
-                Assert.Equal("街道", col3.Attributes["Name"].Value);
-                Assert.Equal("{Name:Col4:Random}", col3.Attributes["DataFrom"].Value);
+                XmlNode col2 = TestEnv.Saved().SelectSingleNode("/Group/ColumnHeader/col2");
+                Assert.Equal("街道", col2.Attributes["Name"].Value);
+                Assert.Equal("{Name:Col4:Random}", col2.Attributes["DataFrom"].Value);
 
                 TestEnv.Draw(main);
-                Assert.True(main.dtResult.Columns.Contains("street"));
-                Assert.False(main.dtResult.Columns.Contains("cardid"));
+                Assert.Equal(new[] { "street", "cardid", "hoseArea" }, main.dtResult.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
                 Panel table = TestEnv.Field<Panel>(main, "panel_gundongdata");
                 Assert.Contains(table.Controls.Cast<Control>(), c => c.Text == "街道");
+                // The draw table and the scroll show each cell in its column, masked as the results window masks it.
+                DataTable masked = main.dtResult.Copy();
+                new YaohaoResult().SetPrivacy(masked);
+                List<string> cells = masked.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray.Select(v => v.ToString())).ToList();
+                Assert.Equal(cells, table.Controls.Cast<Control>().Where(c => "body".Equals(c.Tag)).Select(c => c.Text));
+                TestEnv.Key(main, Keys.F5); // hides the scroll of 第一轮
+                TestEnv.Key(main, Keys.F5); // scrolls every round
+                List<string> scroll = TestEnv.Field<Panel>(main, "panel_gundongdataView").Controls.Cast<Control>().Select(c => c.Text).ToList();
+                Assert.Equal(cells, scroll.Skip(scroll.Count - cells.Count));
             });
         }
 
