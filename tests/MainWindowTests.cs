@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -91,13 +92,23 @@ namespace YaoHaoSysV2.Tests
             TestEnv.Ui(() =>
             {
                 Main main = TestEnv.Start(TestEnv.Import);
-                TestEnv.Key(main, Keys.Space);
+                // Space (key down, key up) on the bar button clicked last starts the draw and does not click that button again
+                Button bar = Get<Button>(main, "button2");
+                foreach (int message in new[] { 0x100, 0x101 })
+                {
+                    TestEnv.Call(bar, "ProcessKeyMessage", Message.Create(bar.Handle, message, (IntPtr)Keys.Space, IntPtr.Zero));
+                }
+                Assert.Null(Application.OpenForms["Seting"]);
+                Assert.False(TestEnv.Key(main, Keys.A).Handled);
                 TestEnv.Pump(300);
                 Assert.True(Get<Timer>(main, "timer_random").Enabled);
                 Assert.Equal("第一轮  共5套", main.lab_lunci.Text);
-                TestEnv.Key(main, Keys.Enter);
+                // F5 while rolling, then Enter: the round is saved under its own name; a second Enter saves nothing
+                TestEnv.Key(main, Keys.F5);
+                Assert.True(TestEnv.Key(main, Keys.Enter).Handled);
                 Assert.False(Get<Timer>(main, "timer_random").Enabled);
-                Assert.Equal(5, rdb.GetCount());
+                TestEnv.Key(main, Keys.Enter);
+                Assert.Equal(5, rdb.GetWinnersByLunci("第一轮").Rows.Count);
                 Assert.Equal(15m, pdb.GetPersonCount(2));
                 Assert.Equal(15m, hdb.GetHouseCount(2));
                 Assert.True(File.Exists(YaoHaoSysCommonV2.Utils.basePath + "\\摇号日志\\Log.txt"));
@@ -143,6 +154,20 @@ namespace YaoHaoSysV2.Tests
                 Assert.False(Get<Timer>(main, "timer_random").Enabled);
                 Assert.False(Get<Timer>(main, "timer_countdown").Enabled);
                 Assert.Equal(5, rdb.GetCount());
+
+                // round 2 shows the whole seconds left; Space stops it early, and the countdown running out saves nothing again
+                configHandle.GetXmlNodeByPath("YaoHaorule/yaohaoguize").Attributes["guizemiao"].Value = "90";
+                TestEnv.Key(main, Keys.Space);
+                Assert.Equal("90", Get<Label>(main, "lab_yaohao_countdown").Text);
+                TestEnv.Pump(1500);
+                Assert.Equal("89", Get<Label>(main, "lab_yaohao_countdown").Text);
+                TestEnv.Key(main, Keys.Space);
+                for (int i = 0; i < 89; i++)
+                {
+                    TestEnv.Call(main, "timer_countdown_Tick", null, EventArgs.Empty);
+                }
+                Assert.False(Get<Timer>(main, "timer_countdown").Enabled);
+                Assert.Equal(11, rdb.GetCount());
             });
         }
 
@@ -155,6 +180,9 @@ namespace YaoHaoSysV2.Tests
                 Main main = TestEnv.Start(TestEnv.Import);
                 TestEnv.Draw(main);
                 TestEnv.Draw(main);
+                // 作废 of one of 第二轮's 6 leaves 5 in its 2 columns
+                DataTable second = rdb.GetWinnersByLunci("第二轮");
+                rdb.InvalidResult(new List<string> { second.Rows[0]["CID"].ToString() });
                 TestEnv.Answer(DialogResult.OK);
                 TestEnv.Click(Get<PictureBox>(main, "btn_One_Resut"));
                 Assert.Contains("确认所有轮次已全部完成吗？", TestEnv.Messages);
@@ -163,6 +191,7 @@ namespace YaoHaoSysV2.Tests
                 string[] texts = view.Controls.Cast<Control>().Select(c => c.Text).ToArray();
                 Assert.Contains("第一轮  共5套", texts);
                 Assert.Contains("第二轮  共6套", texts);
+                Assert.All(second.Rows.Cast<DataRow>().Skip(1), r => Assert.Contains(r["username"].ToString(), texts));
                 Timer scroll = Get<Timer>(main, "timer_view_Result");
                 Assert.True(scroll.Enabled);
                 Scroll(main);

@@ -220,11 +220,11 @@ namespace YaoHaoSysV2.Tests
                 TestEnv.Pump(300);
                 TestEnv.Key(main, Keys.Enter);
 
-                DataRow[] added = rdb.GetWinnersByLunci("第一轮").Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["ordernum"]) == 6).ToArray();
-                Assert.Equal(2, added.Length);
-                Assert.All(added, r => Assert.Contains(r["cardid"], persons));
-                Assert.All(added, r => Assert.Contains(r["hoseAddr"], houses));
-                Assert.Equal(5, rdb.GetWinnersByLunci("第一轮").Rows.Count);
+                // the numbering of the round goes on: 3, 4, 5 are left, the two drawn get 6 and 7
+                DataRow[] rows = rdb.GetWinnersByLunci("第一轮").Rows.Cast<DataRow>().ToArray();
+                Assert.Equal(new[] { 3, 4, 5, 6, 7 }, rows.Select(r => Convert.ToInt32(r["ordernum"])));
+                Assert.All(rows.Skip(3), r => Assert.Contains(r["cardid"], persons));
+                Assert.All(rows.Skip(3), r => Assert.Contains(r["hoseAddr"], houses));
                 Assert.Equal("", configHandle.GetAttributeValue("/Group/Lucky/LuckyItems/LuckyItem[1]", "InvalidCount"));
             });
         }
@@ -236,11 +236,11 @@ namespace YaoHaoSysV2.Tests
             TestEnv.Ui(() =>
             {
                 Main main = TestEnv.Start(TestEnv.Import);
-                TestEnv.Draw(main, 2);
+                TestEnv.Draw(main);
                 YaohaoResult result = Open<YaohaoResult>();
 
-                // 30 results: the supplementary draw does not start
-                for (int i = 0; i < 19; i++)
+                // 30 results: the supplementary draw does not start, and Enter then has nothing to save
+                for (int i = 0; i < 25; i++)
                 {
                     SqlLetOra.ExecuteSql("insert into yh_Result(CID,ordernum,addtime,cishu) values(@cid,1,'2024-01-01T00:00:00','第二轮')", new System.Data.SQLite.SQLiteParameter("@cid", "x" + i));
                 }
@@ -252,6 +252,8 @@ namespace YaoHaoSysV2.Tests
                 TestEnv.Call(result, "btnSupplement_Click", null, EventArgs.Empty);
                 Assert.Contains("试用版，最多抽取30个", TestEnv.Messages);
                 Assert.False(TestEnv.Field<Timer>(main, "timer_random").Enabled);
+                TestEnv.Key(main, Keys.Enter);
+                Assert.Equal(30, rdb.GetCount());
 
                 // everyone drawn and nothing voided: the dialog does not open
                 SqlLetOra.ExecuteSql("update yh_personnel set isextract=1");

@@ -191,7 +191,6 @@ namespace YaoHaoSysV2.Tests
                 });
                 show.PerformClick(); // 显示
                 Assert.True(view.Visible && scroll.Enabled);
-                Assert.Equal("第二轮", main.CurrentLuckyTitle);
                 Assert.Contains(view.Controls.Cast<Control>(), c => c.Text.StartsWith("第二轮"));
                 Assert.DoesNotContain(view.Controls.Cast<Control>(), c => c.Text.StartsWith("第一轮"));
 

@@ -92,9 +92,11 @@ namespace YaoHaoSysV2.Tests
             return main;
         }
 
-        public static void Key(Main main, Keys keys)
+        public static KeyEventArgs Key(Main main, Keys keys)
         {
-            Call(main, "Main_KeyDown", main, new KeyEventArgs(keys));
+            var e = new KeyEventArgs(keys);
+            Call(main, "Main_KeyDown", main, e);
+            return e;
         }
 
         public static void Click(Control control)

@@ -39,7 +39,6 @@ namespace YaoHaoSysMainV2
             }
             yhp_progress.Value = 20;
             btn_One_Next.Enabled = false;
-            gundonging = true;
 
             SetYaohaoResultChildItemShowStatus("yaohaoResultShow", false);
             SetYaohaoResultChildItemShowStatus("yaohaoResultPrint", false);
@@ -257,6 +256,7 @@ namespace YaoHaoSysMainV2
                 yhp_progress.Value = 100;
                 panel_p.Visible = false;
                 // timer_random drives the rolling draw until YaohaoStop stops it.
+                gundonging = true;
                 LoadRandomList();
                 timer_random.Start();
             }
@@ -271,10 +271,14 @@ namespace YaoHaoSysMainV2
         /// Ends the current draw. The order of steps matters: the random timer stops before the
         /// results are saved, so the saved set is the final one. Saving comes before the round is
         /// looked up and scrolled, because ResutScroll reads the saved round back through
-        /// rdb.GetLunCi.
+        /// rdb.GetLunCi. With no draw rolling it does nothing, so a round is saved once.
         /// </summary>
         private void YaohaoStop()
         {
+            if (!gundonging)
+            {
+                return;
+            }
             btn_One_Next.Enabled = true;
             gundonging = false;
             SetYaohaoResultChildItemShowStatus("yaohaoResultShow", true);
@@ -497,7 +501,7 @@ namespace YaoHaoSysMainV2
                 int lx1 = 0;
                 LuckyColumnCount = Convert.ToInt32(item["LuckyColumnCount"]);
                 int LuckyCount = Convert.ToInt32(item["LuckyCount"]);
-                CurrentLuckyTitle= item["LuckyTitle"].ToString();
+                string title = item["LuckyTitle"].ToString();
                 XmlNode xmlLunCiNode = configHandle.GetXmlNodeByPath("LunCi");
                 if (xmlLunCiNode.SelectSingleNode("Layout").Attributes["isShow"].Value == "1")
                 {
@@ -505,7 +509,7 @@ namespace YaoHaoSysMainV2
                     labelGT.Parent = panel_gundongdataView;
                     labelGT.Font = configHandle.GetFont(xmlLunCiNode);
                     labelGT.ForeColor = configHandle.GetColor(xmlLunCiNode.SelectSingleNode("Font").SelectSingleNode("Color").InnerText);
-                    labelGT.Text = string.Format("{0}  共{1}{2}", CurrentLuckyTitle, LuckyCount,
+                    labelGT.Text = string.Format("{0}  共{1}{2}", title, LuckyCount,
                         danwei);
                     labelGT.AutoSize = true;
                     var lx = (int)(0.5 * (panel_gundongdataView.Width - labelGT.Width));
@@ -552,7 +556,7 @@ namespace YaoHaoSysMainV2
 
 
                 #region Data
-                DataTable thislunci = rdb.GetLunCi(CurrentLuckyTitle, expectedColumns);
+                DataTable thislunci = rdb.GetLunCi(title, expectedColumns);
 
 
                 // Data rows use a fixed height of 40, separate from the header's configured
@@ -565,10 +569,10 @@ namespace YaoHaoSysMainV2
                 int lx3 = Ydynamic;
                 int nextCol = lx2;
                 int nextDate = lx2;
-                // Records are split evenly across the configured column blocks using integer
-                // division. For example, 25 rows across 2 blocks gives 12 per block. Block i then
-                // reads rows i*datacount through i*datacount+datacount-1.
-                int datacount = thislunci.Rows.Count / LuckyColumnCount;
+                // Records are split across the configured column blocks, rounded up. For example,
+                // 25 rows across 2 blocks gives 13 per block. Block i then reads rows i*datacount
+                // through i*datacount+datacount-1; the last block's spare cells stay empty.
+                int datacount = (thislunci.Rows.Count + LuckyColumnCount - 1) / LuckyColumnCount;
                 int prdatacount = 0;
                 for (int i = 0; i < LuckyColumnCount; i++)
                 {
@@ -628,6 +632,10 @@ namespace YaoHaoSysMainV2
                                 }
                                 lab.Font = configHandle.GetFont(xmlScollColumn);
                                 lab.ForeColor = configHandle.GetColor(xmlScollColumn.SelectSingleNode("Font").SelectSingleNode("Color").InnerText);
+                                if (i * datacount + j >= thislunci.Rows.Count)
+                                {
+                                    continue;
+                                }
                                 // An "{Index}" column shows a running number that continues across
                                 // all rounds in the scroll instead of restarting for each round.
                                 // Other columns are read by the config child's position

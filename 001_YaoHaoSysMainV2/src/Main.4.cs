@@ -66,8 +66,8 @@ namespace YaoHaoSysMainV2
         private void timer_countdown_Tick(object sender, EventArgs e)
         {
             ts = ts.Subtract(new TimeSpan(0, 0, 1));
-            // Only the Seconds component is shown, so 1:05 remaining displays "05".
-            lab_yaohao_countdown.Text = ts.Seconds.ToString().PadLeft(2, '0');
+            // The whole seconds left are shown, so 1:05 remaining displays "65".
+            lab_yaohao_countdown.Text = ((int)ts.TotalSeconds).ToString().PadLeft(2, '0');
             // The countdown ends only when exactly zero seconds remain. It then hides the counter
             // and stops the draw.
             if (ts.TotalSeconds == 0)
@@ -108,6 +108,8 @@ namespace YaoHaoSysMainV2
         }
         private void Main_KeyDown(object sender, KeyEventArgs e)
         {
+            // The keys acted on here are handled, so a focused button does not act on them too.
+            e.Handled = Array.IndexOf(e.Control ? new[] { Keys.F5, Keys.R, Keys.M, Keys.S, Keys.N } : new[] { Keys.Space, Keys.Next, Keys.Enter, Keys.F5 }, e.KeyCode) >= 0;
             // Ctrl+F5 and plain F5 call different result-display methods.
             if (e.Control)
             {
@@ -155,6 +157,12 @@ namespace YaoHaoSysMainV2
                     SetResultShowStatus();
                 }
             }
+        }
+
+        // Under Mono a focused button clicks on Space's key-up, so that is handled too.
+        private void Main_KeyUp(object sender, KeyEventArgs e)
+        {
+            e.Handled = e.KeyCode == Keys.Space;
         }
 
         /// <summary>

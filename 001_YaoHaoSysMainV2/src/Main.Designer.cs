@@ -1012,6 +1012,7 @@ namespace YaoHaoSysMainV2
             this.Load += new System.EventHandler(this.Main_Load);
             this.Shown += new System.EventHandler(this.Main_Shown);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Main_KeyDown);
+            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Main_KeyUp);
             this.cms_shortcutmenu.ResumeLayout(false);
             this.cms_lab_title.ResumeLayout(false);
             this.cms_panel_subtitle.ResumeLayout(false);

@@ -28,9 +28,9 @@ namespace YaoHaoSysCommonV2
                 {
                     if (IsBY)//如果接着本轮的最大序号编号
                     {
-                        // Every row in this batch gets the same ordernum, one above the current
-                        // maximum for the round. With a maximum of 7, all rows get 8. Otherwise
-                        // each row keeps its own result.ordernum.
+                        // The rows of this batch are numbered on from the current maximum for the
+                        // round. With a maximum of 7, they get 8, 9 and so on. Otherwise each row
+                        // keeps its own result.ordernum.
                         maxtNum = GetMax(lunci) + 1;
                     }
                     string addtime = System.DateTime.Now.ToString("s");
@@ -65,7 +65,7 @@ namespace YaoHaoSysCommonV2
                         // result.ordernum. This happens when IsBY is false.
                         if (maxtNum != 0)
                         {
-                            SqlLetOra.ExecuteSql(tx, string.Format(@"insert into yh_Result(CID,{0},ordernum,addtime,cishu) values('{1}',{2},{3},'{4}',@cishu)", saveField ,Guid.NewGuid().ToString("N"), sqlcolval.Substring(1), maxtNum, addtime), parameters.ToArray());
+                            SqlLetOra.ExecuteSql(tx, string.Format(@"insert into yh_Result(CID,{0},ordernum,addtime,cishu) values('{1}',{2},{3},'{4}',@cishu)", saveField ,Guid.NewGuid().ToString("N"), sqlcolval.Substring(1), maxtNum + i, addtime), parameters.ToArray());
                         }
                         else
                         {
