@@ -245,7 +245,7 @@ namespace YaoHaoSysV2.Tests
                 TestEnv.Answer(DialogResult.OK);
                 TestEnv.Draw(main);
                 Assert.Equal(new[] { "试用版，只能抽取一次" }, TestEnv.Messages);
-                Assert.Equal(11, rdb.GetCount());
+                Assert.Equal(10, rdb.GetCount());
             });
         }
 
