@@ -141,8 +141,13 @@ namespace YaoHaoSysV2.Tests
                 TestEnv.Pump(300);
                 Assert.True(Get<Timer>(main, "timer_random").Enabled);
                 Assert.Equal("第一轮  共5套", main.lab_lunci.Text);
-                // F5 while rolling, then Enter: the round is saved under its own name; a second Enter saves nothing
+                // F5 while rolling, then Enter: the round is saved under its own name; a second Enter saves nothing.
+                // Enter on the focused bar button goes on to Main_KeyDown and does not click the button.
                 TestEnv.Key(main, Keys.F5);
+                main.ActiveControl = bar;
+                Message enter = Message.Create(bar.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+                Assert.False(bar.PreProcessMessage(ref enter));
+                Assert.Null(Application.OpenForms["Seting"]);
                 Assert.True(TestEnv.Key(main, Keys.Enter).Handled);
                 Assert.False(Get<Timer>(main, "timer_random").Enabled);
                 TestEnv.Key(main, Keys.Enter);

@@ -159,10 +159,17 @@ namespace YaoHaoSysMainV2
             }
         }
 
-        // Under Mono a focused button clicks on Space's key-up, so that is handled too.
+        // A focused button clicks on Space's key-up, so that is handled too.
         private void Main_KeyUp(object sender, KeyEventArgs e)
         {
             e.Handled = e.KeyCode == Keys.Space;
+        }
+
+        // The window clicks a focused button on Enter before Main_KeyDown sees the key; Enter
+        // goes on to Main_KeyDown instead.
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            return keyData != Keys.Enter && base.ProcessDialogKey(keyData);
         }
 
         /// <summary>
