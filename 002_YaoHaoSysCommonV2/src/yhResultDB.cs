@@ -159,12 +159,12 @@ namespace YaoHaoSysCommonV2
             }
             else
             {
-                DataTable dt=QueryTable(@"select '0' as rn, username,cardid,street,hoseAddr,hoseArea,'第'||cishu||'轮' as cishu from yh_Result where cishu=@cishu order by cishu asc", new SQLiteParameter("@cishu", lastCishu.ToString()));
+                DataTable dt=QueryTable(@"select '0' as rn, username,cardid,street,hoseAddr,hoseArea,'第'||cishu||'轮' as cishu from yh_Result where cishu=@cishu order by ordernum asc", new SQLiteParameter("@cishu", lastCishu.ToString()));
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
-                        // rn is a display row number from 1 to n in the order of the query. The
+                        // rn is a display row number from 1 to n in pick order (ordernum). The
                         // '0' from SQL is only a placeholder.
                         dt.Rows[i]["rn"] = i + 1;
                     }
