@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using iTextSharp.text.pdf;
 using Xunit;
 using YaoHaoSysCommonV2;
@@ -153,6 +155,31 @@ namespace YaoHaoSysV2.Tests
             string round = File.ReadAllText(Utils.basePath + "\\摇号日志\\第1轮.txt");
             Assert.Contains("张三  \t1-101 \t", round);
             Assert.DoesNotContain("李四", round);
+        }
+
+        [Fact]
+        public void DownloadWithoutALengthWritesTheWholeFile()
+        {
+            TestEnv.Reset();
+            byte[] body = Enumerable.Range(0, 3000).Select(i => (byte)i).ToArray();
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            string url = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
+            free.Stop();
+            HttpListener server = new HttpListener();
+            server.Prefixes.Add(url);
+            server.Start();
+            server.BeginGetContext(ar =>
+            {
+                HttpListenerResponse response = server.EndGetContext(ar).Response;
+                response.SendChunked = true; // no Content-Length: the client reads -1
+                response.OutputStream.Write(body, 0, body.Length);
+                response.Close();
+            }, null);
+            string path = Path.Combine(TestEnv.Dir, "download.bin");
+            TestEnv.Ui(() => YaoHaoSysMainV2.Utils.Downloads.DownloadFile(url, path, new System.Windows.Forms.ProgressBar()));
+            server.Stop();
+            Assert.Equal(body, File.ReadAllBytes(path));
         }
 
         [Fact]

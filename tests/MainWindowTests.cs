@@ -167,6 +167,15 @@ namespace YaoHaoSysV2.Tests
                 // round 2 with the buttons: a click on the scroll stops it and brings the bar back; Next, then Stop
                 Scroll(main);
                 Assert.True(Get<PictureBox>(main, "btn_One_Next").Visible);
+                // a start refused for too few persons leaves Next and the result items usable
+                System.Xml.XmlNode count = configHandle.GetXmlNodes("Lucky/LuckyItems/LuckyItem")[1]["LuckyCount"];
+                count.InnerText = "16";
+                TestEnv.Answer(DialogResult.OK);
+                TestEnv.Click(Get<PictureBox>(main, "btn_One_Next"));
+                Assert.Equal("摇号人员数量不足16人，还需要1人", TestEnv.Messages.Last());
+                Assert.True(Get<PictureBox>(main, "btn_One_Next").Enabled);
+                Assert.True(Get<ToolStripMenuItem>(main, "yaohaoResultPrint").Enabled);
+                count.InnerText = "6";
                 TestEnv.Click(Get<PictureBox>(main, "btn_One_Next"));
                 TestEnv.Pump(300);
                 Assert.Equal("第二轮  共6套", main.lab_lunci.Text);

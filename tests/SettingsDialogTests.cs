@@ -130,6 +130,7 @@ namespace YaoHaoSysV2.Tests
                 Main main = TestEnv.Start(TestEnv.Import);
                 TestEnv.Draw(main); // the main window caches the columns of the draw
                 Assert.True(main.dtResult.Columns.Contains("username"));
+                configHandle.GetXmlNodeByPath("/Group/ColumnHeader/col1").Attributes.RemoveNamedItem("DataFrom"); // 序号 has no data source
                 TestEnv.When("TableDesign", f =>
                 {
                     DataGridView grid = TestEnv.Field<DataGridView>(f, "dataGridViewColumns");
@@ -158,6 +159,7 @@ namespace YaoHaoSysV2.Tests
                     TestEnv.Call(f, "btnSave_Click", null, EventArgs.Empty);
                 });
                 TestEnv.Call(main, "btnTableDesign_Click", null, EventArgs.Empty);
+                Assert.Equal("", TestEnv.Saved().SelectSingleNode("/Group/ColumnHeader/col1/@DataFrom").Value);
                 XmlNode col2 = TestEnv.Saved().SelectSingleNode("/Group/ColumnHeader/col2");
                 Assert.Equal("街道", col2.Attributes["Name"].Value);
                 Assert.Equal("{Name:Col4:Random}", col2.Attributes["DataFrom"].Value);
@@ -176,6 +178,18 @@ namespace YaoHaoSysV2.Tests
                 List<string> scroll = TestEnv.Field<Panel>(main, "panel_gundongdataView").Controls.Cast<Control>().Select(c => c.Text).ToList();
                 Assert.Equal(cells, scroll.Skip(scroll.Count - cells.Count));
             });
+        }
+
+        [Fact]
+        public void LuckyItemListKeepsARoundNameWithMarkup()
+        {
+            TestEnv.Reset();
+            XmlNode items = configHandle.GetXmlNodeByPath("/Group/Lucky/LuckyItems");
+            DataTable dt = configHandle.XmlTodt<YaoHaoSysCommonV2.Model.LuckyItem>(configHandle.GetXmlNodes("/Group/Lucky/LuckyItems/LuckyItem"));
+            dt.Rows[1]["LuckyTitle"] = "A&B<C>";
+            items.RemoveAll();
+            configHandle.SaveXmlListLuckyItem(configHandle.GetconfigModel().setingfile, items, dt);
+            Assert.Equal(new[] { "第一轮", "A&B<C>" }, TestEnv.Saved().SelectNodes("/Group/Lucky/LuckyItems/LuckyItem/LuckyTitle").Cast<XmlNode>().Select(n => n.InnerText));
         }
 
         [Fact]

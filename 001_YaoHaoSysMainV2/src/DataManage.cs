@@ -116,6 +116,7 @@ namespace YaoHaoSysMainV2
         {
             SolidBrush v_SolidBrush = new SolidBrush(dataGridViewItems.RowHeadersDefaultCellStyle.ForeColor);
             e.Graphics.DrawString((e.RowIndex + 1).ToString(CultureInfo.CurrentUICulture), dataGridViewItems.DefaultCellStyle.Font, v_SolidBrush, e.RowBounds.Location.X + 25, e.RowBounds.Location.Y + 6);
+            v_SolidBrush.Dispose();
             // The white 20x20 square covers the left edge of the row header. It is drawn after the
             // number, which starts at X+25, so it never hides the number.
             e.Graphics.FillRectangle(Brushes.White, new Rectangle(new Point(e.RowBounds.Location.X + 2, e.RowBounds.Location.Y + 2), new Size(20, 20)));
@@ -609,6 +610,7 @@ namespace YaoHaoSysMainV2
 
             SolidBrush v_SolidBrush = new SolidBrush(dataGridViewNames.RowHeadersDefaultCellStyle.ForeColor);
             e.Graphics.DrawString((e.RowIndex + 1).ToString(CultureInfo.CurrentUICulture), dataGridViewNames.DefaultCellStyle.Font, v_SolidBrush, e.RowBounds.Location.X + 25, e.RowBounds.Location.Y + 6);
+            v_SolidBrush.Dispose();
         }
 
         /// <summary>
@@ -621,6 +623,7 @@ namespace YaoHaoSysMainV2
 
             SolidBrush v_SolidBrush = new SolidBrush(dataGridViewHouses.RowHeadersDefaultCellStyle.ForeColor);
             e.Graphics.DrawString((e.RowIndex + 1).ToString(CultureInfo.CurrentUICulture), dataGridViewHouses.DefaultCellStyle.Font, v_SolidBrush, e.RowBounds.Location.X + 25, e.RowBounds.Location.Y + 6);
+            v_SolidBrush.Dispose();
         }
         #endregion
 

@@ -97,7 +97,7 @@ namespace YaoHaoSysMainV2
         {
             string path = Utils.configHandle.GetconfigModel().setingfile;
             string xpath = "/Group/ColumnHeader/" + this.colName;
-            Utils.configHandle.SaveXmlAttr(path, xpath, ATTR, this.txtExpression.Text);
+            Utils.configHandle.SaveXmlAttr2(path, xpath, ATTR, this.txtExpression.Text);
             // DialogResult OK tells the caller that DataFromExpression was written to the settings
             // file.
             this.DialogResult = DialogResult.OK;
@@ -390,9 +390,8 @@ namespace YaoHaoSysMainV2
             {
                 if (n.Name.ToLower().StartsWith("col"))
                 {
-                    // Every child whose name starts with "col" must carry this attribute, or
-                    // reading Value throws.
-                    values.Add(n.Attributes[attributeName].Value);
+                    // A child without this attribute gives "", as on load.
+                    values.Add(this.GetAttributeValue(n, attributeName));
                 }
             }
             return values;

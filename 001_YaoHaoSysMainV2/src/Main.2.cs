@@ -199,10 +199,9 @@ namespace YaoHaoSysMainV2
             if (GetBtnCount() == "2")
             {
                 btn_One_End.Visible = true;
-                // With two buttons, the shared position moves left by 75 + 16. The hard-coded 75
-                // stands in for the button width, so this only centres the pair when the button is
-                // 75 wide.
-                btn_One_Resut.Location = btn_One_Next.Location = btn_One_start.Location = new System.Drawing.Point(btn_One_start.Location.X - 75 - 16, btn_One_start.Location.Y);
+                // With two buttons, the shared position moves left by half a button and half the
+                // 16-pixel gap, so the pair is centred where the one button was.
+                btn_One_Resut.Location = btn_One_Next.Location = btn_One_start.Location = new System.Drawing.Point(btn_One_start.Location.X - (btn_One_start.Width + 16) / 2, btn_One_start.Location.Y);
                 // The end button goes one button width plus a 16-pixel gap to the right of the
                 // shifted start button. It uses the start button's already-moved X.
                 btn_One_End.Location = new System.Drawing.Point(btn_One_start.Location.X + btn_One_End.Width + 16, btn_One_End.Location.Y);
@@ -393,9 +392,9 @@ namespace YaoHaoSysMainV2
             fileName = "music\\" + musicType + "\\" + fileName;
 
             var fullName = Path.Combine(configHandle.basePath, fileName);
-            // Only when no file is current is the path checked for existence. Later calls with a
-            // different, missing file still assign and try to play it.
-            if (string.IsNullOrEmpty(MusicPlay.Current_MusicFile))
+            // The path is checked for existence on every call: a missing file clears the current
+            // track and plays nothing.
+            if (string.IsNullOrEmpty(MusicPlay.Current_MusicFile) || !File.Exists(fullName))
             {
                  
                 if (string.IsNullOrEmpty(fileName) || !File.Exists(fullName))

@@ -38,10 +38,6 @@ namespace YaoHaoSysMainV2
                 panel_gundongdata.Visible = true;
             }
             yhp_progress.Value = 20;
-            btn_One_Next.Enabled = false;
-
-            SetYaohaoResultChildItemShowStatus("yaohaoResultShow", false);
-            SetYaohaoResultChildItemShowStatus("yaohaoResultPrint", false);
             XmlNode xmlColumn = configHandle.GetXmlNodeByPath("ColumnHeader");
 
             string danwei = configHandle.GetXmlNodeByPath("Lucky").Attributes["danwei"].Value;
@@ -215,6 +211,11 @@ namespace YaoHaoSysMainV2
 
 
                 yhp_progress.Value = 70;
+                // Only a draw that really starts locks Next and the result items; a refused start
+                // above leaves them as they were.
+                btn_One_Next.Enabled = false;
+                SetYaohaoResultChildItemShowStatus("yaohaoResultShow", false);
+                SetYaohaoResultChildItemShowStatus("yaohaoResultPrint", false);
 
                 // dt is a per-call copy read from config. Clearing it does not touch the saved
                 // configuration.
@@ -446,6 +447,11 @@ namespace YaoHaoSysMainV2
             ysItem.DropDownItems["yaohaoResultStop"].Enabled = true;
 
             lab_lunci.Visible = false;
+            // The labels of the last scroll are disposed, not only removed.
+            foreach (Control control in panel_gundongdataView.Controls.Cast<Control>().ToList())
+            {
+                control.Dispose();
+            }
             panel_gundongdataView.Controls.Clear();
             panel_gundongdataView.Name = "panel_gundongdataView";
             panel_gundongdataView.Parent = panel_gundongdata;

@@ -295,13 +295,13 @@ namespace YaoHaoSysMainV2
                         int Y = 0;
                         if (Yindex == 0)
                         {
-                            // The first row sits one RowSpace below the header. Later rows step by
-                            // row height plus RowSpace, plus one pixel.
+                            // Every row has one RowSpace above it, as GetYaoHaoTableRowheight
+                            // counts; rows after the first sit one pixel lower still.
                             Y = 2 + HeaderHeight + Yindex * YaoHaoTableRowheight + RowSpace;
                         }
                         else
                         {
-                            Y = 2 + HeaderHeight + Yindex * YaoHaoTableRowheight + RowSpace * Yindex + 1;
+                            Y = 2 + HeaderHeight + Yindex * YaoHaoTableRowheight + RowSpace * (Yindex + 1) + 1;
                         }
                         Yindex++;
                         for (int i = 0; i < xmlnds.Count; i++)

@@ -608,7 +608,7 @@ namespace YaoHaoSysMainV2
             if(strCountBtn == "2")
             {
                 btn_One_End.Visible = true;
-                btn_One_start.Location = new Point(btn_One_start.Location.X - 75 - 16, btn_One_start.Location.Y);
+                btn_One_start.Location = new Point(btn_One_start.Location.X - (btn_One_start.Width + 16) / 2, btn_One_start.Location.Y);
                 btn_One_Next.Location = btn_One_start.Location;
                 btn_One_Resut.Location = btn_One_start.Location;
                 btn_One_End.Location = new Point(btn_One_start.Location.X + btn_One_End.Width + 16, btn_One_End.Location.Y);

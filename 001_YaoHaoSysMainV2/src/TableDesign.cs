@@ -41,7 +41,7 @@ namespace YaoHaoSysMainV2
                 {
                     XmlNode privacy = node.SelectSingleNode("Privacy");
                     dtColumns.Rows.Add(node.Name, configHandle.GetAttrValue("Name", node), configHandle.GetAttrValue("Width", node),
-                        configHandle.GetAttrValue("Alignment", node), configHandle.GetAttrValue("IsShow", node), configHandle.GetAttrValue("DataFrom", node),
+                        configHandle.GetAttrValue("Alignment", node), configHandle.GetAttrValue("IsShow", node), configHandle.GetAttributeValue(XPATH + "/" + node.Name, "DataFrom"),
                         configHandle.GetAttrValue("HideDirection", privacy), configHandle.GetAttrValue("HidePos", privacy), configHandle.GetAttrValue("HideCount", privacy));
                 }
             }
@@ -88,7 +88,7 @@ namespace YaoHaoSysMainV2
                 configHandle.SaveXmlAttr(path, xpath, "Width", dr["Width"].ToString());
                 configHandle.SaveXmlAttr(path, xpath, "Alignment", dr["Alignment"].ToString());
                 configHandle.SaveXmlAttr(path, xpath, "IsShow", dr["IsShow"].ToString());
-                configHandle.SaveXmlAttr(path, xpath, "DataFrom", dr["DataFrom"].ToString());
+                configHandle.SaveXmlAttr2(path, xpath, "DataFrom", dr["DataFrom"].ToString());
                 configHandle.SaveXmlAttr(path, xpath + "/Privacy", "HideDirection", dr["HideDirection"].ToString());
                 configHandle.SaveXmlAttr(path, xpath + "/Privacy", "HidePos", dr["HidePos"].ToString());
                 configHandle.SaveXmlAttr(path, xpath + "/Privacy", "HideCount", dr["HideCount"].ToString());

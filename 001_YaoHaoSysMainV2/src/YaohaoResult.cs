@@ -52,9 +52,10 @@ namespace YaoHaoSysMainV2
         public bool YaohaoEnd = false;
         private void YaohaoResult_Load(object sender, EventArgs e)
         {
-            AutoResizeDataGridViewColumns(dataGridViewResult);
             dataGridViewItems.DataSource = GetDataTableItems();
             dataGridViewResult.DataSource = GetDataTableIResult();
+            // Sized after binding, so the widths follow the winners' text.
+            AutoResizeDataGridViewColumns(dataGridViewResult);
             if (YaohaoEnd)
             {
                 btnAppend.Enabled = false;
@@ -138,7 +139,7 @@ namespace YaoHaoSysMainV2
                             continue;
                         }
                         // Direction is compared case-insensitively, and only "before" and "after"
-                        // are recognised.
+                        // are recognised; any other direction leaves the value unmasked.
                         if (privacySetting.Direction.ToLower() == "before")
                         {
                             headStr = simStr.Substring(0, privacySetting.Position);
@@ -149,6 +150,10 @@ namespace YaoHaoSysMainV2
                             int pos = simStr.Length - privacySetting.Position;
                             headStr = simStr.Substring(0, pos);
                             tailStr = simStr.Substring(pos + privacySetting.Length);
+                        }
+                        else
+                        {
+                            continue;
                         }
                         simStr = headStr + GetPrivacyChars(privacySetting.Length, "*") + tailStr;
                         dataTable.Rows[i][privacySetting.FieldName] = simStr;
@@ -467,160 +472,164 @@ namespace YaoHaoSysMainV2
             Dictionary<string, string> dic = PersonColNames(dataTable);
 
             Document doc = new Document(iTextSharp.text.PageSize.A4.Rotate());
-            FileStream fs = new FileStream(pfdPath, FileMode.Create);
-            // doc.Close() leaves the file open in this iTextSharp port, so it is closed here.
-            PdfWriter.GetInstance(doc, fs);
-            doc.Open();
-            // IDENTITY_H encoding is needed to write the Chinese text of titles and cells.
-            BaseFont bf = BaseFont.CreateFont(fontnameAddr, BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
-            Font font = new Font(bf, 12, iTextSharp.text.Font.NORMAL, new iTextSharp.text.BaseColor(0, 0, 0));
-
-            #region 表头
-            if (!string.IsNullOrEmpty(pdfTitle))
+            using (FileStream fs = new FileStream(pfdPath, FileMode.Create))
             {
-                Font fontTitle = new Font(bf, 16, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(0, 0, 0));
-                Paragraph paraTitle = new Paragraph(pdfTitle, fontTitle);
-                paraTitle.Alignment = Element.ALIGN_CENTER;
-                doc.Add(paraTitle);
-                paraTitle = new Paragraph(" ", fontTitle);
-                doc.Add(paraTitle);
-            }
-            #endregion
+                // doc.Close() leaves the file open in this iTextSharp port, so the using block closes it,
+                // also when the export fails.
+                PdfWriter.GetInstance(doc, fs);
+                doc.Open();
+                // IDENTITY_H encoding is needed to write the Chinese text of titles and cells.
+                BaseFont bf = BaseFont.CreateFont(fontnameAddr, BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
+                Font font = new Font(bf, 12, iTextSharp.text.Font.NORMAL, new iTextSharp.text.BaseColor(0, 0, 0));
 
-            // The table gets one column per DataTable column, but cells are written only for keys
-            // found by PersonColNames. Rows line up only when every column is one of those six
-            // names.
-            PdfPTable table = new PdfPTable(dataTable.Columns.Count);
-            table.DefaultCell.HorizontalAlignment = Element.ALIGN_CENTER;
-            // iTextSharp requires the width array length to equal the column count, so this
-            // assumes exactly six columns.
-            table.SetWidths(new int[] { 10, 14, 20, 24, 22, 10 });//设置列宽
+                #region 表头
+                if (!string.IsNullOrEmpty(pdfTitle))
+                {
+                    Font fontTitle = new Font(bf, 16, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(0, 0, 0));
+                    Paragraph paraTitle = new Paragraph(pdfTitle, fontTitle);
+                    paraTitle.Alignment = Element.ALIGN_CENTER;
+                    doc.Add(paraTitle);
+                    paraTitle = new Paragraph(" ", fontTitle);
+                    doc.Add(paraTitle);
+                }
+                #endregion
 
-            #region 表头行
-            Font fontTH = new Font(bf, 12, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(0, 0, 0));
-            foreach (string key in dic.Keys)
-            {
-                table.AddCell(new Phrase(dic[key], fontTH));
-            }
-            #endregion
+                // The table gets one column per DataTable column, but cells are written only for keys
+                // found by PersonColNames. Rows line up only when every column is one of those six
+                // names.
+                PdfPTable table = new PdfPTable(dataTable.Columns.Count);
+                table.DefaultCell.HorizontalAlignment = Element.ALIGN_CENTER;
+                // iTextSharp requires the width array length to equal the column count, so this
+                // assumes exactly six columns.
+                table.SetWidths(new int[] { 10, 14, 20, 24, 22, 10 });//设置列宽
 
-            PdfPCell cell = null;
-            Paragraph paragraph = null;
-            for (int i = 0; i < dataTable.Rows.Count; i++)
-            {
+                #region 表头行
+                Font fontTH = new Font(bf, 12, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(0, 0, 0));
                 foreach (string key in dic.Keys)
                 {
-                    #region 数据列
-                    // isextract prints "是" only for the value "1"; any other value, DBNull
-                    // included, prints "否".
-                    if (key.ToLower() == "isextract")
+                    table.AddCell(new Phrase(dic[key], fontTH));
+                }
+                #endregion
+
+                PdfPCell cell = null;
+                Paragraph paragraph = null;
+                for (int i = 0; i < dataTable.Rows.Count; i++)
+                {
+                    foreach (string key in dic.Keys)
                     {
-                        string isText = dataTable.Rows[i][key].ToString() == "1" ? "是" : "否";
-                        paragraph = new Paragraph(isText, font);
-                    }
-                    else
-                    {
-                        if (key.ToLower() == "addtime")
+                        #region 数据列
+                        // isextract prints "是" only for the value "1"; any other value, DBNull
+                        // included, prints "否".
+                        if (key.ToLower() == "isextract")
                         {
-                            // addtime is parsed with the current culture, so a DBNull or
-                            // unparsable value throws and stops the export.
-                            paragraph = new Paragraph(DateTime.Parse(dataTable.Rows[i][key].ToString()).ToString("yyyy/MM/dd HH:mm"), font);
+                            string isText = dataTable.Rows[i][key].ToString() == "1" ? "是" : "否";
+                            paragraph = new Paragraph(isText, font);
                         }
                         else
                         {
-                            paragraph = new Paragraph(dataTable.Rows[i][key].ToString(), font);
+                            if (key.ToLower() == "addtime")
+                            {
+                                // addtime is parsed with the current culture, so a DBNull or
+                                // unparsable value throws and stops the export.
+                                paragraph = new Paragraph(DateTime.Parse(dataTable.Rows[i][key].ToString()).ToString("yyyy/MM/dd HH:mm"), font);
+                            }
+                            else
+                            {
+                                paragraph = new Paragraph(dataTable.Rows[i][key].ToString(), font);
+                            }
                         }
-                    }
-                    #endregion
+                        #endregion
 
-                    cell = new PdfPCell();
-                    paragraph.Alignment = Element.ALIGN_CENTER;
-                    cell.AddElement(paragraph);
-                    cell.HorizontalAlignment = Element.ALIGN_CENTER; ;
-                    table.AddCell(cell);
+                        cell = new PdfPCell();
+                        paragraph.Alignment = Element.ALIGN_CENTER;
+                        cell.AddElement(paragraph);
+                        cell.HorizontalAlignment = Element.ALIGN_CENTER; ;
+                        table.AddCell(cell);
+                    }
                 }
-            }
             
-            doc.Add(table);
-            doc.Close();
-            fs.Close();
+                doc.Add(table);
+                doc.Close();
+            }
         }
 
         //导出摇号结果到Pdf
         private void ExportPDF(string pfdPath, DataGridView dataGridView, string pdfTitle = "")
         {
             Document doc = new Document(iTextSharp.text.PageSize.A4.Rotate(), 10f, 10f, 10f, 10f);
-            FileStream fs = new FileStream(pfdPath, FileMode.Create);
-            // doc.Close() leaves the file open in this iTextSharp port, so it is closed here.
-            PdfWriter.GetInstance(doc, fs);
-            doc.Open();
-            BaseFont bf = BaseFont.CreateFont(fontnameAddr, BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
-            Font font = new Font(bf, 12, iTextSharp.text.Font.NORMAL, new iTextSharp.text.BaseColor(0, 0, 0));
-
-            #region 表头
-            if (!string.IsNullOrEmpty(pdfTitle))
+            using (FileStream fs = new FileStream(pfdPath, FileMode.Create))
             {
-                Font fontTitle = new Font(bf, 16, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(0, 0, 0));
-                Paragraph paraTitle = new Paragraph(pdfTitle, fontTitle);
-                paraTitle.Alignment = Element.ALIGN_CENTER;
-                doc.Add(paraTitle);
-                paraTitle = new Paragraph(" ", fontTitle);
-                doc.Add(paraTitle);
-            }
-            #endregion
+                // doc.Close() leaves the file open in this iTextSharp port, so the using block closes it,
+                // also when the export fails.
+                PdfWriter.GetInstance(doc, fs);
+                doc.Open();
+                BaseFont bf = BaseFont.CreateFont(fontnameAddr, BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
+                Font font = new Font(bf, 12, iTextSharp.text.Font.NORMAL, new iTextSharp.text.BaseColor(0, 0, 0));
 
-            // Only visible grid columns are exported, keyed by DataPropertyName, so the hidden CID
-            // and ordernum columns are left out. Two visible columns with the same
-            // DataPropertyName would make Add throw.
-            Dictionary<string, string> dic = new Dictionary<string, string>();
-            for (int i = 0; i < dataGridView.Columns.Count; i++)
-            {
-                if (dataGridView.Columns[i].Visible)
-                {                    
-                    dic.Add(dataGridView.Columns[i].DataPropertyName, dataGridView.Columns[i].HeaderText);
+                #region 表头
+                if (!string.IsNullOrEmpty(pdfTitle))
+                {
+                    Font fontTitle = new Font(bf, 16, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(0, 0, 0));
+                    Paragraph paraTitle = new Paragraph(pdfTitle, fontTitle);
+                    paraTitle.Alignment = Element.ALIGN_CENTER;
+                    doc.Add(paraTitle);
+                    paraTitle = new Paragraph(" ", fontTitle);
+                    doc.Add(paraTitle);
                 }
-            }
+                #endregion
 
-            PdfPTable table = new PdfPTable(dic.Count);
-            table.DefaultCell.HorizontalAlignment = Element.ALIGN_CENTER;
-            // The designer shows seven visible columns: username, cardid, street, hoseAddr,
-            // hoseArea, cishu and addtime. Any other count keeps iTextSharp's equal widths.
-            if (dic.Count == 7)
-            {
-                table.SetWidths(new int[] { 8, 22, 20, 30, 10, 10, 22 });//设置列宽
-            }
+                // Only visible grid columns are exported, keyed by DataPropertyName, so the hidden CID
+                // and ordernum columns are left out. Two visible columns with the same
+                // DataPropertyName would make Add throw.
+                Dictionary<string, string> dic = new Dictionary<string, string>();
+                for (int i = 0; i < dataGridView.Columns.Count; i++)
+                {
+                    if (dataGridView.Columns[i].Visible)
+                    {                    
+                        dic.Add(dataGridView.Columns[i].DataPropertyName, dataGridView.Columns[i].HeaderText);
+                    }
+                }
 
-            #region 表头行            
-            Font fontTH = new Font(bf, 12, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(0, 0, 0));
-            foreach (string key in dic.Keys)
-            {
-                table.AddCell(new Phrase(dic[key], fontTH));
-            }
-            #endregion
+                PdfPTable table = new PdfPTable(dic.Count);
+                table.DefaultCell.HorizontalAlignment = Element.ALIGN_CENTER;
+                // The designer shows seven visible columns: username, cardid, street, hoseAddr,
+                // hoseArea, cishu and addtime. Any other count keeps iTextSharp's equal widths.
+                if (dic.Count == 7)
+                {
+                    table.SetWidths(new int[] { 8, 22, 20, 30, 10, 10, 22 });//设置列宽
+                }
 
-            // Reads the bound table rather than the grid cells, so the export holds the values
-            // SetPrivacy already masked.
-            DataTable dataMain = dataGridView.DataSource as DataTable;
-            for (int i = 0; i < dataMain.Rows.Count; i++)
-            {
+                #region 表头行            
+                Font fontTH = new Font(bf, 12, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(0, 0, 0));
                 foreach (string key in dic.Keys)
                 {
-                    #region 数据列
-                    if (key.ToLower() == "addtime")
-                    {
-                        DateTime datetime = DateTime.Parse(dataMain.Rows[i][key].ToString());
-                        table.AddCell(new Phrase(datetime.ToString("yyyy/MM/dd HH:mm"), font));
-                    }
-                    else
-                    {
-                        table.AddCell(new Phrase(dataMain.Rows[i][key].ToString(), font));
-                    }
-                    #endregion
+                    table.AddCell(new Phrase(dic[key], fontTH));
                 }
+                #endregion
+
+                // Reads the bound table rather than the grid cells, so the export holds the values
+                // SetPrivacy already masked.
+                DataTable dataMain = dataGridView.DataSource as DataTable;
+                for (int i = 0; i < dataMain.Rows.Count; i++)
+                {
+                    foreach (string key in dic.Keys)
+                    {
+                        #region 数据列
+                        if (key.ToLower() == "addtime")
+                        {
+                            DateTime datetime = DateTime.Parse(dataMain.Rows[i][key].ToString());
+                            table.AddCell(new Phrase(datetime.ToString("yyyy/MM/dd HH:mm"), font));
+                        }
+                        else
+                        {
+                            table.AddCell(new Phrase(dataMain.Rows[i][key].ToString(), font));
+                        }
+                        #endregion
+                    }
+                }
+                doc.Add(table);            
+                doc.Close();
             }
-            doc.Add(table);            
-            doc.Close();
-            fs.Close();
         }
 
         //导出人员基本信息列
@@ -660,6 +669,7 @@ namespace YaoHaoSysMainV2
         {
             System.Drawing.SolidBrush sb = new System.Drawing.SolidBrush(dataGridViewResult.RowHeadersDefaultCellStyle.ForeColor);
             e.Graphics.DrawString((e.RowIndex + 1).ToString(System.Globalization.CultureInfo.CurrentUICulture), dataGridViewResult.DefaultCellStyle.Font, sb, e.RowBounds.Location.X + 25, e.RowBounds.Location.Y + 6);
+            sb.Dispose();
         }
 
         private System.ComponentModel.IContainer components = null;

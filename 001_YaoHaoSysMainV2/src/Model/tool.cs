@@ -17,9 +17,8 @@ namespace YaoHaoSysMainV2.Model
     {
         /// <summary>
         /// Reads the first sheet only; columns 0 to 2 fill username, cardid and street. Any
-        /// exception returns the rows read so far, possibly none. The extension match is
-        /// case-sensitive, and any other extension leaves workbook null, so the result is an empty
-        /// list.
+        /// exception goes on to the caller. The extension match is case-sensitive, and any other
+        /// extension leaves workbook null, so reading the sheet throws.
         /// </summary>
         public List<yhpersonnelModel> GetExcelPerson(string path, bool isFirstRowColumn)
         {
@@ -33,7 +32,10 @@ namespace YaoHaoSysMainV2.Model
             {
                 if (fileExt == ".xlsx")
                 {
-                    workbook = new XSSFWorkbook(path);
+                    using (var fs = new FileStream(path, FileMode.Open, FileAccess.Read))
+                    {
+                        workbook = new XSSFWorkbook(fs);
+                    }
                 }
                 else if (fileExt == ".xls")
                 {
@@ -80,7 +82,8 @@ namespace YaoHaoSysMainV2.Model
             }
             catch (Exception)
             {
-                return dt;
+                // The caller reports the failure (导入失败).
+                throw;
             }
         }
 
@@ -100,7 +103,10 @@ namespace YaoHaoSysMainV2.Model
             {
                 if (fileExt == ".xlsx")
                 {
-                    workbook = new XSSFWorkbook(path);
+                    using (var fs = new FileStream(path, FileMode.Open, FileAccess.Read))
+                    {
+                        workbook = new XSSFWorkbook(fs);
+                    }
                 }
                 else if (fileExt == ".xls")
                 {
@@ -143,7 +149,8 @@ namespace YaoHaoSysMainV2.Model
             }
             catch (Exception)
             {
-                return dt;
+                // The caller reports the failure (导入失败).
+                throw;
             }
         }
 
@@ -175,7 +182,7 @@ namespace YaoHaoSysMainV2.Model
         {
             int i = 0;
             List<int> template = new List<int>();
-            while (true)
+            while (template.Count < maxnu)
             {
                 // Each draw seeds a fresh Random from the crypto generator, so draws made within
                 // the same tick do not repeat a time-based seed.

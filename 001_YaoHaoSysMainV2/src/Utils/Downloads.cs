@@ -22,35 +22,37 @@ namespace YaoHaoSysMainV2.Utils
             try
             {
                 System.Net.HttpWebRequest req = (System.Net.HttpWebRequest)System.Net.HttpWebRequest.Create(URL);
-                System.Net.HttpWebResponse response = (System.Net.HttpWebResponse)req.GetResponse();
-                long totalBytes = response.ContentLength;
-                if (prog != null)
+                using (System.Net.HttpWebResponse response = (System.Net.HttpWebResponse)req.GetResponse())
                 {
-                    prog.Maximum = (int)totalBytes;
-                }
-
-                System.IO.Stream st = response.GetResponseStream();
-                System.IO.Stream so = new System.IO.FileStream(filename, System.IO.FileMode.Create);
-
-                long totalDownloadedByte = 0;
-                byte[] by = new byte[1024];
-                int osize = st.Read(by, 0, (int)by.Length);
-                while (osize > 0)
-                {
-                    totalDownloadedByte = osize + totalDownloadedByte;
-                    System.Windows.Forms.Application.DoEvents();
-                    so.Write(by, 0, osize);
-                    if (prog != null)
+                    long totalBytes = response.ContentLength;
+                    // A response without a length (-1) downloads without moving the bar.
+                    if (prog != null && totalBytes >= 0)
                     {
-                        prog.Value = (int)totalDownloadedByte;
+                        prog.Maximum = (int)totalBytes;
                     }
-                    osize = st.Read(by, 0, (int)by.Length);
 
-                   
+                    using (System.IO.Stream st = response.GetResponseStream())
+                    using (System.IO.Stream so = new System.IO.FileStream(filename, System.IO.FileMode.Create))
+                    {
+                        long totalDownloadedByte = 0;
+                        byte[] by = new byte[1024];
+                        int osize = st.Read(by, 0, (int)by.Length);
+                        while (osize > 0)
+                        {
+                            totalDownloadedByte = osize + totalDownloadedByte;
+                            System.Windows.Forms.Application.DoEvents();
+                            so.Write(by, 0, osize);
+                            if (prog != null && totalBytes >= 0)
+                            {
+                                prog.Value = (int)totalDownloadedByte;
+                            }
+                            osize = st.Read(by, 0, (int)by.Length);
 
+
+
+                        }
+                    }
                 }
-                so.Close();
-                st.Close();
             }
             catch (System.Exception)
             {

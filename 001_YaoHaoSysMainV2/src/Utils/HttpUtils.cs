@@ -25,9 +25,10 @@ namespace YaoHaoSysMainV2.Utils
 
 
             req.ContentType = "application/x-www-form-urlencoded";
-            Stream stream = req.GetRequestStream();
-
-            stream.Write(data, 0, data.Length);
+            using (Stream stream = req.GetRequestStream())
+            {
+                stream.Write(data, 0, data.Length);
+            }
 
             req.Timeout = 90000;
             req.Headers.Set("Pragma", "no-cache");

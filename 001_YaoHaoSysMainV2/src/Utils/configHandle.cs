@@ -11,6 +11,7 @@ using System.Xml;
 using System.Drawing;
 using YaoHaoSysMainV2.Model;
 using System.Runtime.InteropServices;
+using System.Security;
 using YaoHaoSysMainV2.Properties;
 
 namespace YaoHaoSysMainV2.Utils
@@ -125,11 +126,11 @@ namespace YaoHaoSysMainV2.Utils
             if (_XmlDocument == null|isNew)
             {
                 string path = basePath + "Seting\\" + xmlName;
-                _XmlDocument = new XmlDocument();
                 if (!File.Exists(path))
                 {
                     return null;
                 }
+                _XmlDocument = new XmlDocument();
                 _XmlDocument.Load(path);
             }
             return _XmlDocument;
@@ -304,11 +305,12 @@ namespace YaoHaoSysMainV2.Utils
         {
             foreach (DataRow dr in dt.Rows)
             {
-                node.InnerXml = node.InnerXml + "<LuckyItem><LuckyTitle>"+dr["LuckyTitle"]+"</LuckyTitle><LuckyCount>"
-                    + dr["LuckyCount"] + "</LuckyCount>"
-                    + "<LuckyShowCount>" + dr["LuckyShowCount"].ToString() + "</LuckyShowCount>"
-                    + "<LuckyColumnCount>" + dr["LuckyColumnCount"]+ "</LuckyColumnCount>"
-                    + "<IsShowScroll>" + dr["IsShowScroll"] + "</IsShowScroll></LuckyItem>\r\n";
+                // The cell values are escaped, so a round name with & or < stays text.
+                node.InnerXml = node.InnerXml + "<LuckyItem><LuckyTitle>"+SecurityElement.Escape(dr["LuckyTitle"].ToString())+"</LuckyTitle><LuckyCount>"
+                    + SecurityElement.Escape(dr["LuckyCount"].ToString()) + "</LuckyCount>"
+                    + "<LuckyShowCount>" + SecurityElement.Escape(dr["LuckyShowCount"].ToString()) + "</LuckyShowCount>"
+                    + "<LuckyColumnCount>" + SecurityElement.Escape(dr["LuckyColumnCount"].ToString())+ "</LuckyColumnCount>"
+                    + "<IsShowScroll>" + SecurityElement.Escape(dr["IsShowScroll"].ToString()) + "</IsShowScroll></LuckyItem>\r\n";
             }
             string Path = basePath + "Seting\\" + xmlName;
             xml.Save(Path);
@@ -580,7 +582,8 @@ namespace YaoHaoSysMainV2.Utils
         {
             string xpath = "/Group/Lucky/LuckyItems";
             XmlNode node = GetXmlNodeByPath(xpath);
-            foreach (XmlNode child in node.ChildNodes)
+            // A copy of the list: removing a node from ChildNodes itself would end the loop.
+            foreach (XmlNode child in node.ChildNodes.Cast<XmlNode>().ToList())
             {
                 if (child.FirstChild != null)
                 {

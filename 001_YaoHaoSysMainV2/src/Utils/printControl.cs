@@ -15,25 +15,33 @@ namespace YaoHaoSysMainV2.Utils
                 //获取默认打印机名称
                 PrintDocument pd = new PrintDocument();
                 String pkInter = pd.PrinterSettings.PrinterName;
+                pd.Dispose();
                 //WMI
                 ManagementScope scope = new ManagementScope(@"\root\cimv2");
                 scope.Connect();
-                ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_Printer");
-                string printername = "";
-                foreach (ManagementObject printer in searcher.Get())
+                using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_Printer"))
+                using (ManagementObjectCollection printers = searcher.Get())
                 {
-                    printername = printer["Name"].ToString().ToLower();
-                    if (printername.IndexOf(pkInter.ToLower()) > -1)
+                    string printername = "";
+                    foreach (ManagementObject printer in printers)
                     {
-                        if (printer["WorkOffline"].ToString().ToLower().Equals("true"))
+                        using (printer)
                         {
-                            //脱机
-                            return false;
-                        }
-                        else
-                        {
-                            //可用
-                            return true;
+                            printername = printer["Name"].ToString().ToLower();
+                            // The whole name: another printer's name may contain the default's.
+                            if (printername == pkInter.ToLower())
+                            {
+                                if (printer["WorkOffline"].ToString().ToLower().Equals("true"))
+                                {
+                                    //脱机
+                                    return false;
+                                }
+                                else
+                                {
+                                    //可用
+                                    return true;
+                                }
+                            }
                         }
                     }
                 }
