@@ -23,12 +23,12 @@ namespace YaoHaoSysCommonV2
                 PdfWriter.GetInstance(doc, fs);
                 doc.Open();
                 BaseFont bf = BaseFont.CreateFont(fontnameAddr, BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
-                Font font = new Font(bf, 12, iTextSharp.text.Font.NORMAL, new iTextSharp.text.BaseColor(0, 0, 0));
+                Font font = new Font(bf, 12, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
 
                 #region 表头
                 if (!string.IsNullOrEmpty(title))
                 {
-                    Font fontTitle = new Font(bf, 16, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(0, 0, 0));
+                    Font fontTitle = new Font(bf, 16, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black);
                     Paragraph paraTitle = new Paragraph(title, fontTitle);
                     paraTitle.Alignment = Element.ALIGN_CENTER;
                     doc.Add(paraTitle);
@@ -52,7 +52,7 @@ namespace YaoHaoSysCommonV2
                 table.SetWidths(new int[] { 8, 22, 20, 30, 10, 10, 22 });//设置列宽
 
                 #region 表头行
-                Font fontTH = new Font(bf, 12, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(0, 0, 0));
+                Font fontTH = new Font(bf, 12, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black);
                 foreach (string key in dic.Keys)
                 {
                     table.AddCell(new Phrase(dic[key], fontTH));

@@ -14,7 +14,7 @@ namespace YaoHaoSysCommonV2
         /// </summary>
         public yhconfigModel GetModel()
         {
-            DataRow row = SqlLetOra.GetTable("select ID,maxnu,Company,ReportName,regcode,EventSubject,setingfile,yaohaobg from yh_config order by ID limit 1").Rows[0];
+            DataRow row = SQLiteHelper.GetTable("select ID,maxnu,Company,ReportName,regcode,EventSubject,setingfile,yaohaobg from yh_config order by ID limit 1").Rows[0];
             yhconfigModel model = new yhconfigModel();
             model.ID = Convert.ToDecimal(row["ID"]);
             model.maxnu = row["maxnu"] == DBNull.Value ? 0 : Convert.ToDecimal(row["maxnu"]);

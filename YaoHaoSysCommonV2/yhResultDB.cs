@@ -19,8 +19,8 @@ namespace YaoHaoSysCommonV2
         /// <param name="saveField">要保存的列</param>
         public bool Save(List<Result> results, string lunci, DataTable dtResult, string saveField, bool IsBY)
         {
-            int maxtNum = 0;
-            using (SQLiteConnection con = new SQLiteConnection(SqlLetOra.connectionString))
+            int startNum = 0;
+            using (SQLiteConnection con = new SQLiteConnection(SQLiteHelper.connectionString))
             {
                 con.Open();
                 SQLiteTransaction tx = con.BeginTransaction();
@@ -31,7 +31,7 @@ namespace YaoHaoSysCommonV2
                         // The rows of this batch are numbered on from the current maximum for the
                         // round. With a maximum of 7, they get 8, 9 and so on. Otherwise each row
                         // keeps its own result.ordernum.
-                        maxtNum = GetMax(lunci) + 1;
+                        startNum = GetMax(lunci) + 1;
                     }
                     string addtime = System.DateTime.Now.ToString("s");
                     // results[i] is paired with dtResult.Rows[i], so dtResult must have at least
@@ -39,8 +39,8 @@ namespace YaoHaoSysCommonV2
                     for (int i = 0; i < results.Count; i++) {
                         Result result = results[i];
                         //更新这个人已经被抽取
-                        SqlLetOra.ExecuteSql(tx, @"update yh_personnel set isextract=1 where id=@id", new SQLiteParameter("@id", result.yh_personnel_ID));
-                        SqlLetOra.ExecuteSql(tx, @"update yh_hose set isextract=1 where id=@id", new SQLiteParameter("@id", result.yh_hose_ID));
+                        SQLiteHelper.ExecuteSql(tx, @"update yh_personnel set isextract=1 where id=@id", new SQLiteParameter("@id", result.yh_personnel_ID));
+                        SQLiteHelper.ExecuteSql(tx, @"update yh_hose set isextract=1 where id=@id", new SQLiteParameter("@id", result.yh_hose_ID));
                         string sqlcolval = "";
                         List<SQLiteParameter> parameters = new List<SQLiteParameter>();
                         // Columns listed in saveField that dtResult does not have are skipped in
@@ -61,15 +61,15 @@ namespace YaoHaoSysCommonV2
                             }
                         }
                         parameters.Add(new SQLiteParameter("@cishu", lunci));
-                        // A ordernum of 0 sends the row down the else branch, which uses
+                        // A startNum of 0 sends the row down the else branch, which uses
                         // result.ordernum. This happens when IsBY is false.
-                        if (maxtNum != 0)
+                        if (startNum != 0)
                         {
-                            SqlLetOra.ExecuteSql(tx, string.Format(@"insert into yh_Result(CID,{0},ordernum,addtime,cishu) values('{1}',{2},{3},'{4}',@cishu)", saveField ,Guid.NewGuid().ToString("N"), sqlcolval.Substring(1), maxtNum + i, addtime), parameters.ToArray());
+                            SQLiteHelper.ExecuteSql(tx, string.Format(@"insert into yh_Result(CID,{0},ordernum,addtime,cishu) values('{1}',{2},{3},'{4}',@cishu)", saveField ,Guid.NewGuid().ToString("N"), sqlcolval.Substring(1), startNum + i, addtime), parameters.ToArray());
                         }
                         else
                         {
-                            SqlLetOra.ExecuteSql(tx, string.Format(@"insert into yh_Result(CID,{0},ordernum,addtime,cishu) values('{1}',{2},{3},'{4}',@cishu)", saveField ,Guid.NewGuid().ToString("N"), sqlcolval.Substring(1), result.ordernum, addtime), parameters.ToArray());
+                            SQLiteHelper.ExecuteSql(tx, string.Format(@"insert into yh_Result(CID,{0},ordernum,addtime,cishu) values('{1}',{2},{3},'{4}',@cishu)", saveField ,Guid.NewGuid().ToString("N"), sqlcolval.Substring(1), result.ordernum, addtime), parameters.ToArray());
                         }
 
                     }
@@ -92,7 +92,7 @@ namespace YaoHaoSysCommonV2
         {
             // The number of rounds is the number of distinct cishu values, so gaps in round
             // numbering are not counted.
-            DataTable dt = SqlLetOra.GetTable("select cishu from yh_Result group by cishu");
+            DataTable dt = SQLiteHelper.GetTable("select cishu from yh_Result group by cishu");
             if (dt == null || dt.Rows.Count <= 0)
             {
                 return 0;
@@ -106,7 +106,7 @@ namespace YaoHaoSysCommonV2
         {
             // Returns null when the table is empty. cishu is ordered as stored, so text values
             // sort as text.
-            return SqlLetOra.GetSingle("select cishu from yh_Result order by cishu desc");
+            return SQLiteHelper.GetSingle("select cishu from yh_Result order by cishu desc");
         }
         /// <summary>
         /// 获取指定轮次数据
@@ -119,7 +119,7 @@ namespace YaoHaoSysCommonV2
         }
         private static DataTable QueryTable(string sql, params SQLiteParameter[] parameters)
         {
-            using (SQLiteConnection con = new SQLiteConnection(SqlLetOra.connectionString))
+            using (SQLiteConnection con = new SQLiteConnection(SQLiteHelper.connectionString))
             using (SQLiteCommand cmd = new SQLiteCommand(sql, con))
             {
                 cmd.Parameters.AddRange(parameters);
@@ -137,10 +137,10 @@ namespace YaoHaoSysCommonV2
         /// <param name="lunci">轮次</param>
         public int GetMax(string lunci)
         {
-            object lastResult = SqlLetOra.GetSingle("select max(ordernum) from yh_Result where cishu=@cishu", new SQLiteParameter("@cishu", lunci));
+            object lastResult = SQLiteHelper.GetSingle("select max(ordernum) from yh_Result where cishu=@cishu", new SQLiteParameter("@cishu", lunci));
             // max() over no rows returns DBNull, so a round with no picks gives 0, and Save then
             // starts numbering at 1.
-            if (lastResult != (object)DBNull.Value)
+            if (lastResult != DBNull.Value)
             {
                 return Convert.ToInt32(lastResult);
             }
@@ -175,11 +175,11 @@ namespace YaoHaoSysCommonV2
         /// <summary>
         /// 获取全部结果表
         /// </summary>
-        public DataTable GetALLDt()
+        public DataTable GetAllDt()
         {
             // Rows are ordered by round and then pick order, so rn runs continuously across all
             // rounds.
-            DataTable dt = SqlLetOra.GetTable(@"select '0' as rn, username,cardid,street,hoseAddr,hoseArea,'第'||cishu||'轮' as cishu from yh_Result order by cishu asc,ordernum asc");
+            DataTable dt = SQLiteHelper.GetTable(@"select '0' as rn, username,cardid,street,hoseAddr,hoseArea,'第'||cishu||'轮' as cishu from yh_Result order by cishu asc,ordernum asc");
             if (dt != null && dt.Rows.Count > 0)
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
@@ -194,52 +194,52 @@ namespace YaoHaoSysCommonV2
         /// </summary>
         public int GetCount()
         {          
-            return Convert.ToInt32(SqlLetOra.GetSingle("select count(*) from yh_Result"));
+            return Convert.ToInt32(SQLiteHelper.GetSingle("select count(*) from yh_Result"));
         }
         /// <summary>
         /// 此证件号是否已摇中过
         /// </summary>
         /// <param name="cardid">证件号</param>
-        public bool IsExitPersonIdResult(string cardid)
+        public bool IsExistPersonIdResult(string cardid)
         {
             // Any earlier result with this card ID counts, in any round.
-            return Convert.ToInt32(SqlLetOra.GetSingle("select count(CID) from yh_Result where cardid = @cardid", new SQLiteParameter("@cardid", cardid))) > 0;
+            return Convert.ToInt32(SQLiteHelper.GetSingle("select count(CID) from yh_Result where cardid = @cardid", new SQLiteParameter("@cardid", cardid))) > 0;
         }
         /// <summary>
         /// 此房间号是否已摇中过
         /// </summary>
         /// <param name="hoseAddr">房间号</param>
-        public bool IsExitHouseIdResult(string hoseAddr)
+        public bool IsExistHouseIdResult(string hoseAddr)
         {
-            return Convert.ToInt32(SqlLetOra.GetSingle("select count(CID) from yh_Result where hoseAddr = @hoseAddr", new SQLiteParameter("@hoseAddr", hoseAddr))) > 0;
+            return Convert.ToInt32(SQLiteHelper.GetSingle("select count(CID) from yh_Result where hoseAddr = @hoseAddr", new SQLiteParameter("@hoseAddr", hoseAddr))) > 0;
         }
         /// <summary>
         /// 获取全部中签结果
         /// </summary>
         public DataTable GetAllWinners()
         {
-            return SqlLetOra.GetTable("select username,cardid,street,hoseAddr,hoseArea,cishu,addtime,CID,ordernum from yh_Result order by addtime,ordernum");
+            return SQLiteHelper.GetTable("select username,cardid,street,hoseAddr,hoseArea,cishu,addtime,CID,ordernum from yh_Result order by addtime,ordernum");
         }
         /// <summary>
         /// 获取指定轮次的中签结果
         /// </summary>
         public DataTable GetWinnersByLunci(string lunci)
         {
-            return SqlLetOra.GetTable("select username,cardid,street,hoseAddr,hoseArea,cishu,addtime,CID,ordernum from yh_Result where cishu=@cishu order by ordernum", new SQLiteParameter("@cishu", lunci));
+            return SQLiteHelper.GetTable("select username,cardid,street,hoseAddr,hoseArea,cishu,addtime,CID,ordernum from yh_Result where cishu=@cishu order by ordernum", new SQLiteParameter("@cishu", lunci));
         }
         /// <summary>
         /// 清除全部摇号结果，人员和房源都回到未摇号
         /// </summary>
         public void ClearYaoHaoResult()
         {
-            using (SQLiteConnection con = new SQLiteConnection(SqlLetOra.connectionString))
+            using (SQLiteConnection con = new SQLiteConnection(SQLiteHelper.connectionString))
             {
                 con.Open();
                 using (SQLiteTransaction tx = con.BeginTransaction())
                 {
-                    SqlLetOra.ExecuteSql(tx, "delete from yh_Result");
-                    SqlLetOra.ExecuteSql(tx, "update yh_personnel set isextract=0");
-                    SqlLetOra.ExecuteSql(tx, "update yh_hose set isextract=0");
+                    SQLiteHelper.ExecuteSql(tx, "delete from yh_Result");
+                    SQLiteHelper.ExecuteSql(tx, "update yh_personnel set isextract=0");
+                    SQLiteHelper.ExecuteSql(tx, "update yh_hose set isextract=0");
                     tx.Commit();
                 }
             }
@@ -251,15 +251,15 @@ namespace YaoHaoSysCommonV2
         public int InvalidResult(List<string> cids)
         {
             int count = 0;
-            using (SQLiteConnection con = new SQLiteConnection(SqlLetOra.connectionString))
+            using (SQLiteConnection con = new SQLiteConnection(SQLiteHelper.connectionString))
             {
                 con.Open();
                 using (SQLiteTransaction tx = con.BeginTransaction())
                 {
                     foreach (string cid in cids)
                     {
-                        SqlLetOra.ExecuteSql(tx, "update yh_hose set isextract=0 where hoseAddr=(select hoseAddr from yh_Result where CID=@cid)", new SQLiteParameter("@cid", cid));
-                        count += SqlLetOra.ExecuteSql(tx, "delete from yh_Result where CID=@cid", new SQLiteParameter("@cid", cid));
+                        SQLiteHelper.ExecuteSql(tx, "update yh_hose set isextract=0 where hoseAddr=(select hoseAddr from yh_Result where CID=@cid)", new SQLiteParameter("@cid", cid));
+                        count += SQLiteHelper.ExecuteSql(tx, "delete from yh_Result where CID=@cid", new SQLiteParameter("@cid", cid));
                     }
                     tx.Commit();
                 }
@@ -271,7 +271,7 @@ namespace YaoHaoSysCommonV2
         /// </summary>
         public void DeleteDuplicate()
         {
-            DataTable dt = SqlLetOra.GetTable("select CID from yh_Result where cardid<>'' and rowid not in (select min(rowid) from yh_Result group by cardid)");
+            DataTable dt = SQLiteHelper.GetTable("select CID from yh_Result where cardid<>'' and rowid not in (select min(rowid) from yh_Result group by cardid)");
             List<string> cids = new List<string>();
             foreach (DataRow row in dt.Rows)
             {

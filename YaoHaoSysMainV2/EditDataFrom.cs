@@ -408,11 +408,11 @@ namespace YaoHaoSysMainV2
             {
                 case PERSON:
                     PersonDB personDB = new PersonDB();
-                    table = personDB.GetDatatableSchma();
+                    table = personDB.GetDatatableSchema();
                     break;
                 case HOUSE:
                     HouseDB houseDB = new HouseDB();
-                    table = houseDB.GetDatatableSchma();
+                    table = houseDB.GetDatatableSchema();
                     break;
                 default:
                     table = new DataTable();

@@ -179,8 +179,8 @@ namespace YaoHaoSysMainV2
         {
             List<PrivacySetting> dgvList = new List<PrivacySetting>();
             List<XmlNode> nodeList = GetNodeList();
-            System.Data.DataTable perDt = dbPerson.GetDatatableSchma();
-            System.Data.DataTable houseDt = dbHouse.GetDatatableSchma();
+            System.Data.DataTable perDt = dbPerson.GetDatatableSchema();
+            System.Data.DataTable houseDt = dbHouse.GetDatatableSchema();
             foreach (XmlNode node in nodeList)
             {
                 //格式：nodeValue [Direction,HideCount,HidePos]

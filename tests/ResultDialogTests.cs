@@ -90,11 +90,11 @@ namespace YaoHaoSysV2.Tests
 
                 // the first winner saved once more, on a house from the pool
                 object house = hdb.GetHouseRandomList(0).Rows[0]["hoseAddr"];
-                SqlLetOra.ExecuteSql("update yh_hose set isextract=1 where hoseAddr=@h", new System.Data.SQLite.SQLiteParameter("@h", house));
-                SqlLetOra.ExecuteSql("insert into yh_Result select 'dup',username,cardid,street,@h,hoseArea,6,addtime,cishu from yh_Result where rowid=1", new System.Data.SQLite.SQLiteParameter("@h", house));
+                SQLiteHelper.ExecuteSql("update yh_hose set isextract=1 where hoseAddr=@h", new System.Data.SQLite.SQLiteParameter("@h", house));
+                SQLiteHelper.ExecuteSql("insert into yh_Result select 'dup',username,cardid,street,@h,hoseArea,6,addtime,cishu from yh_Result where rowid=1", new System.Data.SQLite.SQLiteParameter("@h", house));
                 TestEnv.Call(result, "btnDistinct_Click", null, EventArgs.Empty);
                 Assert.Equal(5, rdb.GetCount());
-                Assert.Equal(0L, SqlLetOra.GetSingle("select count(*) from yh_Result where CID='dup'"));
+                Assert.Equal(0L, SQLiteHelper.GetSingle("select count(*) from yh_Result where CID='dup'"));
                 Assert.Contains(house, hdb.GetHouseRandomList(0).Rows.Cast<DataRow>().Select(r => r["hoseAddr"]));
 
                 TestEnv.Answer(DialogResult.Cancel, DialogResult.OK);
@@ -272,7 +272,7 @@ namespace YaoHaoSysV2.Tests
                 // 30 results: the supplementary draw does not start, and Enter then has nothing to save
                 for (int i = 0; i < 25; i++)
                 {
-                    SqlLetOra.ExecuteSql("insert into yh_Result(CID,ordernum,addtime,cishu) values(@cid,1,'2024-01-01T00:00:00','第二轮')", new System.Data.SQLite.SQLiteParameter("@cid", "x" + i));
+                    SQLiteHelper.ExecuteSql("insert into yh_Result(CID,ordernum,addtime,cishu) values(@cid,1,'2024-01-01T00:00:00','第二轮')", new System.Data.SQLite.SQLiteParameter("@cid", "x" + i));
                 }
                 TestEnv.When("SupplementForm", f =>
                 {
@@ -286,7 +286,7 @@ namespace YaoHaoSysV2.Tests
                 Assert.Equal(30, rdb.GetCount());
 
                 // everyone drawn and nothing voided: the dialog does not open
-                SqlLetOra.ExecuteSql("update yh_personnel set isextract=1");
+                SQLiteHelper.ExecuteSql("update yh_personnel set isextract=1");
                 result = Open<YaohaoResult>();
                 TestEnv.Answer(DialogResult.OK);
                 TestEnv.Call(result, "btnSupplement_Click", null, EventArgs.Empty);

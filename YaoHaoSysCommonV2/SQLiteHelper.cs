@@ -7,7 +7,7 @@ namespace YaoHaoSysCommonV2
     /// <summary>
     /// 数据库访问（程序目录下的 yaohao.db）。每次调用打开并关闭自己的连接，事务中的语句除外。
     /// </summary>
-    public static class SqlLetOra
+    public static class SQLiteHelper
     {
         public static string connectionString = "Data Source=" + Path.Combine(Utils.basePath, "yaohao.db") + ";Version=3;";
 
