@@ -29,7 +29,7 @@ namespace YaoHaoSysMainV2
             this.guanmingMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.btn_more = new System.Windows.Forms.ToolStripMenuItem();
             this.opendicMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.oenwebMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openwebMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.checknewMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.activeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -288,7 +288,7 @@ namespace YaoHaoSysMainV2
             // 
             this.btn_more.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.opendicMenuItem,
-            this.oenwebMenuItem,
+            this.openwebMenuItem,
             this.toolStripSeparator3,
             this.checknewMenuItem,
             this.activeMenuItem});
@@ -303,12 +303,12 @@ namespace YaoHaoSysMainV2
             this.opendicMenuItem.Text = "打开程序目录";
             this.opendicMenuItem.Click += new System.EventHandler(this.opendicMenuItem_Click);
             // 
-            // oenwebMenuItem
+            // openwebMenuItem
             // 
-            this.oenwebMenuItem.Name = "oenwebMenuItem";
-            this.oenwebMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.oenwebMenuItem.Text = "访问官网";
-            this.oenwebMenuItem.Click += new System.EventHandler(this.oenwebMenuItem_Click);
+            this.openwebMenuItem.Name = "openwebMenuItem";
+            this.openwebMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.openwebMenuItem.Text = "访问官网";
+            this.openwebMenuItem.Click += new System.EventHandler(this.openwebMenuItem_Click);
             // 
             // toolStripSeparator3
             // 

@@ -23,7 +23,7 @@ namespace YaoHaoSysMainV2
                 return;
             }
             IsBY = false;
-            LoadYaoHoaBtnguizemiao();
+            LoadYaoHaoBtnGuizemiao();
             int x = (int)(0.5 * (this.Width - panel_p.Width));
             panel_p.Location = new Point(x, this.Height / 2 - panel_p.Height);
             yhp_progress.Value = 10;
@@ -186,7 +186,7 @@ namespace YaoHaoSysMainV2
                         {
                             dtResult.Columns.Add(item, typeof(string));
                         }
-                        foreach (var item in tableSet.Gethose().Split(','))
+                        foreach (var item in tableSet.GetHose().Split(','))
                         {
                             dtResult.Columns.Add(item, typeof(string));
                         }
@@ -194,7 +194,7 @@ namespace YaoHaoSysMainV2
                     }
                     else if (tableSet.DataFromFirst == "House")
                     {
-                        foreach (var item in tableSet.Gethose().Split(','))
+                        foreach (var item in tableSet.GetHose().Split(','))
                         {
                             dtResult.Columns.Add(item, typeof(string));
                         }
@@ -242,7 +242,7 @@ namespace YaoHaoSysMainV2
                 // the countdown finishes. With zero, the draw can be stopped at once.
                 if (guizemiao != 0)
                 {
-                    ts = new TimeSpan(0, 0, guizemiao);
+                    countdown = new TimeSpan(0, 0, guizemiao);
                     btn_One_End.Enabled = false;
                     lab_yaohao_countdown.Visible = timer_countdown.Enabled = true;
                     lab_yaohao_countdown.Text = guizemiao.ToString().PadLeft(2, '0');
@@ -250,7 +250,7 @@ namespace YaoHaoSysMainV2
                 }
                 else
                 {
-                    ts = new TimeSpan();
+                    countdown = new TimeSpan();
                     btn_One_End.Enabled = true;
                     lab_yaohao_countdown.Visible = timer_countdown.Enabled = false;
                 }
@@ -271,7 +271,7 @@ namespace YaoHaoSysMainV2
         /// <summary>
         /// Ends the current draw. The order of steps matters: the random timer stops before the
         /// results are saved, so the saved set is the final one. Saving comes before the round is
-        /// looked up and scrolled, because ResutScroll reads the saved round back through
+        /// looked up and scrolled, because ResultScroll reads the saved round back through
         /// rdb.GetLunCi. With no draw rolling it does nothing, so a round is saved once.
         /// </summary>
         private void YaohaoStop()
@@ -288,7 +288,7 @@ namespace YaoHaoSysMainV2
             btn_One_End.Visible = btn_One_start.Visible = false;
             btn_One_Next.Visible = btn_One_Resut.Visible = false;
             btn_One_Next.Visible = true;
-            string headColumnName = tableSet.GetPersonnel() + "," + tableSet.Gethose();
+            string headColumnName = tableSet.GetPersonnel() + "," + tableSet.GetHose();
             // The header joins person then house columns here, whatever DataFromFirst says.
             rdb.Save(results, CurrentLuckyTitle, dtResult, headColumnName, IsBY);
             XmlNodeList nodeList = configHandle.GetXmlNodes("Lucky/LuckyItems/LuckyItem");
@@ -301,7 +301,7 @@ namespace YaoHaoSysMainV2
                 if (row.Field<string>("IsShowScroll") == "1")
                 {
                     panel_gundongdataView.Visible = true;
-                    ResutScroll(LuckyTitle);
+                    ResultScroll(LuckyTitle);
                 }
             }
             LoadBtnStatus();
@@ -310,16 +310,16 @@ namespace YaoHaoSysMainV2
             // end of the next scroll pass in timer_view_Result_Tick.
             if (nodeprint.SelectSingleNode("auto").InnerText == "每次结束都打印")
             {
-                IsShow = true;
+                isPrintQueued = true;
             }
             // The same result table is written twice: once to the general draw log and once to the
             // per-round log.
-            WirteLog(CurrentLuckyTitle, dtResult);
+            WriteLog(CurrentLuckyTitle, dtResult);
             WriteLogLunci(CurrentLuckyTitle, dtResult);
 
         }
 
-        private void WirteLog(string title,DataTable dataTable)
+        private void WriteLog(string title,DataTable dataTable)
         {
             List<string> data = GetInfo(dataTable);
             YaoHaoSysCommonV2.Utils.WriteYaohaoLog(title, data);
@@ -402,7 +402,7 @@ namespace YaoHaoSysMainV2
             // "IsEnd" marks that all rounds are finished. The confirmation is asked only the first
             // time. After that, the result button scrolls every round straight away.
             string obj = configHandle.GetconfigModel().setingfile;
-            IsShow = false;
+            isPrintQueued = false;
             string path = @"/Group/Lucky/LuckyItems";
             string name = "IsEnd";
             var rtrun = configHandle.GetAttributeValue(path, name);
@@ -413,13 +413,13 @@ namespace YaoHaoSysMainV2
                     panel_gundongdata.Controls.Clear();
                     configHandle.SaveXmlAttr2(obj, path, name, "1");
                     SetPanel_gundongdataViewStatus(false);
-                    ResutScroll();
+                    ResultScroll();
                 }
             }
             else
             {
                 SetPanel_gundongdataViewStatus(false);
-                ResutScroll();
+                ResultScroll();
             }
 
 
@@ -428,7 +428,7 @@ namespace YaoHaoSysMainV2
         /// <summary>
         /// 运行资料滚动操作
         /// </summary>
-        private void ResutScroll(string LuckyTitle = "")
+        private void ResultScroll(string LuckyTitle = "")
         {
             panel_func.Visible = false;
             int rowIndex = 0;
@@ -482,11 +482,11 @@ namespace YaoHaoSysMainV2
 
             if (tableSet.DataFromFirst == "Name")
             {
-                expectedColumns = headColumnNames + tableSet.GetPersonnel() + "," + tableSet.Gethose(); ;
+                expectedColumns = headColumnNames + tableSet.GetPersonnel() + "," + tableSet.GetHose();
             }
             else if (tableSet.DataFromFirst == "House")
             {
-                expectedColumns = headColumnNames + tableSet.Gethose() + "," + tableSet.GetPersonnel();
+                expectedColumns = headColumnNames + tableSet.GetHose() + "," + tableSet.GetPersonnel();
             }
             else
             {
@@ -499,11 +499,9 @@ namespace YaoHaoSysMainV2
             int maxYdynamic = 0;
 
 
-            int totalcolCount = 0;
             string danwei = configHandle.GetXmlNodeByPath("Lucky").Attributes["danwei"].Value;
             foreach (DataRow item in dt.Rows)
             {
-                totalcolCount++;
                 int lx1 = 0;
                 LuckyColumnCount = Convert.ToInt32(item["LuckyColumnCount"]);
                 int LuckyCount = Convert.ToInt32(item["LuckyCount"]);
@@ -570,7 +568,6 @@ namespace YaoHaoSysMainV2
                 YaoHaoTableRowheight = 40;
    
                 XmlNode xmlScollColumn = configHandle.GetXmlNodeByPath("ScrollArea");
-                int Ydynamic1 = Ydynamic;
                 int lx2 = 0;
                 int lx3 = Ydynamic;
                 int nextCol = lx2;
@@ -745,12 +742,12 @@ namespace YaoHaoSysMainV2
                 string[] resp = panel_gundongdataView.Tag.ToString().Split(',');
                 Point point = new Point(int.Parse(resp[0]), int.Parse(resp[1]));
                 panel_gundongdataView.Location = point;
-                // A print queued by YaohaoStop (the IsShow flag) fires only at the end of a full
-                // scroll pass and is then cleared, so each queued print happens once.
-                if (IsShow)
+                // A print queued by YaohaoStop (the isPrintQueued flag) fires only at the end of a
+                // full scroll pass and is then cleared, so each queued print happens once.
+                if (isPrintQueued)
                 {
                     PrintYaohaoResult(CurrentLuckyTitle);
-                    IsShow = false;
+                    isPrintQueued = false;
                 }
 
             }
@@ -831,16 +828,13 @@ namespace YaoHaoSysMainV2
             {
                 panel_gundongdataView.Visible = true;
                 SetYaohaoResultChildItemShowStatus("yaohaoResultStop", true);
-                ResutScroll(lunciTitle);
+                ResultScroll(lunciTitle);
             }
             else
             {
                 cms_shortcutmenu.Items["fullscreen"].Enabled = true;
                 panel_func.Visible = true;
                 timer_view_Result.Stop();
-                int currentLunci = rdb.GetCountLunCi();
-                XmlNodeList nodeList = configHandle.GetXmlNodes("Lucky/LuckyItems/LuckyItem");
-                int lunciconut = nodeList.Count;
                 var s1 = panel_gundongdata.GetWhere(typeof(YaoHaoLabel), "Head");
                 if (s1.Count != 0)
                 {

@@ -25,14 +25,14 @@ namespace YaoHaoSysMainV2
             }
             // Picks LuckyCount row indexes from each table independently, and these are paired
             // into dtResult.
-            List<int> HouseIndexs = YaoHaoSysMainV2.Model.tool.GetIndexs(LuckyCount, Housedt.Rows.Count);
-            List<int> Personindexs = YaoHaoSysMainV2.Model.tool.GetIndexs(LuckyCount, Persondt.Rows.Count);
+            List<int> houseIndexes = YaoHaoSysMainV2.Model.tool.GetIndexes(LuckyCount, Housedt.Rows.Count);
+            List<int> personIndexes = YaoHaoSysMainV2.Model.tool.GetIndexes(LuckyCount, Persondt.Rows.Count);
             results.Clear();
             dtResult.Rows.Clear();
             // These are the "body" labels built by CreateRow. The timer only rewrites their text
             // and never creates labels.
             List<Control> ctlresults = ControlEx.GetWhere(panel_gundongdata, typeof(YaoHaoControlsV2.Ex.YaoHaoLabel), "body");
-            results = tool.GetResults(HouseIndexs, Personindexs, Housedt, Persondt, tableSet, dtResult);
+            results = tool.GetResults(houseIndexes, personIndexes, Housedt, Persondt, tableSet, dtResult);
 
 
             if (dtResult != null && dtResult.Rows.Count > 0)
@@ -57,7 +57,6 @@ namespace YaoHaoSysMainV2
                         }
                         #endregion
 
-                        List<string> dataFromlist = tableSet.DataFrom;
                     }
                 }
             }
@@ -65,12 +64,12 @@ namespace YaoHaoSysMainV2
 
         private void timer_countdown_Tick(object sender, EventArgs e)
         {
-            ts = ts.Subtract(new TimeSpan(0, 0, 1));
+            countdown = countdown.Subtract(new TimeSpan(0, 0, 1));
             // The whole seconds left are shown, so 1:05 remaining displays "65".
-            lab_yaohao_countdown.Text = ((int)ts.TotalSeconds).ToString().PadLeft(2, '0');
+            lab_yaohao_countdown.Text = ((int)countdown.TotalSeconds).ToString().PadLeft(2, '0');
             // The countdown ends only when exactly zero seconds remain. It then hides the counter
             // and stops the draw.
-            if (ts.TotalSeconds == 0)
+            if (countdown.TotalSeconds == 0)
             {
                 lab_yaohao_countdown.Visible = false;
                 timer_countdown.Stop();
@@ -178,14 +177,14 @@ namespace YaoHaoSysMainV2
         /// <param name="xmlColumnHeaderNode">表格列节点</param>
         private void GetYaoHaoTableWidth(XmlNode xmlColumnHeaderNode)
         {
-            int ItemTotleWidth = 0;
+            int ItemTotalWidth = 0;
             int ItemCount = 0;
             foreach (XmlNode item in xmlColumnHeaderNode.ChildNodes)
             {
                 if (item.Name.Contains("col") && item.Attributes["IsShow"].Value == "1")
                 {
                     ItemCount++;
-                    ItemTotleWidth += int.Parse(item.Attributes["Width"].Value); ;
+                    ItemTotalWidth += int.Parse(item.Attributes["Width"].Value);
                 }
             }
             // RowSpace and ColSpace are set here, so this must run before GetYaoHaoTableRowheight,
@@ -196,7 +195,7 @@ namespace YaoHaoSysMainV2
             // example, a panel 1200 wide, 2 groups, 4 shown columns with widths summing to 12 and
             // ColSpace 10 gives (600 - 30) / 12 = 47. At least one shown col* child is required,
             // or the divisor is zero.
-            YaoHaoTableWidth = ((panel_gundongdata.Width / LuckyColumnCount) - (ItemCount - 1) * ColSpace) / ItemTotleWidth;
+            YaoHaoTableWidth = ((panel_gundongdata.Width / LuckyColumnCount) - (ItemCount - 1) * ColSpace) / ItemTotalWidth;
 
         }
         /// <summary>
@@ -419,7 +418,7 @@ namespace YaoHaoSysMainV2
                 lab_time.ContextMenuStrip = cms_lab_time;
                 panel_YHInfo.ContextMenuStrip = cms_panel_YhInfo;
                 XmlNode xmlNodeSub = configHandle.GetXmlNodeByPath("SubTitle");
-                (cms_panel_subtitle.Items[3] as ToolStripMenuItem).Checked = xmlNodeSub.Attributes["IsScroll"].Value == "1" ? true : false;
+                tsmi_subtitle_yxgd.Checked = xmlNodeSub.Attributes["IsScroll"].Value == "1";
                 // An empty panel gets a placeholder tagged "layoutflag" so its area can be seen
                 // and dragged while editing.
                 if (panel_gundongdata.Controls.Count <= 0)
@@ -551,7 +550,7 @@ namespace YaoHaoSysMainV2
             tsmi_logo_tzbjAuto(xmlNode);
             tsmi_myself_zdbjAuto(xmlNode);
             tsmi_time_zdbjAuto(xmlNode);
-            tsmi_yhiinfo_zdbjAuto(xmlNode);
+            tsmi_yhinfo_zdbjAuto(xmlNode);
             //显示归位
             configHandle.LayoutXmlInit("Title/Layout");
             configHandle.LayoutXmlInit("SubTitle/Layout");
@@ -613,7 +612,6 @@ namespace YaoHaoSysMainV2
         }
 
         #endregion
-        #region 一期
         private void btnReset_Click(object sender, EventArgs e)
         {
             // Scrolling is halted before the confirmation dialog is shown.
@@ -629,8 +627,7 @@ namespace YaoHaoSysMainV2
             DialogResult a = MessageBox.Show("重新开始摇号需要清除全部摇号结果，并且不可恢复，确定吗？", "提示", MessageBoxButtons.OKCancel);
             if (a == DialogResult.OK)
             {
-                yhResultDB resultDb = new yhResultDB();
-                resultDb.ClearYaoHaoResult();
+                rdb.ClearYaoHaoResult();
                 ClearSupplement();
                 ClearIsEnd();
                 // Disables every round button, then re-enables only Start, so a cleared draw can
@@ -733,16 +730,15 @@ namespace YaoHaoSysMainV2
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 string filepath = saveFileDialog1.FileName;
-                YaoHaoSysCommonV2.yhResultDB db = new yhResultDB();
                 DataTable dt = null;
                 // An empty round exports winners from all rounds.
                 if (string.IsNullOrEmpty(lunci))
                 {
-                    dt = db.GetAllWinners();
+                    dt = rdb.GetAllWinners();
                 }
                 else
                 {
-                    dt = db.GetWinnersByLunci(lunci);
+                    dt = rdb.GetWinnersByLunci(lunci);
                 }
                 string title = configHandle.GetAttrValue("/Group/Title", "Name");
                 YaohaoResult result = new YaohaoResult();
@@ -768,6 +764,5 @@ namespace YaoHaoSysMainV2
             }
             base.Dispose(disposing);
         }
-        #endregion
     }
-};
+}

@@ -630,7 +630,7 @@ namespace YaoHaoSysMainV2
         }
         #endregion
 
-        #region 打开帮助文档
+        #region 打开设置、目录与官网
         private void OpenSetingForm()
         {
             // Modal, so the main window is blocked until settings are closed.
@@ -644,7 +644,7 @@ namespace YaoHaoSysMainV2
             System.Diagnostics.Process.Start("Explorer.exe", configHandle.basePath);
         }
 
-        private void oenwebMenuItem_Click(object sender, EventArgs e)
+        private void openwebMenuItem_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process.Start("http://www.vendor.example/");
         }

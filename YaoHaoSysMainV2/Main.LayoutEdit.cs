@@ -248,7 +248,7 @@ namespace YaoHaoSysMainV2
         /// <summary>
         /// 信息面板与滚动名单左对齐
         /// </summary>
-        private void tsmi_yhiinfo_zdbjAuto(XmlNode Group)
+        private void tsmi_yhinfo_zdbjAuto(XmlNode Group)
         {
             panel_YHInfo.Location = new Point(panel_gundongdata.Location.X, panel_YHInfo.Location.Y);
             SetRectAuto(Group.SelectSingleNode("YHInfo/Layout/RectAuto"), panel_YHInfo);
@@ -303,7 +303,7 @@ namespace YaoHaoSysMainV2
 
         private void yh_title_zdbj_Click(object sender, EventArgs e)
         {
-            AutoLayout(tsmi_yhiinfo_zdbjAuto, "YHInfo");
+            AutoLayout(tsmi_yhinfo_zdbjAuto, "YHInfo");
         }
 
         /// <summary>

@@ -44,15 +44,15 @@ namespace YaoHaoSysMainV2
         readonly HouseDB hdb = new HouseDB();
         readonly yhResultDB rdb = new yhResultDB();
         /// <summary>
-        /// 当前轮已摇过的ID
+        /// 结果表格的列设置
         /// </summary>
         public TableSet tableSet = new TableSet();
 
         int guizemiao = 0;
-        TimeSpan ts = new TimeSpan();
+        TimeSpan countdown = new TimeSpan();
 
-        bool IsBY = false; //编移
-        bool IsShow = false;//鼠标是否浮动
+        bool IsBY = false; //补摇
+        bool isPrintQueued = false;//滚动一遍后打印本轮
 
         #region 改变标签边框颜色
         private Color labelBorderColor = Color.White;
@@ -213,7 +213,7 @@ namespace YaoHaoSysMainV2
         private ToolStripMenuItem btn_more;
         private ToolStripSeparator toolStripSeparator3;
         private ToolStripMenuItem opendicMenuItem;
-        private ToolStripMenuItem oenwebMenuItem;
+        private ToolStripMenuItem openwebMenuItem;
         private ToolStripMenuItem checknewMenuItem;
         private ToolStripMenuItem activeMenuItem;
         private YaoHaoPanel panel_YHInfo;
@@ -264,7 +264,7 @@ namespace YaoHaoSysMainV2
             // The countdown label and its timer start off. LoadBtnStatus only positions the label
             // when guizemiao is non-zero.
             timer_countdown.Enabled = lab_yaohao_countdown.Visible = false;
-            LoadYaoHoaBtnguizemiao();
+            LoadYaoHaoBtnGuizemiao();
             LoadBtnStatus();
             panel_p.Parent = this;
             panel_YHInfo.BringToFront();
@@ -286,7 +286,7 @@ namespace YaoHaoSysMainV2
             ((ToolStripDropDownItem)cms_shortcutmenu.Items["btn_more"]).DropDownItems["activeMenuItem"].Enabled = false;
         }
 
-        private void LoadYaoHoaBtnguizemiao()
+        private void LoadYaoHaoBtnGuizemiao()
         {
             XmlNode node = configHandle.GetXmlNodeByPath("YaoHoaBtn");
             //中签按钮显示样式：0直接中签，1中签规则秒，默认值0
@@ -402,7 +402,7 @@ namespace YaoHaoSysMainV2
                 return;
             }
             //导入成功条数、失败条数，身份证错误数
-            int unsucesscount = 0, sucesscount = 0, wrongCardID = 0;
+            int unsuccessCount = 0, successCount = 0, wrongCardID = 0;
             //添加时的当前日期时间
             string strCreateTime = DateTime.Now.ToString("s");
             foreach (var item in personList)
@@ -411,7 +411,7 @@ namespace YaoHaoSysMainV2
                 // without a reason and skipped, even if it is also malformed.
                 if (pdb.IsCardIDExist(item.cardid))
                 {
-                    unsucesscount++;
+                    unsuccessCount++;
                     tool.exportError(item.cardid, errorpath);
                     continue;
                 }
@@ -425,7 +425,7 @@ namespace YaoHaoSysMainV2
                         continue;
                     }
                     pdb.AddItem(item.username, item.cardid, item.street, strCreateTime);
-                    sucesscount++;
+                    successCount++;
                 }
             }
             // Only malformed IDs produce a message. Duplicates are written to the log file
@@ -460,8 +460,8 @@ namespace YaoHaoSysMainV2
                 return;
             }
             //导入成功条数、失败条数
-            int unsucesscount = 0;
-            int sucesscount = 0;
+            int unsuccessCount = 0;
+            int successCount = 0;
             //添加时的当前日期时间
             string strCreateTime = DateTime.Now.ToString("s");
             foreach (var item in hoseList)
@@ -473,22 +473,22 @@ namespace YaoHaoSysMainV2
                     // line keeps the untrimmed text.
                     if (hdb.IsHoseAddrExist(item.hoseAddr.Trim()))
                     {
-                        unsucesscount++;
+                        unsuccessCount++;
                         tool.exportError(item.hoseAddr, errorpath);
                         continue;
                     }
                     hdb.AddItem(item.hoseAddr.Trim(), item.hoseArea, strCreateTime);
-                    sucesscount++;
+                    successCount++;
                 }
                 catch (Exception ee)
                 {
-                    unsucesscount++;
+                    unsuccessCount++;
                     tool.exportError(item.hoseAddr + "，" + ee.Message, errorpath);
                 }
             }
             // Any skipped row shows the same "import failed" message, whether it was a duplicate
             // or an exception.
-            if (unsucesscount != 0)
+            if (unsuccessCount != 0)
             {
                 MessageBox.Show("导入失败，请检查导入文件", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -497,7 +497,7 @@ namespace YaoHaoSysMainV2
 
         #region 页面加载方法
         /// <summary>
-        /// 选择中签按钮样式 start
+        /// 选择中签按钮样式
         /// </summary>
         private void LoadBtnStyle()
         {
@@ -510,7 +510,7 @@ namespace YaoHaoSysMainV2
         }
 
         /// <summary>
-        /// 加载正副标题  start
+        /// 加载总轮数、总人数、总房源
         /// </summary>
         public void GetSummary()
         {
@@ -524,7 +524,7 @@ namespace YaoHaoSysMainV2
         }
 
         /// <summary>
-        /// 选择信息是否显示 start
+        /// 选择信息是否显示
         /// </summary>
         private void LoadYHInfoIsShow()
         {
@@ -615,8 +615,8 @@ namespace YaoHaoSysMainV2
             }
             // The number of rounds already saved in the results decides which button shows. With 0
             // saved, Start shows.
-            var luciCount = rdb.GetCountLunCi();
-            if (luciCount == 0)
+            var lunciCount = rdb.GetCountLunCi();
+            if (lunciCount == 0)
             {
                 btn_One_start.Visible = true;
                 btn_One_End.Enabled = false;
@@ -628,21 +628,21 @@ namespace YaoHaoSysMainV2
                 var itemCount = xmlLuckyItemList.Count;
                 // When every configured round has a result, only Result shows, and this is the
                 // only path that returns true.
-                if (luciCount == itemCount)
+                if (lunciCount == itemCount)
                 {
                     btn_One_Resut.Visible = true;
                     btn_One_Resut.Enabled = true;
                     btn_One_End.Enabled = false;
                     return true;
                 }
-                else if (luciCount < itemCount)
+                else if (lunciCount < itemCount)
                 {
                     // When rounds remain, Next shows and CurrentIndex becomes the count of
                     // finished rounds. That count is the zero-based index of the next LuckyItem: 2
                     // finished rounds give index 2, the third item.
                     btn_One_Next.Visible = true;
                     btn_One_End.Enabled = false;
-                    CurrentIndex = luciCount;
+                    CurrentIndex = lunciCount;
                 }
                 // If more rounds are recorded than configured, no draw button is made visible.
                 return false;

@@ -38,13 +38,13 @@ namespace YaoHaoSysV2.Tests
             tableSet.DataFrom.AddRange(dataFrom);
             DataTable dtResult = new DataTable();
             dtResult.Columns.Add("RN", typeof(int));
-            foreach (string item in (tableSet.GetPersonnel() + "," + tableSet.Gethose()).Split(','))
+            foreach (string item in (tableSet.GetPersonnel() + "," + tableSet.GetHose()).Split(','))
             {
                 dtResult.Columns.Add(item, typeof(string));
             }
             List<Result> results = tool.GetResults(new List<int> { 0, 1 }, new List<int> { 0, 1 },
                 hdb.GetHouseRandomList(0), pdb.GetPersonRandomList(0), tableSet, dtResult);
-            return rdb.Save(results, lunci, dtResult, tableSet.GetPersonnel() + "," + tableSet.Gethose(), false);
+            return rdb.Save(results, lunci, dtResult, tableSet.GetPersonnel() + "," + tableSet.GetHose(), false);
         }
 
         private static readonly string[] Fields = { "Name:Col2", "Name:Col3", "Name:Col4", "House:Col2", "House:Col3" };

@@ -40,7 +40,7 @@ namespace YaoHaoSysMainV2.Model
         }
 
 
-        public string Gethose()
+        public string GetHose()
         {
             if (!string.IsNullOrWhiteSpace(_HoseField))
             {

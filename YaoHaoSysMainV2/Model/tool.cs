@@ -47,9 +47,6 @@ namespace YaoHaoSysMainV2.Model
                 ISheet sheet = workbook.GetSheetAt(0);
                 if (sheet != null)
                 {
-                
-                    IRow firstRow = sheet.GetRow(0);
-                  
                     if (isFirstRowColumn)
                     {
                         // Skips the header row when the first row holds column names.
@@ -118,9 +115,6 @@ namespace YaoHaoSysMainV2.Model
                 ISheet sheet = workbook.GetSheetAt(0);
                 if (sheet != null)
                 {
-                
-                    IRow firstRow = sheet.GetRow(0);
-                 
                     if (isFirstRowColumn)
                     {
                         startRow = sheet.FirstRowNum + 1;
@@ -178,25 +172,25 @@ namespace YaoHaoSysMainV2.Model
         /// Returns maxnu distinct indexes in [0, countnu) in draw order, e.g. 3 of 0..9. Loops
         /// until enough are found, so it needs maxnu &lt;= countnu.
         /// </summary>
-        public static List<int> GetIndexs(int maxnu,int countnu)
+        public static List<int> GetIndexes(int maxnu,int countnu)
         {
             int i = 0;
-            List<int> template = new List<int>();
-            while (template.Count < maxnu)
+            List<int> indexes = new List<int>();
+            while (indexes.Count < maxnu)
             {
                 // Each draw seeds a fresh Random from the crypto generator, so draws made within
                 // the same tick do not repeat a time-based seed.
                 i = new Random(GetRandomSeed()).Next(0, countnu);
-                if (!template.Contains(i))
+                if (!indexes.Contains(i))
                 {
-                    template.Add(i);
+                    indexes.Add(i);
                 }
-                if (template.Count == maxnu)
+                if (indexes.Count == maxnu)
                 {
                     break;
                 }
             }
-            return template;
+            return indexes;
         }
 
         /// <summary>
@@ -207,7 +201,7 @@ namespace YaoHaoSysMainV2.Model
         {
             List<Result> results = new List<Result>();
             string p = tableSet.GetPersonnel();
-            string h = tableSet.Gethose();
+            string h = tableSet.GetHose();
             for (int i = 0; i < houses.Count; i++)
             {
                 var dr = dtResult.NewRow();
@@ -251,7 +245,7 @@ namespace YaoHaoSysMainV2.Model
                 result.yh_hose_ID = Convert.ToDecimal(Housedt.Rows[houses[i]]["ID"]);
                 result.yh_personnel_ID = Convert.ToDecimal(Persondt.Rows[persons[i]]["ID"]);
 
-                result.ordernum = (decimal)i + 1;
+                result.ordernum = i + 1;
                 results.Add(result);
             }
             return results;
