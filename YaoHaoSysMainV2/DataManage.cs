@@ -90,8 +90,7 @@ namespace YaoHaoSysMainV2
             //创建新表
             DataTable dt = new DataTable();
             //定义列
-            DataColumn dc = new DataColumn(@"BusiName", System.Type.GetType(@"System.String"));
-            dt.Columns.Add(dc);
+            dt.Columns.Add(new DataColumn(@"BusiName", typeof(string)));
 
             //添加行
             DataRow dr = dt.NewRow();
@@ -159,8 +158,7 @@ namespace YaoHaoSysMainV2
         /// <returns></returns>
         private DataTable GetDataTableForNames()
         {
-            DataTable dt = dbPerson.GetPersonList();
-            return dt;
+            return dbPerson.GetPersonList();
         }
 
 
@@ -170,8 +168,7 @@ namespace YaoHaoSysMainV2
         /// <returns></returns>
         private DataTable GetDataTableForHouses()
         {
-            DataTable dt = dbHouse.GetHouseList();
-            return dt;
+            return dbHouse.GetHouseList();
         }
         #region 名单管理
         /// <summary>
@@ -265,19 +262,19 @@ namespace YaoHaoSysMainV2
             }
             if (fixNameDic.Keys.Count>0)
             {
-                List<int> rowIndexs = new List<int>();
+                List<int> rowIndexes = new List<int>();
                 foreach (var item in fixNameDic.Keys)
                 {
                     for (int i = 0; i < fixNameDic[item].Count; i++)
                     {
-                        rowIndexs.Add(fixNameDic[item][i]);
+                        rowIndexes.Add(fixNameDic[item][i]);
                     }
                 }
 
                 RemoveRepeat rp = new RemoveRepeat();
                 rp.StartPosition = FormStartPosition.CenterParent;
                 rp.TableType = 1;
-                rp.RowIndexs = rowIndexs;
+                rp.RowIndexes = rowIndexes;
                 rp.DataSource = dtNames;
                 // The list and the summary are read again once RemoveRepeat is closed.
                 rp.ShowDialog();
@@ -303,7 +300,7 @@ namespace YaoHaoSysMainV2
             {
                 list = tool.GetExcelPerson(filePath, true);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 
 
@@ -337,7 +334,7 @@ namespace YaoHaoSysMainV2
             }
 
             string path = YaoHaoSysCommonV2.Utils.basePath + "\\Person\\身份证重复.txt";
-            int repetNum = 0;//重复条数
+            int repeatNum = 0;//重复条数
             int addNum = 0; //添加条数
             int errorNum = 0;
             // Sortable "s" format, for example 2000-01-02T03:04:05. One timestamp is shared by
@@ -350,7 +347,7 @@ namespace YaoHaoSysMainV2
                 // duplicate.
                 if (dbPerson.IsCardIDExist(per.cardid))
                 {
-                    repetNum++;
+                    repeatNum++;
                     tool.exportError(per.cardid, path);//记录重复记录
                     continue;
                 }
@@ -375,7 +372,7 @@ namespace YaoHaoSysMainV2
                 return;
             }
 
-            if (MessageBox.Show(string.Format("导入成功，导入{0}条，身份证重复{1}条", addNum, repetNum), "提示", MessageBoxButtons.OK, MessageBoxIcon.Information) == DialogResult.OK)
+            if (MessageBox.Show(string.Format("导入成功，导入{0}条，身份证重复{1}条", addNum, repeatNum), "提示", MessageBoxButtons.OK, MessageBoxIcon.Information) == DialogResult.OK)
             {
                 NamesDataBinding();//重绑列表
             }
@@ -465,19 +462,19 @@ namespace YaoHaoSysMainV2
             }
             if (fixNameDic.Keys.Count > 0)
             {
-                List<int> rowIndexs = new List<int>();
+                List<int> rowIndexes = new List<int>();
                 foreach (var item in fixNameDic.Keys)
                 {
                     for (int i = 0; i < fixNameDic[item].Count; i++)
                     {
-                        rowIndexs.Add(fixNameDic[item][i]);
+                        rowIndexes.Add(fixNameDic[item][i]);
                     }
                 }
 
                 RemoveRepeat rp = new RemoveRepeat();
                 rp.StartPosition = FormStartPosition.CenterParent;
                 rp.TableType = 2;
-                rp.RowIndexs = rowIndexs;
+                rp.RowIndexes = rowIndexes;
                 rp.DataSource = dthouses;
                 rp.ShowDialog();
                 HousesDataBinding();//重绑列表
@@ -494,7 +491,7 @@ namespace YaoHaoSysMainV2
             {
                 list = tool.GetExcelHouse(filePath, true);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
                 MessageBox.Show("导入失败，请检查导入文件", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -530,7 +527,7 @@ namespace YaoHaoSysMainV2
             }
 
             string path = YaoHaoSysCommonV2.Utils.basePath + "\\House\\房源重复.txt";
-            int repetNum = 0;//重复条数
+            int repeatNum = 0;//重复条数
             int addNum = 0; //添加条数
             string dtStr = DateTime.Now.ToString("s");
             foreach (yhhoseModel item in list)
@@ -539,7 +536,7 @@ namespace YaoHaoSysMainV2
                 {
                     if (dbHouse.IsHoseAddrExist(item.hoseAddr.Trim()))
                     {
-                        repetNum++;
+                        repeatNum++;
                         tool.exportError(item.hoseAddr, path);//记录重复记录
                         continue;
                     }
@@ -551,11 +548,11 @@ namespace YaoHaoSysMainV2
 
                     // A failed insert is counted with the duplicates, so the success message
                     // includes failures in its duplicate figure.
-                    repetNum++;
+                    repeatNum++;
                     tool.exportError(item.hoseAddr + "，" + ex.Message, path);
                 }
             }
-            if (MessageBox.Show(string.Format("导入成功，导入{0}条，房源重复{1}条", addNum, repetNum), "提示", MessageBoxButtons.OK, MessageBoxIcon.Information) == DialogResult.OK)
+            if (MessageBox.Show(string.Format("导入成功，导入{0}条，房源重复{1}条", addNum, repeatNum), "提示", MessageBoxButtons.OK, MessageBoxIcon.Information) == DialogResult.OK)
             {
                 HousesDataBinding();//重绑列表
             }
@@ -629,13 +626,11 @@ namespace YaoHaoSysMainV2
 
         private void btnNamesTemplate_Click(object sender, EventArgs e)
         {
-            byte[] readByte = Resources.PersonTemplate;
-            DownloadExcelTemplate(readByte);
+            DownloadExcelTemplate(Resources.PersonTemplate);
         }
         private void btnHousesTemplate_Click(object sender, EventArgs e)
         {
-            byte[] readByte = Resources.HouseTemplate;
-            DownloadExcelTemplate(readByte);
+            DownloadExcelTemplate(Resources.HouseTemplate);
         }
 
         private void DownloadExcelTemplate(byte[] template)
@@ -667,14 +662,12 @@ namespace YaoHaoSysMainV2
         {
             // The search text is trimmed. The grid is rebound to the result, so later duplicate
             // scans see only these rows.
-            DataTable dt = dbPerson.GetPersonListByCardid(txtCardid.Text.Trim());
-            dataGridViewNames.DataSource = dt;
+            dataGridViewNames.DataSource = dbPerson.GetPersonListByCardid(txtCardid.Text.Trim());
         }
 
         private void btnQueryHouses_Click(object sender, EventArgs e)
         {
-            DataTable dt = dbHouse.GetHouseListByHoseAddr(txtHouse.Text.Trim()); ;
-            dataGridViewHouses.DataSource = dt;
+            dataGridViewHouses.DataSource = dbHouse.GetHouseListByHoseAddr(txtHouse.Text.Trim());
         }
 
 

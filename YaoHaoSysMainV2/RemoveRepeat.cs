@@ -18,7 +18,7 @@ namespace YaoHaoSysMainV2
         /// <summary>
         /// Indices of the duplicate rows in DataSource, the table DataManage's grid shows.
         /// </summary>
-        public List<int> RowIndexs { get; set; }
+        public List<int> RowIndexes { get; set; }
         public DataTable DataSource { get; set; }
 
         public RemoveRepeat()
@@ -49,7 +49,7 @@ namespace YaoHaoSysMainV2
 
             //重复的行
             DataTable dt = DataSource.Clone();
-            foreach (int index in RowIndexs)
+            foreach (int index in RowIndexes)
             {
                 dt.ImportRow(DataSource.Rows[index]);
             }
@@ -63,7 +63,7 @@ namespace YaoHaoSysMainV2
         /// <param name="e"></param>
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            foreach (int index in RowIndexs)
+            foreach (int index in RowIndexes)
             {
                 int id = Convert.ToInt32(DataSource.Rows[index]["ID"]);
                 if (TableType == 1)
