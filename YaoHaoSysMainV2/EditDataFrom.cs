@@ -96,7 +96,7 @@ namespace YaoHaoSysMainV2
         private void Save()
         {
             string path = Utils.configHandle.GetconfigModel().setingfile;
-            string xpath = "/Group/ColumnHeader/" + this.colName;
+            string xpath = XPATH + "/" + this.colName;
             Utils.configHandle.SaveXmlAttr2(path, xpath, ATTR, this.txtExpression.Text);
             // DialogResult OK tells the caller that DataFromExpression was written to the settings
             // file.

@@ -53,7 +53,7 @@ namespace YaoHaoSysMainV2
         private void YaohaoResult_Load(object sender, EventArgs e)
         {
             dataGridViewItems.DataSource = GetDataTableItems();
-            dataGridViewResult.DataSource = GetDataTableIResult();
+            dataGridViewResult.DataSource = GetDataTableResult();
             // Sized after binding, so the widths follow the winners' text.
             AutoResizeDataGridViewColumns(dataGridViewResult);
             if (YaohaoEnd)
@@ -93,8 +93,7 @@ namespace YaoHaoSysMainV2
         private DataTable GetDataTableItems()
         {
             DataTable dt = new DataTable();
-            DataColumn dcName = new DataColumn("BusiName", Type.GetType("System.String"));
-            dt.Columns.Add(dcName);
+            dt.Columns.Add(new DataColumn("BusiName", typeof(string)));
 
             DataRow drName = dt.NewRow();
             drName["BusiName"] = "[全部]";
@@ -103,7 +102,7 @@ namespace YaoHaoSysMainV2
             return dt;
         }
 
-        private DataTable GetDataTableIResult()
+        private DataTable GetDataTableResult()
         {
             //全部中签信息
             DataTable dt = dbResult.GetAllWinners();
@@ -120,21 +119,21 @@ namespace YaoHaoSysMainV2
         public void SetPrivacy(DataTable dataTable)
         {
             //隐私设置列
-            List<PrivacySetting> PrivacySettingList = GetColumnFields();
-            string simStr = string.Empty;
+            List<PrivacySetting> privacySettings = GetPrivacySettings();
+            string cellText = string.Empty;
             string headStr = string.Empty;
             string tailStr = string.Empty;
             for (int i = 0; i < dataTable.Rows.Count; i++)
             {
-                foreach (PrivacySetting privacySetting in PrivacySettingList)
+                foreach (PrivacySetting privacySetting in privacySettings)
                 {
                     if (dataTable.Columns.Contains(privacySetting.FieldName))
                     {
-                        simStr = dataTable.Rows[i][privacySetting.FieldName].ToString();
+                        cellText = dataTable.Rows[i][privacySetting.FieldName].ToString();
                         // Values shorter than Position + Length are left unmasked rather than cut.
                         // DBNull becomes an empty string here, so with any Length above 0 it is
                         // skipped.
-                        if (simStr.Length < (privacySetting.Position + privacySetting.Length))
+                        if (cellText.Length < (privacySetting.Position + privacySetting.Length))
                         {
                             continue;
                         }
@@ -142,21 +141,21 @@ namespace YaoHaoSysMainV2
                         // are recognised; any other direction leaves the value unmasked.
                         if (privacySetting.Direction.ToLower() == "before")
                         {
-                            headStr = simStr.Substring(0, privacySetting.Position);
-                            tailStr = simStr.Substring(privacySetting.Position + privacySetting.Length);
+                            headStr = cellText.Substring(0, privacySetting.Position);
+                            tailStr = cellText.Substring(privacySetting.Position + privacySetting.Length);
                         }
                         else if (privacySetting.Direction.ToLower() == "after")
                         {
-                            int pos = simStr.Length - privacySetting.Position;
-                            headStr = simStr.Substring(0, pos);
-                            tailStr = simStr.Substring(pos + privacySetting.Length);
+                            int pos = cellText.Length - privacySetting.Position;
+                            headStr = cellText.Substring(0, pos);
+                            tailStr = cellText.Substring(pos + privacySetting.Length);
                         }
                         else
                         {
                             continue;
                         }
-                        simStr = headStr + GetPrivacyChars(privacySetting.Length, "*") + tailStr;
-                        dataTable.Rows[i][privacySetting.FieldName] = simStr;
+                        cellText = headStr + GetPrivacyChars(privacySetting.Length, "*") + tailStr;
+                        dataTable.Rows[i][privacySetting.FieldName] = cellText;
                     }
                 }
             }
@@ -175,9 +174,9 @@ namespace YaoHaoSysMainV2
         /// above 0. The direction and counts are read from the node's first child, while DataFrom
         /// is read from the node itself. An unparsable HidePos counts as 0.
         /// </summary>
-        private List<PrivacySetting> GetColumnFields()
+        private List<PrivacySetting> GetPrivacySettings()
         {
-            List<PrivacySetting> dgvList = new List<PrivacySetting>();
+            List<PrivacySetting> privacySettings = new List<PrivacySetting>();
             List<XmlNode> nodeList = GetNodeList();
             System.Data.DataTable perDt = dbPerson.GetDatatableSchema();
             System.Data.DataTable houseDt = dbHouse.GetDatatableSchema();
@@ -196,7 +195,7 @@ namespace YaoHaoSysMainV2
                     int.TryParse(nodeHidePos, out hidePos);
                     if (!string.IsNullOrEmpty(nodeDirection) && hideCount > 0)
                     {
-                        string nodeDataFrom = GetAttributeValue(node, "DataFrom");//格式：{name:cardid:15}
+                        string nodeDataFrom = GetAttributeValue(node, "DataFrom");//格式：{Name:Col3:Random}
                         nodeDataFrom = nodeDataFrom.Replace("{", "");
                         // Only the "{" is removed, so the third part keeps any trailing "}".
                         // Exactly two colons are needed for the node to be used.
@@ -239,13 +238,13 @@ namespace YaoHaoSysMainV2
                                 prisetting.Direction = nodeDirection;
                                 prisetting.FieldName = colName;
                                 prisetting.Position = hidePos;
-                                dgvList.Add(prisetting);
+                                privacySettings.Add(prisetting);
                             }
                         }
                     }
                 }
             }
-            return dgvList;
+            return privacySettings;
         }
         /// <summary>
         /// Takes the children of /Group/ColumnHeader whose names start with "col" in any case.
@@ -333,17 +332,16 @@ namespace YaoHaoSysMainV2
             // The grid is reloaded only when the void dialog returns OK.
             if (DialogResult.OK == form.ShowDialog())
             {
-                dataGridViewResult.DataSource = GetDataTableIResult();
+                dataGridViewResult.DataSource = GetDataTableResult();
             }
         }
         //补抽
         private void btnSupplement_Click(object sender, EventArgs e)
         {
             List<YaoHaoSysCommonV2.Model.ComboboxDataModel> supplementItems = GetSupplementItems();
-            YaoHaoSysCommonV2.PersonDB DB = new YaoHaoSysCommonV2.PersonDB();
             // Refilling is refused only when no lucky item has places to refill and every person
             // has already been drawn.
-            if (supplementItems.Count == 0 && DB.IsAllExtract())
+            if (supplementItems.Count == 0 && dbPerson.IsAllExtract())
             {
                 MessageBox.Show("所有人都中签了，无法补抽。", "");
                 return;
@@ -359,7 +357,7 @@ namespace YaoHaoSysMainV2
             {
                 dbResult.ClearYaoHaoResult();                
                 // Reloads so the grid no longer shows the cleared results.
-                dataGridViewResult.DataSource = GetDataTableIResult();
+                dataGridViewResult.DataSource = GetDataTableResult();
             }
         }
         //消重
@@ -465,14 +463,14 @@ namespace YaoHaoSysMainV2
         }
                 
         #region 导出摇号名单到Pdf
-        private void ExportPDF_Names(string pfdPath, DataTable dataTable, string pdfTitle = "")
+        private void ExportPDF_Names(string pdfPath, DataTable dataTable, string pdfTitle = "")
         {
             // Column order and headers come from PersonColNames, which keeps the DataTable's
             // column order and drops unknown names.
             Dictionary<string, string> dic = PersonColNames(dataTable);
 
             Document doc = new Document(iTextSharp.text.PageSize.A4.Rotate());
-            using (FileStream fs = new FileStream(pfdPath, FileMode.Create))
+            using (FileStream fs = new FileStream(pdfPath, FileMode.Create))
             {
                 // doc.Close() leaves the file open in this iTextSharp port, so the using block closes it,
                 // also when the export fails.
@@ -480,12 +478,12 @@ namespace YaoHaoSysMainV2
                 doc.Open();
                 // IDENTITY_H encoding is needed to write the Chinese text of titles and cells.
                 BaseFont bf = BaseFont.CreateFont(fontnameAddr, BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
-                Font font = new Font(bf, 12, iTextSharp.text.Font.NORMAL, new iTextSharp.text.BaseColor(0, 0, 0));
+                Font font = new Font(bf, 12, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
 
                 #region 表头
                 if (!string.IsNullOrEmpty(pdfTitle))
                 {
-                    Font fontTitle = new Font(bf, 16, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(0, 0, 0));
+                    Font fontTitle = new Font(bf, 16, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black);
                     Paragraph paraTitle = new Paragraph(pdfTitle, fontTitle);
                     paraTitle.Alignment = Element.ALIGN_CENTER;
                     doc.Add(paraTitle);
@@ -504,7 +502,7 @@ namespace YaoHaoSysMainV2
                 table.SetWidths(new int[] { 10, 14, 20, 24, 22, 10 });//设置列宽
 
                 #region 表头行
-                Font fontTH = new Font(bf, 12, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(0, 0, 0));
+                Font fontTH = new Font(bf, 12, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black);
                 foreach (string key in dic.Keys)
                 {
                     table.AddCell(new Phrase(dic[key], fontTH));
@@ -543,7 +541,7 @@ namespace YaoHaoSysMainV2
                         cell = new PdfPCell();
                         paragraph.Alignment = Element.ALIGN_CENTER;
                         cell.AddElement(paragraph);
-                        cell.HorizontalAlignment = Element.ALIGN_CENTER; ;
+                        cell.HorizontalAlignment = Element.ALIGN_CENTER;
                         table.AddCell(cell);
                     }
                 }
@@ -554,22 +552,22 @@ namespace YaoHaoSysMainV2
         }
 
         //导出摇号结果到Pdf
-        private void ExportPDF(string pfdPath, DataGridView dataGridView, string pdfTitle = "")
+        private void ExportPDF(string pdfPath, DataGridView dataGridView, string pdfTitle = "")
         {
             Document doc = new Document(iTextSharp.text.PageSize.A4.Rotate(), 10f, 10f, 10f, 10f);
-            using (FileStream fs = new FileStream(pfdPath, FileMode.Create))
+            using (FileStream fs = new FileStream(pdfPath, FileMode.Create))
             {
                 // doc.Close() leaves the file open in this iTextSharp port, so the using block closes it,
                 // also when the export fails.
                 PdfWriter.GetInstance(doc, fs);
                 doc.Open();
                 BaseFont bf = BaseFont.CreateFont(fontnameAddr, BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
-                Font font = new Font(bf, 12, iTextSharp.text.Font.NORMAL, new iTextSharp.text.BaseColor(0, 0, 0));
+                Font font = new Font(bf, 12, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
 
                 #region 表头
                 if (!string.IsNullOrEmpty(pdfTitle))
                 {
-                    Font fontTitle = new Font(bf, 16, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(0, 0, 0));
+                    Font fontTitle = new Font(bf, 16, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black);
                     Paragraph paraTitle = new Paragraph(pdfTitle, fontTitle);
                     paraTitle.Alignment = Element.ALIGN_CENTER;
                     doc.Add(paraTitle);
@@ -600,7 +598,7 @@ namespace YaoHaoSysMainV2
                 }
 
                 #region 表头行            
-                Font fontTH = new Font(bf, 12, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(0, 0, 0));
+                Font fontTH = new Font(bf, 12, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black);
                 foreach (string key in dic.Keys)
                 {
                     table.AddCell(new Phrase(dic[key], fontTH));
