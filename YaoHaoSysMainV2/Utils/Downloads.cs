@@ -35,18 +35,18 @@ namespace YaoHaoSysMainV2.Utils
                     using (System.IO.Stream so = new System.IO.FileStream(filename, System.IO.FileMode.Create))
                     {
                         long totalDownloadedByte = 0;
-                        byte[] by = new byte[1024];
-                        int osize = st.Read(by, 0, (int)by.Length);
-                        while (osize > 0)
+                        byte[] buffer = new byte[1024];
+                        int bytesRead = st.Read(buffer, 0, buffer.Length);
+                        while (bytesRead > 0)
                         {
-                            totalDownloadedByte = osize + totalDownloadedByte;
+                            totalDownloadedByte = bytesRead + totalDownloadedByte;
                             System.Windows.Forms.Application.DoEvents();
-                            so.Write(by, 0, osize);
+                            so.Write(buffer, 0, bytesRead);
                             if (prog != null && totalBytes >= 0)
                             {
                                 prog.Value = (int)totalDownloadedByte;
                             }
-                            osize = st.Read(by, 0, (int)by.Length);
+                            bytesRead = st.Read(buffer, 0, buffer.Length);
 
 
 

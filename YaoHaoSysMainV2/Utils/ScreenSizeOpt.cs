@@ -36,8 +36,7 @@ namespace YaoHaoSysMainV2.Utils
             f.WindowState = FormWindowState.Normal;
             f.FormBorderStyle = FormBorderStyle.Sizable;//重设窗口边框
             SetFormFullScreen(false);//显示任务栏
-            Icon icon = Resources.logo;
-            f.Icon = icon;
+            f.Icon = Resources.logo;
             f.Top = 0;
             f.Left = 0;
             f.Activate();
@@ -45,20 +44,19 @@ namespace YaoHaoSysMainV2.Utils
         }
         public static bool SetFormFullScreen(bool fullscreen)
         {
-            Int32 hwnd = 0;
-            hwnd = FindWindow("Shell_TrayWnd", null);
+            Int32 hwnd = FindWindow("Shell_TrayWnd", null);
             if (hwnd == 0)
                 return false;
             if (fullscreen)
             {
-                ShowWindow(hwnd, 0);//隐藏任务栏
+                ShowWindow(hwnd, SW_HIDE);//隐藏任务栏
                 SystemParametersInfo(SPI_GETWORKAREA, 0, ref originalWorkArea, SPIF_UPDATEINIFILE);//记录原始工作区
                 Rectangle screenrect = Screen.PrimaryScreen.Bounds;//取屏幕大小
                 SystemParametersInfo(SPI_SETWORKAREA, 0, ref screenrect, SPIF_UPDATEINIFILE);//设置工作区大小为全屏
             }
             else
             {
-                ShowWindow(hwnd, 5);//显示任务栏
+                ShowWindow(hwnd, SW_SHOW);//显示任务栏
                 SystemParametersInfo(SPI_SETWORKAREA, 0, ref originalWorkArea, SPIF_UPDATEINIFILE);//将工作区大小设置为原始大小
             }
             return true;
@@ -66,57 +64,54 @@ namespace YaoHaoSysMainV2.Utils
 
         public static void ShowTaskTool()
         {
-            Int32 hwnd = 0;
-            hwnd = FindWindow("Shell_TrayWnd", null);
-            ShowWindow(hwnd, 5);
+            Int32 hwnd = FindWindow("Shell_TrayWnd", null);
+            ShowWindow(hwnd, SW_SHOW);
         }
 
         public static Size getCurTaskbarSize()
 
         {
 
-            int left = 0;//工作区相对于屏幕的位置
-            int top = 0;
+            int width = 0;//任务栏的宽和高
+            int height = 0;
             if (Screen.PrimaryScreen.Bounds.Width == Screen.PrimaryScreen.WorkingArea.Width && Screen.PrimaryScreen.WorkingArea.Y == 0)
             {
                 //上下任务栏
 
-                left = Screen.PrimaryScreen.WorkingArea.Width;
+                width = Screen.PrimaryScreen.WorkingArea.Width;
 
-                top = Screen.PrimaryScreen.Bounds.Height - Screen.PrimaryScreen.WorkingArea.Height;
+                height = Screen.PrimaryScreen.Bounds.Height - Screen.PrimaryScreen.WorkingArea.Height;
 
             }
             else if (Screen.PrimaryScreen.Bounds.Height == Screen.PrimaryScreen.WorkingArea.Height && Screen.PrimaryScreen.WorkingArea.X == 0)
             {
                 //左右任务栏
 
-                left = Screen.PrimaryScreen.Bounds.Width - Screen.PrimaryScreen.WorkingArea.Width;
+                width = Screen.PrimaryScreen.Bounds.Width - Screen.PrimaryScreen.WorkingArea.Width;
 
-                top = Screen.PrimaryScreen.WorkingArea.Height;
+                height = Screen.PrimaryScreen.WorkingArea.Height;
 
             }
             else if (Screen.PrimaryScreen.Bounds.Width == Screen.PrimaryScreen.WorkingArea.Width && Screen.PrimaryScreen.WorkingArea.Y > 0)
             {
                 //上下任务栏
 
-                left = Screen.PrimaryScreen.WorkingArea.Width;
+                width = Screen.PrimaryScreen.WorkingArea.Width;
 
-                top = Screen.PrimaryScreen.Bounds.Height - Screen.PrimaryScreen.WorkingArea.Height;
+                height = Screen.PrimaryScreen.Bounds.Height - Screen.PrimaryScreen.WorkingArea.Height;
 
             }
             else if (Screen.PrimaryScreen.Bounds.Height == Screen.PrimaryScreen.WorkingArea.Height && Screen.PrimaryScreen.WorkingArea.X > 0)
             {
                 //左右任务栏
 
-                left = Screen.PrimaryScreen.Bounds.Width - Screen.PrimaryScreen.WorkingArea.Width;
+                width = Screen.PrimaryScreen.Bounds.Width - Screen.PrimaryScreen.WorkingArea.Width;
 
-                top = Screen.PrimaryScreen.WorkingArea.Height;
+                height = Screen.PrimaryScreen.WorkingArea.Height;
 
             }
 
-            Size taskbarSize = new Size(left, top);
-
-            return taskbarSize;
+            return new Size(width, height);
         }
 
     }

@@ -283,16 +283,14 @@ namespace YaoHaoSysMainV2.Utils
         #region 保存
         public static void SaveXml(string xmlName)
         {
-            string Path = basePath + "Seting\\" + xmlName;
-            xml.Save(Path);
+            xml.Save(basePath + "Seting\\" + xmlName);
         }
         #endregion
 
         public static void RemoveXml(string xmlName,XmlNode nodeNew,XmlNode nodeOld)
         {
             nodeNew.RemoveAll();
-            string Path = basePath + "Seting\\" + xmlName;
-            xml.Save(Path);
+            SaveXml(xmlName);
         }
 
           /// <summary>
@@ -312,17 +310,16 @@ namespace YaoHaoSysMainV2.Utils
                     + "<LuckyColumnCount>" + SecurityElement.Escape(dr["LuckyColumnCount"].ToString())+ "</LuckyColumnCount>"
                     + "<IsShowScroll>" + SecurityElement.Escape(dr["IsShowScroll"].ToString()) + "</IsShowScroll></LuckyItem>\r\n";
             }
-            string Path = basePath + "Seting\\" + xmlName;
-            xml.Save(Path);
+            SaveXml(xmlName);
         }
 
         public static DataTable XmlTodt<T>(XmlNodeList xnl)
         {
             DataTable dt = new DataTable();
             Type type = typeof(T);
-            System.Reflection.PropertyInfo[] Propertys = type.GetProperties(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public);
+            System.Reflection.PropertyInfo[] properties = type.GetProperties(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public);
             //添加列名
-            foreach (System.Reflection.PropertyInfo p in Propertys)
+            foreach (System.Reflection.PropertyInfo p in properties)
             {
                 dt.Columns.Add(p.Name, p.PropertyType);
             }
@@ -372,9 +369,9 @@ namespace YaoHaoSysMainV2.Utils
             {
                 DataTable dt = new DataTable();
                 Type type = typeof(T);
-                System.Reflection.PropertyInfo[] Propertys = type.GetProperties(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public);
+                System.Reflection.PropertyInfo[] properties = type.GetProperties(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public);
                 //添加列名
-                foreach (System.Reflection.PropertyInfo p in Propertys)
+                foreach (System.Reflection.PropertyInfo p in properties)
                 {
                     dt.Columns.Add(p.Name, p.PropertyType);
                 }
@@ -382,8 +379,8 @@ namespace YaoHaoSysMainV2.Utils
                 {
                     foreach (XmlNode d in xnl)
                     {
-                        string _LuckyTitle = d.SelectSingleNode("LuckyTitle").InnerText;
-                        if (_LuckyTitle != LuckyTitle) continue;
+                        string title = d.SelectSingleNode("LuckyTitle").InnerText;
+                        if (title != LuckyTitle) continue;
                         //添加行
                         DataRow dr = dt.NewRow();
                         foreach (DataColumn dc in dt.Columns)
@@ -466,25 +463,23 @@ namespace YaoHaoSysMainV2.Utils
         /// <param name="newChild"></param>
         public static bool InsertBefore(string xmlName, XmlNode node, XmlNode refChild, XmlNode newChild)
         {
-            bool a = true;
+            bool saved = true;
             try
             {
                 node.InsertBefore(newChild, refChild);
-                string Path = basePath + "Seting\\" + xmlName;
-                xml.Save(Path);
+                SaveXml(xmlName);
             }
             catch
             {
-                a = false;
+                saved = false;
             }
-            return a;
+            return saved;
         }
 
         public static void AppendChild(string xmlName, XmlNode node,XmlNode newChild)
         {
             node.AppendChild(newChild);
-            string Path = basePath + "Seting\\" + xmlName;
-            xml.Save(Path);
+            SaveXml(xmlName);
         }
 
 
@@ -570,8 +565,7 @@ namespace YaoHaoSysMainV2.Utils
             XmlNode node = GetXmlNodeByPath(xpath);
             XmlNode child = node.ChildNodes[index];
             node.RemoveChild(child);
-            string Path = basePath + "Seting\\" + xmlName;
-            xml.Save(Path);
+            SaveXml(xmlName);
         }
         public static void RemoveChild(string xmlName, int index)
         {
@@ -593,8 +587,7 @@ namespace YaoHaoSysMainV2.Utils
                     }
                 }
             }
-            string Path = basePath + "Seting\\" + xmlName;
-            xml.Save(Path);
+            SaveXml(xmlName);
         }
 
         public static XmlNode GetSoftwareInfo()
