@@ -51,7 +51,7 @@ namespace YaoHaoSysMainV2
         int guizemiao = 0;
         TimeSpan countdown = new TimeSpan();
 
-        bool IsBY = false; //补摇
+        bool IsBY = false; //补抽
         bool isPrintQueued = false;//滚动一遍后打印本轮
 
         #region 改变标签边框颜色
